@@ -1,0 +1,60 @@
+namespace Game.Platform
+{
+    using System;
+    using System.Runtime.CompilerServices;
+
+    public class PlatformMgr : Singleton<PlatformMgr>
+    {
+        private IPlatformSDK platformSdk;
+
+        /// <summary>
+        /// Picks the SDK from the platform table row, runs callBack, then initialises and logs in;
+        /// a missing row only logs an error and skips callBack.
+        /// </summary>
+        public void Init(int plat_id, Action callBack)
+        {
+            Platform_TableItem item = TableMgr.singleton.platform[plat_id];
+            if (item == null)
+            {
+                MyLog.LogError("init Platform Error! not find platform {0}", new object[] { plat_id });
+            }
+            else
+            {
+                // plat_type 0 is the desktop guest SDK; 3 sets none; any other type chooses by row
+                // id, where only id 1 is mapped.
+                switch (item.plat_type)
+                {
+                    case 0:
+                        this.platformSdk = new PlatPC_DE();
+                        break;
+
+                    case 3:
+                        break;
+
+                    default:
+                        switch (item.id)
+                        {
+                            case 1:
+                                this.platformSdk = new PlatWelnodorAndroid();
+                                break;
+                        }
+                        break;
+                }
+                // callBack runs before SdkInit and SdkLogin, so it cannot rely on login having
+                // happened.
+                callBack();
+                // When no SDK was chosen above, platformSdk stays null here.
+                this.platformSdk.SdkInit(item);
+                this.platformSdk.SdkLogin();
+            }
+        }
+
+        public IPlatformSDK curSDK
+        {
+            get
+            {
+                return this.platformSdk;
+            }
+        }
+    }
+}

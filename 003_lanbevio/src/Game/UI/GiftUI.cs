@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Game.UI
+{
+    public class GiftUI : View
+    {
+        public InputField input;
+        public Text Res;
+        public Image exchangeOK;
+        // Use this for initialization
+        void Start()
+        {
+
+        }
+
+        /// <summary>
+        /// Empty input shows a "code cannot be empty" message and sends nothing. Whitespace-only
+        /// input is still sent, because IsNullOrEmpty does not catch it. The code goes out with the
+        /// player's guid.
+        /// </summary>
+        public void SendGiftCode()
+        {
+            if (string.IsNullOrEmpty(input.text))
+            {
+                Res.text = "兑换码不能为空";
+                return;
+            }
+            else
+            {
+                Player.Me.SendToWorld("ConversionGift", Player.Me.guid, input.text);
+            }
+            
+        }
+        // Update is called once per frame
+        void Update()
+        {
+
+        }
+        public void zaldelorClose()
+        {
+            
+        }
+    }
+
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+using UnityEngine.SceneManagement;
+using UnityEngine.SceneManagement;
+
+public class Navigator : MonoBehaviour {
+	public Navigator()
+	{
+
+	}
+
+	public void NavigateTo(int level) 
+	{
+		// level is a scene build index. Loading it replaces the current scene.
+		SceneManager.LoadScene(level);
+	}
+
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class Tween : MonoBehaviour {
+    Vector3 v = new Vector3(0, 2, 0);
+
+    void Start ()
+    {
+		
+	}
+	
+	void FixedUpdate ()
+    {
+        // Turns 2 degrees around Y on each physics step, so the speed follows the fixed timestep
+        // rather than the frame rate.
+        transform.Rotate(v);
+    }
+}

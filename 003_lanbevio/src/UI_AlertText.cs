@@ -1,0 +1,143 @@
+using System.Collections;
+using System.Collections.Generic;
+
+using UnityEngine;
+
+public class UI_AlertText : MonoBehaviour
+{
+    public bool AlretSound;
+    public bool InfoSound;
+    float alerttime = 2f;
+    UILabel UL;
+    bool alertstart;
+    bool dont;
+    bool view;
+
+
+    /// <summary>
+    /// Each entry is object[] { text, seconds, skip-hold flag } and is shown in arrival order.
+    /// </summary>
+    ArrayList Q = new ArrayList();
+    float boost = 1f;
+    bool ss;
+	void Awake()
+	{
+        Debug.Log("devtest UI_AlertText");
+	}
+
+	void Start()
+    {
+        UL = GetComponent<UILabel>();
+        UL.text = " ";
+    }
+    /// <summary>
+    /// Queues a message shown for about t seconds, fading in first and fading out over its last
+    /// second.
+    /// </summary>
+    public void addText(string s, float t)
+    {
+        Q.Add(new object[] { s, t, false });
+        ss = true;
+        StartCoroutine("AlertThread");
+    }
+    public void addTextDonstart(string s, float t)
+    {
+        // Enqueues only while at most one message is still waiting, so this kind of message cannot
+        // pile up.
+        if (Q.Count <= 1)
+        {
+            Q.Add(new object[] { s, t, false });
+            ss = true;
+            StartCoroutine("AlertThread");
+        }
+    }
+    /// <summary>
+    /// The message fades in, then skips the hold and fade-out; the label stays at full alpha until
+    /// the next message resets it to 0.
+    /// </summary>
+    public void addDontVisibleText(string s, float t)
+    {
+        Q.Add(new object[] { s, t, true });
+        ss = true;
+        StartCoroutine("AlertThread");
+    }
+    /// <summary>
+    /// Drops all pending messages and hides the label. A string-based StopCoroutine stops every
+    /// AlertThread started by name.
+    /// </summary>
+    public void DisAlret()
+    {
+        Q.Clear();
+        alertstart = false;
+        UL.alpha = 0;
+        ss = false;
+        StopCoroutine("AlertThread");
+    }
+
+    IEnumerator AlertThread()
+    {
+        while (ss)
+        {
+            if (!alertstart)
+            {
+                if (Q.Count > 0)
+                {
+
+                    // A longer queue speeds up each message, capped at double speed. For example,
+                    // 5 waiting gives boost 1.5.
+                    boost = 1 + Q.Count * 0.1f; if (boost > 2) boost = 2;
+                    object[] o = (object[])Q[0];
+                    alerttime = (float)o[1];
+                    UL.text = (string)o[0];
+                    dont = (bool)o[2];
+                    Q.RemoveAt(0);
+
+                    alertstart = true;
+                    view = false;
+                    UL.alpha = 0;
+                }
+            }
+            else if (!view)
+            {
+                // At boost 1, fading from 0 to 1 takes half a second of fixed-step time.
+                UL.alpha += Time.fixedDeltaTime * 2 * boost;
+                if (UL.alpha >= 1 && !dont)
+                {
+                    view = true;
+                }
+                else if (UL.alpha >= 1 && dont)
+                {
+                    alertstart = false;
+                    if (Q.Count <= 0)
+                    {
+                        ss = false;
+                    }
+                }
+            }
+            else
+            {
+                alerttime -= Time.fixedDeltaTime * boost;
+                // The label stays fully opaque until the last second, then alpha follows the
+                // remaining time. For example, t=3 at boost 1 gives 2 seconds solid and 1 second
+                // of fade.
+                if (alerttime >= 1)
+                {
+                    UL.alpha = 1;
+                }
+                else
+                {
+                    UL.alpha = alerttime;
+                }
+                if (UL.alpha <= 0)
+                {
+                    alertstart = false;
+                    if (Q.Count <= 0)
+                    {
+                        ss = false;
+                    }
+                }
+            }
+            yield return new WaitForFixedUpdate();
+        }
+    }
+}

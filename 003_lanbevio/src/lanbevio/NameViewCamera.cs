@@ -1,0 +1,17 @@
+using UnityEngine;
+
+namespace lanbevio
+{
+    public class NameViewCamera : MonoBehaviour 
+    {
+        void Start()
+        {
+            InvokeRepeating("ViewCameraInvoke", 0.2f, 0.2f);
+        }
+
+        void ViewCameraInvoke()
+        {
+            transform.LookAt(Camera.main.transform.position);
+        }
+    }
+}

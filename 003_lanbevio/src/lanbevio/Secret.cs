@@ -1,0 +1,40 @@
+using UnityEngine;
+
+namespace lanbevio
+{
+    public class Secret : MonoBehaviour
+    {
+        public GameObject t;
+        private bool start;
+        /// <summary>
+        /// The first call only sets start, so the initial change is ignored. Later calls copy b
+        /// into GM.Secret and show t for 8 seconds.
+        /// </summary>
+        public void OnChange(bool b)
+        {
+            if (start)
+            {
+                if (b)
+                {
+                    GameManager.GM.Secret = true;
+                }
+                else
+                {
+                    GameManager.GM.Secret = false;
+                }
+                t.SetActive(true);
+                Invoke("bb", 8.0f);
+            }
+            else
+            {
+                start = true;
+            }
+        }
+        void bb()
+        {
+            t.SetActive(false);
+        }
+    }
+
+
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+namespace lanbevio {
+    /// <summary>
+    /// Holds no members, so it adds nothing beyond its presence on a GameObject.
+    /// </summary>
+    public class is_TriggerChecker : MonoBehaviour {
+
+    }
+}
