@@ -1078,16 +1078,16 @@ namespace Game {
         ProtoWriter.WriteFieldHeader(5, WireType.String, b);
         ProtoWriter.WriteString(g, b);
       }
-      // The enum is written as fixed numbers: Null=0, Notice=1, Bullet=2. Any other underlying
-      // value throws instead of being written as its raw integer. Because Null is skipped, 0 is
+      // The enum is written as fixed numbers: None=0, General=1, Wonderful=2. Any other underlying
+      // value throws instead of being written as its raw integer. Because None is skipped, 0 is
       // never actually emitted from this field.
       Game.Data.AnnouncementType h = a.anType;
-      if ((h != Game.Data.AnnouncementType.Null)) {
+      if ((h != Game.Data.AnnouncementType.None)) {
         ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
         Game.Data.AnnouncementType val0 = h;
-        if ((val0 != Game.Data.AnnouncementType.Null)) {
-          if ((val0 != Game.Data.AnnouncementType.Notice)) {
-            if ((val0 != Game.Data.AnnouncementType.Bullet)) {
+        if ((val0 != Game.Data.AnnouncementType.None)) {
+          if ((val0 != Game.Data.AnnouncementType.General)) {
+            if ((val0 != Game.Data.AnnouncementType.Wonderful)) {
               ProtoWriter.ThrowEnumException(b, val0);
             }
             else {
@@ -1189,15 +1189,15 @@ namespace Game {
           Game.Data.Announcement val8 = a;
           int val9 = b.ReadInt32();
           if ((val9 == 0)) {
-            val8.anType = Game.Data.AnnouncementType.Null;
+            val8.anType = Game.Data.AnnouncementType.None;
           }
           else {
             if ((val9 == 1)) {
-              val8.anType = Game.Data.AnnouncementType.Notice;
+              val8.anType = Game.Data.AnnouncementType.General;
             }
             else {
               if ((val9 == 2)) {
-                val8.anType = Game.Data.AnnouncementType.Bullet;
+                val8.anType = Game.Data.AnnouncementType.Wonderful;
               }
               else {
                 b.ThrowEnumException(typeof(Game.Data.AnnouncementType), val9);
@@ -1246,9 +1246,9 @@ namespace Game {
     /// </summary>
     private static void Write(Game.Data.AnnouncementType a, ProtoWriter b) {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-      if ((a != Game.Data.AnnouncementType.Null)) {
-        if ((a != Game.Data.AnnouncementType.Notice)) {
-          if ((a != Game.Data.AnnouncementType.Bullet)) {
+      if ((a != Game.Data.AnnouncementType.None)) {
+        if ((a != Game.Data.AnnouncementType.General)) {
+          if ((a != Game.Data.AnnouncementType.Wonderful)) {
             ProtoWriter.ThrowEnumException(b, a);
           }
           else {
@@ -1266,21 +1266,21 @@ namespace Game {
     
     /// <summary>
     /// Reads one varint without looking at a field header. The mapping must match the writer:
-    /// 0=Null, 1=Notice, 2=Bullet.
+    /// 0=None, 1=General, 2=Wonderful.
     /// </summary>
     private static Game.Data.AnnouncementType Read(Game.Data.AnnouncementType a, ProtoReader b) {
       Game.Data.AnnouncementType result = default(Game.Data.AnnouncementType);
       int num = b.ReadInt32();
       if ((num == 0)) {
-        result = Game.Data.AnnouncementType.Null;
+        result = Game.Data.AnnouncementType.None;
       }
       else {
         if ((num == 1)) {
-          result = Game.Data.AnnouncementType.Notice;
+          result = Game.Data.AnnouncementType.General;
         }
         else {
           if ((num == 2)) {
-            result = Game.Data.AnnouncementType.Bullet;
+            result = Game.Data.AnnouncementType.Wonderful;
           }
           else {
             // An out-of-range number throws. The default result is returned only for the mapped
@@ -2834,14 +2834,14 @@ namespace Game {
     /// </summary>
     private static void Write(PickItemResult a, ProtoWriter b) {
       Game.eDMMOp_Result val0 = a.ot;
-      if ((val0 != Game.eDMMOp_Result.eDMMOp_None)) {
+      if ((val0 != Game.eDMMOp_Result.Error)) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         Game.eDMMOp_Result val1 = val0;
-        if ((val1 != Game.eDMMOp_Result.eDMMOp_None)) {
-          if ((val1 != Game.eDMMOp_Result.eDMMOp_Succeed)) {
-            if ((val1 != Game.eDMMOp_Result.eDMMOp_UnLock)) {
-              if ((val1 != Game.eDMMOp_Result.eDMMOp_Full)) {
-                if ((val1 != Game.eDMMOp_Result.eDMMOp_Occupy)) {
+        if ((val1 != Game.eDMMOp_Result.Error)) {
+          if ((val1 != Game.eDMMOp_Result.Success)) {
+            if ((val1 != Game.eDMMOp_Result.Fail_MoneyNotEnough)) {
+              if ((val1 != Game.eDMMOp_Result.Fail_SkinNumAreadyMax)) {
+                if ((val1 != Game.eDMMOp_Result.Fail_DoNotHaveItem)) {
                   ProtoWriter.ThrowEnumException(b, val1);
                 }
                 else {
@@ -2891,23 +2891,23 @@ namespace Game {
         if ((num == 1)) {
           int val0 = b.ReadInt32();
           if ((val0 == 0)) {
-            a.ot = Game.eDMMOp_Result.eDMMOp_None;
+            a.ot = Game.eDMMOp_Result.Error;
           }
           else {
             if ((val0 == 1)) {
-              a.ot = Game.eDMMOp_Result.eDMMOp_Succeed;
+              a.ot = Game.eDMMOp_Result.Success;
             }
             else {
               if ((val0 == 2)) {
-                a.ot = Game.eDMMOp_Result.eDMMOp_UnLock;
+                a.ot = Game.eDMMOp_Result.Fail_MoneyNotEnough;
               }
               else {
                 if ((val0 == 3)) {
-                  a.ot = Game.eDMMOp_Result.eDMMOp_Full;
+                  a.ot = Game.eDMMOp_Result.Fail_SkinNumAreadyMax;
                 }
                 else {
                   if ((val0 == 4)) {
-                    a.ot = Game.eDMMOp_Result.eDMMOp_Occupy;
+                    a.ot = Game.eDMMOp_Result.Fail_DoNotHaveItem;
                   }
                   else {
                     b.ThrowEnumException(typeof(Game.eDMMOp_Result), val0);
@@ -3931,11 +3931,11 @@ namespace Game {
     /// </summary>
     private static void Write(Game.eDMMOp_Result a, ProtoWriter b) {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-      if ((a != Game.eDMMOp_Result.eDMMOp_None)) {
-        if ((a != Game.eDMMOp_Result.eDMMOp_Succeed)) {
-          if ((a != Game.eDMMOp_Result.eDMMOp_UnLock)) {
-            if ((a != Game.eDMMOp_Result.eDMMOp_Full)) {
-              if ((a != Game.eDMMOp_Result.eDMMOp_Occupy)) {
+      if ((a != Game.eDMMOp_Result.Error)) {
+        if ((a != Game.eDMMOp_Result.Success)) {
+          if ((a != Game.eDMMOp_Result.Fail_MoneyNotEnough)) {
+            if ((a != Game.eDMMOp_Result.Fail_SkinNumAreadyMax)) {
+              if ((a != Game.eDMMOp_Result.Fail_DoNotHaveItem)) {
                 ProtoWriter.ThrowEnumException(b, a);
               }
               else {
@@ -3967,23 +3967,23 @@ namespace Game {
       Game.eDMMOp_Result result = default(Game.eDMMOp_Result);
       int num = b.ReadInt32();
       if ((num == 0)) {
-        result = Game.eDMMOp_Result.eDMMOp_None;
+        result = Game.eDMMOp_Result.Error;
       }
       else {
         if ((num == 1)) {
-          result = Game.eDMMOp_Result.eDMMOp_Succeed;
+          result = Game.eDMMOp_Result.Success;
         }
         else {
           if ((num == 2)) {
-            result = Game.eDMMOp_Result.eDMMOp_UnLock;
+            result = Game.eDMMOp_Result.Fail_MoneyNotEnough;
           }
           else {
             if ((num == 3)) {
-              result = Game.eDMMOp_Result.eDMMOp_Full;
+              result = Game.eDMMOp_Result.Fail_SkinNumAreadyMax;
             }
             else {
               if ((num == 4)) {
-                result = Game.eDMMOp_Result.eDMMOp_Occupy;
+                result = Game.eDMMOp_Result.Fail_DoNotHaveItem;
               }
               else {
                 b.ThrowEnumException(typeof(Game.eDMMOp_Result), num);

@@ -401,7 +401,7 @@ public class UIShop : MonoBehaviour {
 		 
 		// On success the steps run inside a try block, so an exception here skips the remaining
 		// effects without a message.
-		if (opResult.ot == eDMMOp_Result.DMMOk) {
+		if (opResult.ot == eDMMOp_Result.Success) {
 			
 			try{
 				IT.it=false;

@@ -17,5 +17,8 @@ namespace Game.Data
 		[ProtoMember(3)]
 		public string url; 
 
+		[ProtoMember(4)]
+		public string version;
+
 	}
 }

@@ -32,6 +32,18 @@ namespace Game.Data
 		public SortedDictionary<int, ServerListSysData> serverListData;
 		
 		[ProtoMember(19)]
-		public Dictionary<string, string> items;
+		public Dictionary<int, List<int>> items;
+
+		[ProtoMember(20)]
+		public bool ReadPrefsSwitch;
+
+		[ProtoMember(21)]
+		public List<int> fairskins;
+
+		[ProtoMember(22)]
+		public int CloseGiftFunction;
+
+		[ProtoMember(23)]
+		public string shareUrl;
 	}
 }

@@ -41,5 +41,8 @@ namespace Game.Data
 
 		[ProtoMember(18)]
 		public int maxslot;
+
+		[ProtoMember(19)]
+		public bool isPrefs;
 	}
 }
