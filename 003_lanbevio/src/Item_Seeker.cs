@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using lanbevio;
 
 /// <summary>
 /// Pickup the seeker collects by touching it; Item picks the effect: 0 heal, 1 speed, 2 direction
@@ -62,8 +63,7 @@ public class Item_Seeker : MonoBehaviour
                 else if (Item == 3)
                 {
                     component.boom = true;
-                    GameManager.GM.JC.BoomButton1.SetActive(true);
-                    GameManager.GM.JC.BoomButton2.SetActive(true);
+                    GameManager.GM.JC.jBoomb(true);
                     SoundManager.SM.PlayAudio(SoundManager.SM.Get);
                 }
                 else if (Item == 4)

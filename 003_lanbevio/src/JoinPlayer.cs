@@ -2,6 +2,7 @@ using System;
 using AvoEx;
 using Game;
 using UnityEngine;
+using lanbevio;
 
 /// <summary>
 /// Per-player network object: records nick and level, spawns the local avatar as seeker or hider,
@@ -105,7 +106,7 @@ public class JoinPlayer : MonoBehaviour
                 ViewManager.VM.Alert.addText("[B2CCFF]" + Singleton<LangManager>.singleton.getLang("hideteam"),
                     5f);
                 GameManager.GM.fcamera.Target = pcs.ViewPoint;
-                GameManager.GM.JC.PC = pcs;
+                GameManager.GM.JC._PlayerController = pcs;
             }
             else if (type == 3)
             {
@@ -119,7 +120,7 @@ public class JoinPlayer : MonoBehaviour
                     6f);
 
                 GameManager.GM.fcamera.Target = pcs.ViewPoint;
-                GameManager.GM.JC.PC = pcs;
+                GameManager.GM.JC._PlayerController = pcs;
             }
             else
             {
@@ -134,7 +135,7 @@ public class JoinPlayer : MonoBehaviour
                     6f);
 
                 GameManager.GM.fcamera.Target = pcs.ViewPoint;
-                GameManager.GM.JC.PC = pcs;
+                GameManager.GM.JC._PlayerController = pcs;
             }
 
             GameManager.GM.Gamein = true;

@@ -1,5 +1,6 @@
 using Game;
 using UnityEngine;
+using lanbevio;
 
 /// <summary>
 /// Menu switch that cycles the saved joystick layout in "Joy" (0..3, default 2) and shows its
@@ -57,7 +58,7 @@ public class Joyset : MonoBehaviour
             UL.text = Singleton<LangManager>.singleton.getLang("joy2");
             if (JC != null)
             {
-                JC.setController(0);
+                JC.setController(JC.JoyMode);
             }
         }
         else if (PlayerPrefs.GetInt("Joy", 2) == 1)
@@ -68,7 +69,7 @@ public class Joyset : MonoBehaviour
             UL.text = Singleton<LangManager>.singleton.getLang("joy3");
             if (JC != null)
             {
-                JC.setController(0);
+                JC.setController(JC.JoyMode);
             }
         }
         else if (PlayerPrefs.GetInt("Joy", 2) == 2)
@@ -79,7 +80,7 @@ public class Joyset : MonoBehaviour
             UL.text = Singleton<LangManager>.singleton.getLang("joy4");
             if (JC != null)
             {
-                JC.setController(0);
+                JC.setController(JC.JoyMode);
             }
         }
         else
@@ -90,7 +91,7 @@ public class Joyset : MonoBehaviour
             UL.text = Singleton<LangManager>.singleton.getLang("joy1");
             if (JC != null)
             {
-                JC.setController(0);
+                JC.setController(JC.JoyMode);
             }
         }
     }

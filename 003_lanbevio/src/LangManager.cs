@@ -8,7 +8,7 @@ using System.Collections.Generic;
 /// Keeps the language index in the static LangType and in PlayerPrefs under "LangType"; 0 to 5 map
 /// to the US, KR, JP, TH, ID and CN switch methods.
 /// </summary>
-public class LangManager : Game.Singleton<LangManager>
+public partial class LangManager : Game.Singleton<LangManager>
 {
 	public Dictionary<string,string>[] Lang;
 	private ArrayList[] AIName;

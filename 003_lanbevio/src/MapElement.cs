@@ -1,4 +1,5 @@
 using UnityEngine;
+using lanbevio;
 
 
 /// <summary>
@@ -8,7 +9,7 @@ using UnityEngine;
 public class MapElement : MonoBehaviour
 {
 
-    MapManager MM;
+    lanbevio.MapManager MM;
 
     private PhotonView pv;
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using lanbevio;
 
 /// <summary>
 /// Loads one map at a time, picks and shares its random layout, and serves item and hide positions

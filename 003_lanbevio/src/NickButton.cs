@@ -5,6 +5,7 @@ using System;
 using AvoEx;
 using Game.Commands;
 using Game.Period;
+using lanbevio;
 
 
 /// <summary>
@@ -44,7 +45,7 @@ public class NickButton : MonoBehaviour {
             }
             else if (nick.Contains("["))
             {
-                Game.GameMain.singleton.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("nickn"), 2f);
+                Game.GameMain.singleton.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("nickx"), 2f);
 
             }
             else
@@ -53,9 +54,9 @@ public class NickButton : MonoBehaviour {
                 n = nick;
                 Debug.Log("devtest --->onCliecked CreatePlayer");
                 Game.ClientNetMgr.singleton.Send("CreatePlayer", nick);
-                // click is cleared again right after sending, so a second tap can send
-                // CreatePlayer again before any reply.
-                click = false;
+                // click is set right after sending, so a second tap cannot send CreatePlayer
+                // again before any reply.
+                click = true;
             }
         }
     }
@@ -71,16 +72,16 @@ public class NickButton : MonoBehaviour {
             nick = nick.Replace(System.Environment.NewLine, string.Empty);
             if (nick.Length <= 2)
             {
-                ViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("nick3"), 2f);
+                lanbevio.ViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("nick3"), 2f);
             }
             else if (nick.StartsWith(" "))
             {
-                ViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("nickn"), 2f);
+                lanbevio.ViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("nickn"), 2f);
 
             }
             else if (nick.Contains("["))
             {
-                ViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("nickx"), 2f);
+                lanbevio.ViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("nickx"), 2f);
 
             }
             else
@@ -97,7 +98,7 @@ public class NickButton : MonoBehaviour {
         }
         else
         {
-            ViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("needcoin"), 3f);
+            lanbevio.ViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("needcoin"), 3f);
         }
         
 	}

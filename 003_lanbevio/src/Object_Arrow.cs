@@ -1,4 +1,5 @@
 using UnityEngine;
+using lanbevio;
 
 /// <summary>
 /// Points at a random child of Hider and shrinks toward zero each physics step. It is destroyed

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Text;
 using UnityEngine;
+using lanbevio;
 
 public class Player_Controller : MonoBehaviour
 {
@@ -74,6 +75,9 @@ public class Player_Controller : MonoBehaviour
 	private float sectime = 0.2f;
 
 	public HeadFind Head;
+
+	/// <summary>Set on the Player prefab: the root of the hider's model, whose angles the hide buttons turn from.</summary>
+	public GameObject HideRootGameObject;
 
 	public bool center;
 
@@ -170,7 +174,7 @@ public class Player_Controller : MonoBehaviour
 		if (!Physics.Raycast(transform.position + Vector3.up * 5f, Vector3.down, out hitInfo, 15f, 1 << LayerMask.NameToLayer("Land")) || center)
 		{
 			checkcount++;
-			ViewManager.VM.Info.addText(Game.Singleton<LangManager>.singleton.getLang("outmap"), 2.5f);
+			GameViewManager.VM.Info.addText(Game.Singleton<LangManager>.singleton.getLang("outmap"), 2.5f);
 			if (checkcount >= 4)
 			{
 				center = false;
@@ -208,7 +212,7 @@ public class Player_Controller : MonoBehaviour
 			GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("Player/Item/" + GameManager.GM.MM.Type + "/Item " + (num - 1000)), ((Component)this).transform) as GameObject;
 			gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
 			gameObject.transform.localScale = new Vector3(1.25f, 1.25f, 1.25f);
-			((Component)gameObject.transform).rotation = ((Component)this).transform.rotation;
+			gameObject.transform.rotation = ((Component)this).transform.rotation;
 			ItemSkin = gameObject.transform;
 			PCTeam = PunTeams.Team.blue;
 			if (pv.instantiationData.Length > 5 && (bool)pv.instantiationData[5])
@@ -216,7 +220,7 @@ public class Player_Controller : MonoBehaviour
 				secrettime = 9f;
 				if (pv.isMine && !AI)
 				{
-					ViewManager.VM.Count.setCount(8);
+					GameViewManager.VM.Count.setCount(8);
 				}
 			}
 			MR = ((Component)((Component)this).transform.GetChild(2)).GetComponent<MeshRenderer>();
@@ -224,7 +228,7 @@ public class Player_Controller : MonoBehaviour
 			{
 				GameManager.GM.JC.setController(2);
 				GameManager.GM.HM.setHP(1);
-				is_TriggerChecker component = gameObject.GetComponent<is_TriggerChecker>();
+				lanbevio.is_TriggerChecker component = gameObject.GetComponent<lanbevio.is_TriggerChecker>();
 				if (MR != null && component == null)
 				{
 					BoxCollider boxCollider = gameObject.AddComponent<BoxCollider>();
@@ -250,7 +254,7 @@ public class Player_Controller : MonoBehaviour
 			{
 				ani.avatar = GameManager.GM.avatar;
 			}
-			((Component)gameObject2.transform).rotation = ((Component)this).transform.rotation;
+			gameObject2.transform.rotation = ((Component)this).transform.rotation;
 			PCTeam = PunTeams.Team.red;
 			if (pv.isMine && !AI)
 			{
@@ -590,7 +594,7 @@ public class Player_Controller : MonoBehaviour
 				if (pv.isMine && GameManager.GM.fcamera.Target == null && !Lock)
 				{
 					GameManager.GM.fcamera.Target = ViewPoint;
-					GameManager.GM.JC.PC = this;
+					GameManager.GM.JC._PlayerController = this;
 				}
 			}
 			if (pv.isMine)
@@ -735,7 +739,7 @@ public class Player_Controller : MonoBehaviour
 								}
 							}
 						}
-						ViewManager.VM.Info.addDontVisibleText(Game.Singleton<LangManager>.singleton.getLang("opserver"), 1f);
+						GameViewManager.VM.Info.addDontVisibleText(Game.Singleton<LangManager>.singleton.getLang("opserver"), 1f);
 						GameManager.GM.Gamein = false;
 						PhotonNetwork.Destroy(((Component)this).gameObject);
 					}
@@ -793,8 +797,8 @@ public class Player_Controller : MonoBehaviour
 			Alive = false;
 			if (pv.isMine)
 			{
-				ViewManager.VM.Alert.addText((string)o[1] + Game.Singleton<LangManager>.singleton.getLang("findyou"), 5f);
-				ViewManager.VM.Info.addText(Game.Singleton<LangManager>.singleton.getLang("rank1") + GameManager.GM.Hider.childCount + Game.Singleton<LangManager>.singleton.getLang("rank2"), 10f);
+				GameViewManager.VM.Alert.addText((string)o[1] + Game.Singleton<LangManager>.singleton.getLang("findyou"), 5f);
+				GameViewManager.VM.Info.addText(Game.Singleton<LangManager>.singleton.getLang("rank1") + GameManager.GM.Hider.childCount + Game.Singleton<LangManager>.singleton.getLang("rank2"), 10f);
 				if (GameManager.GM.HM.HPHit(-1))
 				{
 					time = 3f;
@@ -815,9 +819,9 @@ public class Player_Controller : MonoBehaviour
 			{
 				if (o.Length > 2 && (int)o[2] > 3)
 				{
-					ViewManager.VM.Info.addText((string)o[1] + " " + Game.Singleton<LangManager>.singleton.getTag((int)o[2]) + Game.Singleton<LangManager>.singleton.getLang("tag"), 4f);
+					GameViewManager.VM.Info.addText((string)o[1] + " " + Game.Singleton<LangManager>.singleton.getTag((int)o[2]) + Game.Singleton<LangManager>.singleton.getLang("tag"), 4f);
 				}
-				ViewManager.VM.Info2.addText(string.Format(Game.Singleton<LangManager>.singleton.getLang("found"), "-" + (string)o[1] + "-") + string.Format(Game.Singleton<LangManager>.singleton.getLang("found2"), PlayerName + " (" + Game.Singleton<LangManager>.singleton.getLang(SkinItemLang.ToString()) + ")"), 5f);
+				GameViewManager.VM.Info2.addText(string.Format(Game.Singleton<LangManager>.singleton.getLang("found"), "-" + (string)o[1] + "-") + string.Format(Game.Singleton<LangManager>.singleton.getLang("found2"), PlayerName + " (" + Game.Singleton<LangManager>.singleton.getLang(SkinItemLang.ToString()) + ")"), 5f);
 			}
 			return;
 		}
@@ -825,9 +829,9 @@ public class Player_Controller : MonoBehaviour
 		{
 			if ((int)o[2] > 3)
 			{
-				ViewManager.VM.Info.addText((string)o[1] + " " + Game.Singleton<LangManager>.singleton.getTag((int)o[2]) + Game.Singleton<LangManager>.singleton.getLang("tag"), 4f);
+				GameViewManager.VM.Info.addText((string)o[1] + " " + Game.Singleton<LangManager>.singleton.getTag((int)o[2]) + Game.Singleton<LangManager>.singleton.getLang("tag"), 4f);
 			}
-			ViewManager.VM.Info2.addText(string.Format(Game.Singleton<LangManager>.singleton.getLang("found"), "-" + (string)o[1] + "-") + string.Format(Game.Singleton<LangManager>.singleton.getLang("found2"), PlayerName + " (" + Game.Singleton<LangManager>.singleton.getLang(SkinItemLang.ToString()) + ")"), 5f);
+			GameViewManager.VM.Info2.addText(string.Format(Game.Singleton<LangManager>.singleton.getLang("found"), "-" + (string)o[1] + "-") + string.Format(Game.Singleton<LangManager>.singleton.getLang("found2"), PlayerName + " (" + Game.Singleton<LangManager>.singleton.getLang(SkinItemLang.ToString()) + ")"), 5f);
 		}
 		AIHP--;
 		if (AIHP <= 0)
@@ -874,7 +878,7 @@ public class Player_Controller : MonoBehaviour
 		Rigidbody component = val.GetComponent<Rigidbody>();
 		component.AddForce((Vector3)o[2], ForceMode.VelocityChange);
 		component.AddTorque(new Vector3(0f, 15f, 0f));
-		val.GetComponent<Object_Boom>().Setting(this);
+		val.GetComponent<lanbevio.Object_Boom>().Setting(this);
 	}
 
 	public void HitBoom()
@@ -890,8 +894,7 @@ public class Player_Controller : MonoBehaviour
 				((Component)this).transform.forward * 20f + ((Component)this).transform.up * 1f
 			};
 			pv.RPC("HitBoomRPC", PhotonTargets.All, array);
-			GameManager.GM.JC.BoomButton1.SetActive(false);
-			GameManager.GM.JC.BoomButton2.SetActive(false);
+			GameManager.GM.JC.jBoomb(false);
 		}
 	}
 
@@ -907,7 +910,7 @@ public class Player_Controller : MonoBehaviour
 		if (!(Vector3.Distance(val, ViewPoint.position) < 4.7f))
 		{
 			timef = 0.1f;
-			ViewManager.VM.Info.addText(Game.Singleton<LangManager>.singleton.getLang("farrange"), 2f);
+			GameViewManager.VM.Info.addText(Game.Singleton<LangManager>.singleton.getLang("farrange"), 2f);
 			return;
 		}
 		if (GameManager.GM.GameTimes > 50f)
@@ -944,11 +947,11 @@ public class Player_Controller : MonoBehaviour
 				stringBuilder.Append(Game.Singleton<LangManager>.singleton.getTag(TagCount));
 				stringBuilder.Append(Game.Singleton<LangManager>.singleton.getLang("tag"));
 			}
-			ViewManager.VM.Info.addText(stringBuilder.ToString(), 4f);
+			GameViewManager.VM.Info.addText(stringBuilder.ToString(), 4f);
 			GameManager.GM.HM.healHP(1);
 			if (GameManager.GM.Hider.childCount <= 1)
 			{
-				ViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("lasttag"), 4f);
+				GameViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("lasttag"), 4f);
 				GameManager.GM.getPointPlay(val);
 			}
 			GameManager.GM.getPointPlay(val);
@@ -962,7 +965,7 @@ public class Player_Controller : MonoBehaviour
 				Alive = false;
 				time = 0f;
 				ani.SetBool("Alive", false);
-				ViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("dead"), 4f);
+				GameViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("dead"), 4f);
 				ViewPoint.localPosition = new Vector3(0f, 9f, -4f);
 				ViewPoint.localRotation = Quaternion.Euler(new Vector3(45f, 0f, 0f));
 				GameManager.GM.Team = PunTeams.Team.none;

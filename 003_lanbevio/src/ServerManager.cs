@@ -1,4 +1,5 @@
 using UnityEngine;
+using lanbevio;
 using System;
 using ExitGames.Client.Photon;
 using Game.UI;
@@ -44,6 +45,8 @@ public class ServerManager : MonoBehaviour
     private bool ranroomcreate = false;
     private int count = 0;
     public int ConnServer;
+    /// <summary>Cleared with Connected when the player leaves the match (GameManager.inMenu).</summary>
+    public bool ConnectSelfServer;
 
     private Game.UI.LoadHandel loadHand;
     void Start()
@@ -119,19 +122,19 @@ public class ServerManager : MonoBehaviour
     public void ServerSelect(int i)
     {
         Game.MyLog.Log.Invoke(@"rextest ------->ServerManager ServerSelect");
-        string AppID = StaticManager.ConnectCode;
+        string AppID = lanbevio.StaticManager.ConnectCode;
         // Kept so speedChannel can store the current server in PlayerPrefs.
         ConnServer = i;
         //タグリセット
         GameManager.GM.UTL.Clear();
-        ViewManager.VM.inLogin();
+        GameViewManager.VM.inLogin();
         // Only one loading handle is held, so repeated calls do not raise LoadingUIMgr's open
         // count more than once.
         if (loadHand == null)
         {
             loadHand = Singleton<LoadingUIMgr>.singleton.Open();
         }
-        ViewManager.VM.Alert.addDontVisibleText(Singleton<LangManager>.singleton.getLang("serverconnect"), 1f);
+        GameViewManager.VM.Alert.addDontVisibleText(Singleton<LangManager>.singleton.getLang("serverconnect"), 1f);
         // Stops Update from starting a second connect while this one is in progress.
         ConnectInUpdate = false;
         Connected = false;
@@ -160,7 +163,7 @@ public class ServerManager : MonoBehaviour
             loadHand.Close();
             loadHand = null;
         }
-        ViewManager.VM.Alert.DisAlret();
+        GameViewManager.VM.Alert.DisAlret();
         // Path taken after repeated join failures. It skips matchmaking and opens a new room with
         // a server-generated name.
         if (ranroomcreate)
@@ -201,7 +204,7 @@ public class ServerManager : MonoBehaviour
                 {
                     OnJoinChannel(PlayerPrefs.GetString("Channel", "none"), false);
                 }
-                ViewManager.VM.Alert.addText(PlayerPrefs.GetString("Channel", "none") + Singleton<LangManager>.singleton.getLang(@"room") + " " + Singleton<LangManager>.singleton.getLang(@"connecting"), 3f);
+                GameViewManager.VM.Alert.addText(PlayerPrefs.GetString("Channel", "none") + Singleton<LangManager>.singleton.getLang(@"room") + " " + Singleton<LangManager>.singleton.getLang(@"connecting"), 3f);
                 // The channel is used once. Resetting it makes the next master connection go back
                 // to random matching, and makes OnJoinChannel store a new name instead of joining.
                 PlayerPrefs.SetString("Channel", "none");
@@ -241,12 +244,12 @@ public class ServerManager : MonoBehaviour
             //入力文字数エラー
             if (name.Length <= 0)
             {
-                ViewManager.VM.Alert.addText(Singleton<LangManager>.singleton.getLang("room3"), 4f);
+                GameViewManager.VM.Alert.addText(Singleton<LangManager>.singleton.getLang("room3"), 4f);
             }
             //[入力エラー
             else if (name.Contains("["))
             {
-                ViewManager.VM.Alert.addText(Singleton<LangManager>.singleton.getLang("nickx"), 4f);
+                GameViewManager.VM.Alert.addText(Singleton<LangManager>.singleton.getLang("nickx"), 4f);
             }
             else
             {
@@ -339,14 +342,14 @@ public class ServerManager : MonoBehaviour
         if (!speed)
         {
            
-            ViewManager.VM.Alert.addText(Singleton<LangManager>.singleton.getLang("notroomjoin"), 10f);
+            GameViewManager.VM.Alert.addText(Singleton<LangManager>.singleton.getLang("notroomjoin"), 10f);
               PhotonNetwork.JoinRandomRoom(null, 0, MatchmakingMode.SerialMatching, null, null);
             
             speed = true;
         }
         else
         {
-            ViewManager.VM.Info.addText("Find Channel",5f);
+            GameViewManager.VM.Info.addText("Find Channel",5f);
         }
             
     }
@@ -371,7 +374,7 @@ public class ServerManager : MonoBehaviour
         }
         else
         {
-            ViewManager.VM.Info.addText(Singleton<LangManager>.singleton.getLang("needcoin"), 3f);
+            GameViewManager.VM.Info.addText(Singleton<LangManager>.singleton.getLang("needcoin"), 3f);
         }
     }
 
@@ -405,7 +408,7 @@ public class ServerManager : MonoBehaviour
         Debug.Log("rextest ----OnFailedToConnectToPhoton");
         if (cause == DisconnectCause.MaxCcuReached)
         {
-                ViewManager.VM.Alert.addText(Singleton<LangManager>.singleton.getLang("serverfull"), 7f);
+                GameViewManager.VM.Alert.addText(Singleton<LangManager>.singleton.getLang("serverfull"), 7f);
         }
         offline = true;
         // From here on, room operations run locally in Photon offline mode.
@@ -438,13 +441,13 @@ public class ServerManager : MonoBehaviour
             loadHand = null;
         }
 
-        ViewManager.VM.Reconnect.SetActive(false);//再接続おめーでとう
+        GameViewManager.VM.Reconnect.SetActive(false);//再接続おめーでとう
 
         //ニックネーム有
         if (Player.Me != null && Player.Me.baseInfo!=null && !string.IsNullOrEmpty(Player.Me.baseInfo.name))
         {
             GameManager.GM.NickName = Player.Me.baseInfo.name;
-            ViewManager.VM.inMenu();
+            GameViewManager.VM.inMenu();
         }
 
         // Marks the session as live, so a later drop is handled by the reconnect branch in Update.

@@ -28,8 +28,8 @@ public class SoundManager : MonoBehaviour
     void Start()
     {
         SM = this;
-        // The music volume is read from EncryptPrefs with a default of 0.5. This is a different
-        // store from the "MusicVolume" key written by setMusicVolume.
+        // The music volume is read from EncryptPrefs "Music" with a default of 0.5, the key
+        // MusicVolume and setMusicVolume write.
         GameManager.GM.MM.AS.volume = AvoEx.EncryptPrefs.GetFloat("Music", 0.5f);
     }
 
@@ -96,8 +96,8 @@ public class SoundManager : MonoBehaviour
     public void setMusicVolume(float f)
     {
         // Stores half the slider value, for example 1.0 becomes 0.5.
-        PlayerPrefs.SetFloat("MusicVolume", f * 0.5f);
-        PlayerPrefs.Save();
+        AvoEx.EncryptPrefs.SetFloat("Music", f * 0.5f);
+        AvoEx.EncryptPrefs.Save();
     }
 
     //音再生

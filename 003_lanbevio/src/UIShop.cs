@@ -507,3 +507,38 @@ void OnDisable()
 	  }
 	  
 }
+
+/// <summary>
+/// The shop as the other screens reach it (CM), with the seeker's skin (SelectChar) and the hider's
+/// prop: a random item (1 to count-1, as the shop lists them) of the current map that the player
+/// owns, another than previousItem when more than one is owned; any item of the map when none is.
+/// </summary>
+public class CharacterManager : UIShop {
+
+	public static CharacterManager CM;
+
+	public int SelectChar;
+
+	void Awake () {
+		CM = this;
+	}
+
+	public int getItemSkin () {
+		return getItemSkin (0);
+	}
+
+	public int getItemSkin (int previousItem) {
+		int MapId = GameManager.GM.MM.Type + 1;
+		int nCount = Game.Singleton<Game.TableBaseMgr>.singleton.values.getItemCount (MapId);
+		List<int> items = new List<int> ();
+		for (int i = 1; i < nCount; i++) {
+			if (Game.Player.Me.isHaveItem (MapId, i)) {
+				items.Add (i);
+			}
+		}
+		if (items.Count > 1) {
+			items.Remove (previousItem);
+		}
+		return items.Count == 0 ? UnityEngine.Random.Range (1, nCount) : items [UnityEngine.Random.Range (0, items.Count)];
+	}
+}

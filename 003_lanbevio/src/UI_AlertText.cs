@@ -38,6 +38,7 @@ public class UI_AlertText : MonoBehaviour
     {
         Q.Add(new object[] { s, t, false });
         ss = true;
+        StopCoroutine("AlertThread");
         StartCoroutine("AlertThread");
     }
     public void addTextDonstart(string s, float t)
@@ -48,6 +49,7 @@ public class UI_AlertText : MonoBehaviour
         {
             Q.Add(new object[] { s, t, false });
             ss = true;
+            StopCoroutine("AlertThread");
             StartCoroutine("AlertThread");
         }
     }
@@ -59,6 +61,7 @@ public class UI_AlertText : MonoBehaviour
     {
         Q.Add(new object[] { s, t, true });
         ss = true;
+        StopCoroutine("AlertThread");
         StartCoroutine("AlertThread");
     }
     /// <summary>

@@ -1,5 +1,6 @@
 using System.Text;
 using UnityEngine;
+using lanbevio;
 
 public class UI_UserList : MonoBehaviour
 {

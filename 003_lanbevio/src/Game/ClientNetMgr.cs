@@ -5,7 +5,7 @@ namespace Game
     using Game.NetObject;
     using Game.Period;
     using Game.UI;
-    using MyLog;
+    using static Game.MyLog;
     using System;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;

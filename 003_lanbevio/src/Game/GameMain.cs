@@ -47,6 +47,7 @@ namespace Game
         public int huajiao_sms_send_time;
 
         public bool isRun = true;
+        public bool canConnectLogin;
 
         public Game.Commands.CommandSet commands = new Game.Commands.CommandSet(null);
 
@@ -76,7 +77,8 @@ namespace Game
         }
         void Awake()
         {
-            PlayerPrefs.SetInt("LangType", 5);
+            lanbevio.LangManager.LangType = PlayerPrefs.GetInt("LangType", 5);
+            PlayerPrefs.SetInt("LangType", lanbevio.LangManager.LangType);
             s_singleton = this;
             isRun = true;
             new SingletonMgr();
@@ -110,6 +112,9 @@ namespace Game
             Singleton<SingletonMgr>.singleton.AddSingleton(new GameRemotingTypeMgr());
 
             Singleton<SingletonMgr>.singleton.AddSingleton(new global::LangManager());
+            Singleton<SingletonMgr>.singleton.AddSingleton(new lanbevio.LangManager());
+            Singleton<SingletonMgr>.singleton.AddSingleton(new UnityLogMgr());
+            Singleton<SingletonMgr>.singleton.AddSingleton(new NotifiSDKMgr());
 
 
             (GameRemotingTypeMgr.singleton as RemotingTypeCatchMgr).RegAssembly(typeof(IPlayer).Assembly);

@@ -13,6 +13,11 @@ using Debug = UnityEngine.Debug;
 
 namespace Game
 {
+    using ViewManager = lanbevio.ViewManager;
+    using SoundManager = lanbevio.SoundManager;
+    using StaticManager = lanbevio.StaticManager;
+    using UI_Level = lanbevio.UI_Level;
+
     public class MainUIGameManager : MonoBehaviour
     {
         public static MainUIGameManager MGM;

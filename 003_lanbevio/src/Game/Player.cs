@@ -7,6 +7,7 @@ namespace Game
     using UnityEngine;
     using Game.Commands;
     using Game.ItemSpace;
+    using ViewManager = lanbevio.ViewManager;
     /// <summary>
     /// The local player. Its queued net object carries all player traffic and lets ReLogin resend
     /// unanswered messages.
@@ -143,6 +144,16 @@ namespace Game
             SendR("SendToWarZone", new object[] { patchSenderInfo.guid, patchSenderInfo.buff });
             return call;
         }
+        /// <summary>
+        /// Whether the collection (data.items, item indexes by map id) holds item itemIndex of map
+        /// mapId.
+        /// </summary>
+        public bool isHaveItem(int mapId, int itemIndex)
+        {
+            System.Collections.Generic.List<int> list;
+            return data.items != null && data.items.TryGetValue(mapId, out list) && list.Contains(itemIndex);
+        }
+
         public void WarZoneResult(System.Guid guid, SysBuffer buff)
         {
             this.transSenderHelper.Result(this, guid, buff);
@@ -156,9 +167,9 @@ namespace Game
         {
             if (suc)
             {
-                GameManager.GM.addGold(-300);
+                MainUIGameManager.MGM.addGold(-300);
                 data.baseInfo.name = name;
-                GameManager.GM.NickName = name;
+                MainUIGameManager.MGM.NickName = name;
                 ViewManager.VM.NickLoad.GetComponent<UILabel>().text = name;
                 ViewManager.VM.inMenu();
             }

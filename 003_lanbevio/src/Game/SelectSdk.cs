@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Utility;
-using MyLog;
+using static Game.MyLog;
 using MyNet;
 
 namespace Game

@@ -698,6 +698,7 @@ namespace lanbevio
 						}
 						ServerManager.SM.Connected = false;
 						ServerManager.SM.ConnectSelfServer = false;
+						UnityEngine.SceneManagement.SceneManager.LoadScene("MainUI");
 						return;
 					}
 					MyLog.Log("OpGold_QuitToMenu Error !!!");
@@ -720,8 +721,8 @@ namespace lanbevio
 				{
 					this.HiderChangerButton.SetActive(false);
 				}
+				UnityEngine.SceneManagement.SceneManager.LoadScene("MainUI");
 			}
-			UnityEngine.SceneManagement.SceneManager.LoadScene("MainUI");
 		}
 
 		private void exitnn()

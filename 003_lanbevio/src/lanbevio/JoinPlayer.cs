@@ -1,6 +1,6 @@
 using AvoEx;
 using Game;
-using Game.MyLog;
+using static Game.MyLog;
 using System;
 using UnityEngine;
 

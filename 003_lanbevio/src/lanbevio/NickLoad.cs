@@ -33,7 +33,7 @@ namespace lanbevio
 
         void updateName()
         {
-            if (GameManager.GM != null)
+            if (MainUIGameManager.MGM != null)
             {
                 if (UL == null)
                 {

@@ -90,13 +90,13 @@ namespace lanbevio {
         AudioListener.volume = f;
     }
     /// <summary>
-    /// Halves the slider value (1 becomes 0.5) and stores it in plain PlayerPrefs under
-    /// MusicVolume.
+    /// Halves the slider value (1 becomes 0.5) and stores it in EncryptPrefs under "Music", the
+    /// key Start reads.
     /// </summary>
     public void setMusicVolume(float f)
     {
-        PlayerPrefs.SetFloat("MusicVolume", f * 0.5f);
-        PlayerPrefs.Save();
+        EncryptPrefs.SetFloat("Music", f * 0.5f);
+        EncryptPrefs.Save();
         if (GameManager.GM)
         {
             GameManager.GM.MM.AS.volume = f * 0.5f;

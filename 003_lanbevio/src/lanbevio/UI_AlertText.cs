@@ -42,6 +42,7 @@ public class UI_AlertText : MonoBehaviour {
         Q.Add(new object[] { s, t, false });
         
             ss = true;
+            StopCoroutine("AlertThread");
             StartCoroutine("AlertThread");
         
     }
@@ -53,6 +54,7 @@ public class UI_AlertText : MonoBehaviour {
         {
             Q.Add(new object[] { s, t, false });
             ss = true;
+            StopCoroutine("AlertThread");
             StartCoroutine("AlertThread");
         }
     }
@@ -63,6 +65,7 @@ public class UI_AlertText : MonoBehaviour {
         Q.Add(new object[] { s, t, true });
         
             ss = true;
+            StopCoroutine("AlertThread");
             StartCoroutine("AlertThread");
         
     }

@@ -61,5 +61,15 @@ namespace Game.Platform
         
         public abstract void OnEvent( string _e, string p1 );
 
+        public virtual void OpenWebViewWithUrl( string url )
+        {
+            Application.OpenURL( url );
+        }
+
+        public virtual bool IsWechatInstalled()
+        {
+            return false;
+        }
+
     }
 }

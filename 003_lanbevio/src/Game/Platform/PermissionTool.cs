@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using UnityEngine;
-using MyLog;
+using static Game.MyLog;
 
 namespace Game.Platform
 {

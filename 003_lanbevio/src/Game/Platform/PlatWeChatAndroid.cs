@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using MyLog;
+using static Game.MyLog;
 
 namespace Game.Platform
 {
@@ -15,7 +15,7 @@ namespace Game.Platform
 
 		public SysType sysType
 		{
-			get { return SysType.ANDROID; }
+			get { return SysType.Android; }
 		}
 
 		public override void ClearFastLogin()

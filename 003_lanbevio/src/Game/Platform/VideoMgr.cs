@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using Utility;
-using MyLog;
+using static Game.MyLog;
 
 namespace Game.Platform
 {

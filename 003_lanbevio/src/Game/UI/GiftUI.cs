@@ -28,7 +28,7 @@ namespace Game.UI
             }
             else
             {
-                Player.Me.SendToWorld("ConversionGift", Player.Me.guid, input.text);
+                Player.Me.SendToWarZone("ConversionGift", Player.Me.guid, input.text);
             }
             
         }

@@ -1,4 +1,4 @@
-using MyLog;
+using static Game.MyLog;
 using UnityEngine;
 
 
@@ -26,7 +26,7 @@ namespace Game.UI
 
         /// <summary>
         /// shapesImage needs at least MaxNum entries, and null entries are skipped. The choice is
-        /// saved only when GM has a JC, and setController is passed 0 whatever i is.
+        /// saved only when GM has a JC, and the controller is rebuilt in its current mode.
         /// </summary>
         public void onButtonClick(int i)
         {
@@ -51,7 +51,7 @@ namespace Game.UI
                 PlayerPrefs.SetInt("Joy", i);
                 Log.Invoke("devtest JoySetUI {0} ",i);
                 PlayerPrefs.Save();
-                lanbevio.GameManager.GM.JC.setController(0);
+                lanbevio.GameManager.GM.JC.setController(lanbevio.GameManager.GM.JC.JoyMode);
             }
         }
     }

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using System.Runtime.InteropServices;
-using MyLog;
+using static Game.MyLog;
 
 namespace Game.Platform.Android
 {

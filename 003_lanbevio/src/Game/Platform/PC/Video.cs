@@ -1,5 +1,5 @@
 using System;
-using MyLog;
+using static Game.MyLog;
 using UnityEngine;
 
 namespace Game.Platform.PC {
