@@ -7,7 +7,7 @@ using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-static class Program
+public static class Program
 {
 	static int Main(string[] args)
 	{
@@ -48,7 +48,7 @@ static class Program
 
 	// The "Logo" scene: GameMain with the dialog, alert and update box it is wired to, and Logo
 	// with its UITexture.
-	static NickButton BuildLogo()
+	public static NickButton BuildLogo()
 	{
 		var main = new GameObject("GameMain");
 		main.SetActive(false);
