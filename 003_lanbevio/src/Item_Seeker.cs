@@ -43,12 +43,12 @@ public class Item_Seeker : MonoBehaviour
                 {
                     GameManager.GM.HM.healHP(1);
                     ViewManager.VM.Info.addText(Game.Singleton<LangManager>.singleton.getLang("heal"), 2f);
-                    SoundManager.SM.PlayAudio(SoundManager.SM.Heal);
+                    lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Heal);
                 }
                 else if (Item == 1)
                 {
                     component.addSpeed = 7f;
-                    SoundManager.SM.PlayAudio(SoundManager.SM.Speed);
+                    lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Speed);
                 }
                 else if (Item == 2)
                 {
@@ -58,13 +58,13 @@ public class Item_Seeker : MonoBehaviour
                         Quaternion.identity) as GameObject;
                     arrowObj.transform.parent = component.transform;
                     arrowObj.transform.localPosition = new Vector3(0f, 1f, 3.5f);
-                    SoundManager.SM.PlayAudio(SoundManager.SM.Get);
+                    lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Get);
                 }
                 else if (Item == 3)
                 {
                     component.boom = true;
                     GameManager.GM.JC.jBoomb(true);
-                    SoundManager.SM.PlayAudio(SoundManager.SM.Get);
+                    lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Get);
                 }
                 else if (Item == 4)
                 {
@@ -86,7 +86,7 @@ public class Item_Seeker : MonoBehaviour
                     // Sends the seeker's name and the item id so the other clients can build the
                     // same hint text locally.
                     GameManager.GM.MyPlayerFlag.GetPhotonView().RPC("Infohint", PhotonTargets.Others, param);
-                    SoundManager.SM.PlayAudio(SoundManager.SM.Get);
+                    lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Get);
                 }
             }
             catch (Exception e)

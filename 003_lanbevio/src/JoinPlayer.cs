@@ -230,7 +230,7 @@ public class JoinPlayer : MonoBehaviour
         GameManager.GM.UTL.Add(o);
         if (GameManager.GM.UTL.gameObject.GetActive())
         {
-            SoundManager.SM.PlayAudio(SoundManager.SM.Chat);
+            lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Chat);
         }
     }
 
@@ -241,7 +241,7 @@ public class JoinPlayer : MonoBehaviour
                                Singleton<LangManager>.singleton.getLang("joingame"));
         if (GameManager.GM.UTL.gameObject.GetActive())
         {
-            SoundManager.SM.PlayAudio(SoundManager.SM.Chat);
+            lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Chat);
         }
     }
 
@@ -258,7 +258,7 @@ public class JoinPlayer : MonoBehaviour
                 GameManager.GM.UTL.Add((string)o[0]);
                 if (GameManager.GM.UTL.gameObject.GetActive())
                 {
-                    SoundManager.SM.PlayAudio(SoundManager.SM.Chat);
+                    lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Chat);
                 }
             }
         }
@@ -267,7 +267,7 @@ public class JoinPlayer : MonoBehaviour
             GameManager.GM.UTL.Add((string)o[0]);
             if (GameManager.GM.UTL.gameObject.GetActive())
             {
-                SoundManager.SM.PlayAudio(SoundManager.SM.Chat);
+                lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Chat);
             }
         }
     }

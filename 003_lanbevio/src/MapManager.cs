@@ -350,7 +350,7 @@ public class MapManager : MonoBehaviour
 
         // The clip is swapped and playback restarts from the beginning, even if music was already
         // playing.
-        AS.clip = SoundManager.SM.getMusic();
+        AS.clip = lanbevio.SoundManager.SM.getMusic();
 
         if (AS.isPlaying)
         {

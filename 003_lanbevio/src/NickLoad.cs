@@ -1,4 +1,5 @@
 using UnityEngine;
+using lanbevio;
 using AvoEx;
 
 /// <summary>

@@ -1,4 +1,5 @@
 using UnityEngine;
+using lanbevio;
 
 public class SoundManager : MonoBehaviour
 {

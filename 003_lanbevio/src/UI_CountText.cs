@@ -41,7 +41,7 @@ public class UI_CountText : MonoBehaviour
     {
         // Decrements before showing, so setCount(5) shows 4, 3, 2, 1 and then blanks at 0.
         count--;
-        SoundManager.SM.CountSoundSound();
+        lanbevio.SoundManager.SM.CountSoundSound();
         UL.text = "" + count;
         if (count <= 0)
         {

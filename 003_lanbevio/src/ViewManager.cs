@@ -8,7 +8,7 @@ public class ViewManager : MonoBehaviour
     public UI_AlertText Alert;
     public UI_AlertText Info;
     public UI_AlertText Info2;
-    public UI_CountText Count;
+    public lanbevio.UI_CountText Count;
 
     public UIManager UM;
     public UILabel GoldText;

@@ -3,7 +3,6 @@ namespace Foundation { }
 namespace Foundation.Tasks { }
 namespace Game.Message { }
 namespace Game.Period { }
-namespace Game.Effects { }
 namespace Game.Channel { }
 namespace Game.ItemSpace { }
 namespace Game.Time { }

@@ -33,34 +33,10 @@ namespace Game
     }
 
     /// <summary>
-    /// Instances of prefabs from the Resources folders.
+    /// Takes back the resources that their users give up.
     /// </summary>
     public class ResourceMgr : Singleton<ResourceMgr>
     {
-        /// <summary>
-        /// An instance of the prefab under parent; null when the prefab does not load.
-        /// </summary>
-        public GameObject AddGameInstanceAsSubObject(string prefabName, Transform parent)
-        {
-            UnityEngine.Object prefab = Resources.Load(prefabName);
-            if (prefab == null)
-            {
-                return null;
-            }
-            return UnityEngine.Object.Instantiate(prefab, parent) as GameObject;
-        }
-
-        /// <summary>
-        /// Destroys the instance at the end of the frame. The flag is false at the only call.
-        /// </summary>
-        public void DeleteInstance(GameObject obj, bool immediate)
-        {
-            if (obj != null)
-            {
-                UnityEngine.Object.Destroy(obj);
-            }
-        }
-
         public void DeleteResource(ResourceSet.ResourceInfo info)
         {
             info.res = null;

@@ -7,14 +7,12 @@ namespace Game
 {
     /// <summary>
     /// Runs work on background threads and hands each finished task's callback back to the main
-    /// thread, where Update runs it. Start starts minThreads workers; AddTask adds one more, up to
-    /// maxThreads, while work is waiting. NotifyStop takes no new work and lets the workers finish
-    /// the queue; Stop(true) waits for them.
+    /// thread, where Update runs it. Start starts minThreads workers. NotifyStop takes no new work
+    /// and lets the workers finish the queue; Stop(true) waits for them.
     /// </summary>
     public class TaskMgr
     {
         readonly int mMinThreads;
-        readonly int mMaxThreads;
         readonly BlockingCollection<Action> mTasks = new BlockingCollection<Action>();
         readonly ConcurrentQueue<Action> mDone = new ConcurrentQueue<Action>();
         readonly List<Thread> mThreads = new List<Thread>();
@@ -22,31 +20,11 @@ namespace Game
         public TaskMgr(object owner, int minThreads, int maxThreads)
         {
             mMinThreads = minThreads;
-            mMaxThreads = maxThreads;
         }
 
         public void Start()
         {
             while (mThreads.Count < mMinThreads)
-            {
-                StartThread();
-            }
-        }
-
-        /// <summary>
-        /// work runs on a worker thread, then onDone (if any) runs in a later Update.
-        /// </summary>
-        public void AddTask(Action work, Action onDone)
-        {
-            mTasks.Add(() =>
-            {
-                work();
-                if (onDone != null)
-                {
-                    mDone.Enqueue(onDone);
-                }
-            });
-            if (mTasks.Count > 0 && mThreads.Count < mMaxThreads)
             {
                 StartThread();
             }
