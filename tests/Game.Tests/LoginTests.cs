@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using Game.Data;
+using Game.NetObject;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -9,6 +12,15 @@ namespace Game.Tests
 	// Player, with the server stand-in on loopback.
 	public class LoginTests
 	{
+		// A guest who creates the name and is logged in (Player.Me).
+		static void LogIn(string name)
+		{
+			NickButton nick = Program.BuildLogo();
+			Assert.True(Harness.RunUntil(() => nick.gameObject.activeSelf));
+			nick.OnClicked(name);
+			Assert.True(Harness.RunUntil(() => Player.Me != null));
+		}
+
 		[Fact]
 		public void NewGuestCreatesANameAndLogsIn()
 		{
@@ -23,6 +35,114 @@ namespace Game.Tests
 				Assert.True(Harness.RunUntil(() => main));
 				Assert.Equal("Tommy", Player.Me.baseInfo.name);
 			}
+		}
+
+		[Fact]
+		public void KnownAccountLogsStraightIn()
+		{
+			Harness.NewWorld();
+			using (new ServerProcess())
+			{
+				LogIn("Tommy");
+				// The game started again on the same device: same data folder, same "account".
+				string data = Application.persistentDataPath;
+				Harness.NewWorld();
+				Application.persistentDataPath = data;
+				NickButton nick = Program.BuildLogo();
+				bool main = false, asked = false;
+				SceneManager.sceneLoaded += (s, m) => main |= s.name == "Main";
+				Assert.True(Harness.RunUntil(() => (asked |= nick.gameObject.activeSelf) || main));
+				Assert.False(asked);
+				Assert.Equal("Tommy", Player.Me.baseInfo.name);
+			}
+		}
+
+		[Fact]
+		public void TakenNameAlertsNickexist()
+		{
+			Harness.NewWorld();
+			using (new ServerProcess())
+			{
+				LogIn("Tommy");
+				Harness.NewWorld();
+				NickButton nick = Program.BuildLogo();
+				Assert.True(Harness.RunUntil(() => nick.gameObject.activeSelf));
+				nick.OnClicked("Tommy");
+				UILabel alert = GameMain.singleton.Alert.GetComponent<UILabel>();
+				Assert.True(Harness.RunUntil(() => alert.text == "nickname already exists"));
+				Assert.Null(Player.Me);
+			}
+		}
+
+		[Fact]
+		public void OldExeVersionShowsTheUpdateBoxThenQuits()
+		{
+			Harness.NewWorld();
+			using (new ServerProcess("--exe-version", "9.0.0"))
+			{
+				Program.BuildLogo();
+				GameObject box = GameMain.singleton.MsgBox;
+				Assert.True(Harness.RunUntil(() => box.activeSelf));
+				GameMain.singleton.onDownClick();
+				Assert.False(box.activeSelf);
+				Assert.True(EngineLoop.Quitting);
+			}
+		}
+
+		// The rules under the jobs: results, reconnecting, the wire.
+
+		[Fact]
+		public void ResultReachesItsOnResultAlsoAfterAReconnect()
+		{
+			Harness.NewWorld();
+			using (new ServerProcess())
+			{
+				LogIn("Tommy");
+				object result = null;
+				Player.Me.SendR("UseSkin", 1).OnResult += r => result = r;
+				Assert.True(Harness.RunUntil(() => result != null));
+				Assert.Equal(1, result);
+				// Sent while the connection is down: it reconnects, and ReLogin sends the call again.
+				ClientNetMgr.singleton.Close();
+				result = null;
+				Player.Me.SendR("UseSkin", 5).OnResult += r => result = r;
+				Assert.True(Harness.RunUntil(() => result != null));
+				Assert.Equal(0, result);
+			}
+		}
+
+		[Fact]
+		public void NoReconnectWhenTheIntervalIsZero()
+		{
+			Harness.NewWorld();
+			using (new ServerProcess())
+			{
+				LogIn("Tommy");
+				ClientNetMgr.singleton.SetReConnectInterval(0);
+				ClientNetMgr.singleton.Close();
+				bool answered = false;
+				Player.Me.SendR("UseSkin", 0).OnResult += r => answered = true;
+				Assert.False(Harness.RunUntil(() => answered || ClientNetMgr.singleton.IsConnected, 3));
+			}
+		}
+
+		[Fact]
+		public void ContractArgumentSurvivesTheWire()
+		{
+			var types = new RemotingTypeCatchMgr();
+			types.RegAssembly(typeof(IPlayer).Assembly);
+			var data = new PlayerAsyncData
+			{
+				baseInfo = new PlayerInfo { name = "ann", guid = Guid.NewGuid(), gold = 700 },
+				items = new Dictionary<int, List<int>> { { 2, new List<int> { 4, 9 } } },
+			};
+			var call = new MessageCall { kind = WireCodec.Call, iface = typeof(IClientNetObject).FullName, method = "Login", args = new object[] { data } };
+			MessageCall back = WireCodec.Decode(WireCodec.Encode(call), types);
+			Assert.Equal("Login", back.method);
+			var got = Assert.IsType<PlayerAsyncData>(back.args[0]);
+			Assert.Equal(data.baseInfo.guid, got.baseInfo.guid);
+			Assert.Equal(700, got.baseInfo.gold);
+			Assert.Equal(new[] { 4, 9 }, got.items[2]);
 		}
 	}
 }
