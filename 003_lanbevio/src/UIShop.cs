@@ -402,6 +402,11 @@ public class UIShop : MonoBehaviour {
 		// On success the steps run inside a try block, so an exception here skips the remaining
 		// effects without a message.
 		if (opResult.ot == eDMMOp_Result.Success) {
+			// The client keeps its own collection: a new item joins it before the list shows it.
+			List<int> got;
+			if (Player.Me.data.items == null) Player.Me.data.items = new Dictionary<int, List<int>>();
+			if (!Player.Me.data.items.TryGetValue(opResult.mapID, out got)) Player.Me.data.items[opResult.mapID] = got = new List<int>();
+			if (opResult.isNew) got.Add(opResult.itemID);
 			
 			try{
 				IT.it=false;

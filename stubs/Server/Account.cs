@@ -13,7 +13,10 @@ namespace Server
     /// table by the count of slots owned (UIShop.showSlotMoneyNum). The client names no price
     /// for ChangeHider, ReviveHider and PickItem: they cost 50 like the other in-match gold
     /// operations. Counts from Table/value: SkinCount skins, ItemCount1 to ItemCount15 items of
-    /// the 15 maps.
+    /// the 15 maps. The client keeps the gold it shows and sends its totals (SetGold); nothing
+    /// tells it of a change here, so the lobby's nick colour, skin slot and item draw check the
+    /// price and take nothing, as the client shows them, and a gift's gold goes back as the
+    /// answer for the client to add.
     /// </summary>
     class Account : IPlayer, IWorldPlayerFromClient
     {
@@ -111,7 +114,7 @@ namespace Server
             {
                 return 3;
             }
-            if (Pay(SlotPrice(data.fairskins.Count)) == 0)
+            if (info.gold < SlotPrice(data.fairskins.Count))
             {
                 return 2;
             }
@@ -126,7 +129,7 @@ namespace Server
         /// </summary>
         public PickItemResult PickItem()
         {
-            if (Pay(GoldOpPrice) == 0)
+            if (info.gold < GoldOpPrice)
             {
                 return new PickItemResult { ot = eDMMOp_Result.Fail_MoneyNotEnough };
             }
@@ -147,7 +150,7 @@ namespace Server
 
         public int OpGold_NickColor()
         {
-            return Pay(GoldOpPrice);
+            return info.gold < GoldOpPrice ? 0 : 1;
         }
 
         public int OpGold_QuitToMenu()
@@ -204,7 +207,7 @@ namespace Server
                 return 0;
             }
             info.gold += gold;
-            return 1;
+            return gold;
         }
     }
 }

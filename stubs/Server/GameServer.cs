@@ -19,10 +19,12 @@ namespace Server
         public readonly Dictionary<string, DevicesDetailData> devices = new Dictionary<string, DevicesDetailData>();
         public readonly Dictionary<string, int> gifts = new Dictionary<string, int>();
         readonly DateTime openTime = DateTime.Now;
+        readonly string shareUrl;
 
         public GameServer(Dictionary<string, string> settings)
         {
             types.RegAssembly(typeof(IPlayer).Assembly);
+            settings.TryGetValue("share-url", out shareUrl);
             foreach (KeyValuePair<string, string> pair in settings)
             {
                 if (pair.Key.StartsWith("gift."))
@@ -67,7 +69,7 @@ namespace Server
         {
             PlayerInfo info = new PlayerInfo { account = account, guid = Guid.NewGuid(), name = nick, user_id = accounts.Count + 1, level = 1, maxslot = 2 };
             Account a = new Account(this);
-            a.data = new PlayerAsyncData { baseInfo = info, ServerOpenTime = openTime, items = new Dictionary<int, List<int>>(), fairskins = new List<int> { 1, 2 } };
+            a.data = new PlayerAsyncData { baseInfo = info, ServerOpenTime = openTime, items = new Dictionary<int, List<int>>(), fairskins = new List<int> { 1, 2 }, shareUrl = shareUrl };
             accounts[account] = a;
             return a;
         }

@@ -171,9 +171,9 @@ namespace Game
                 aGold -= 1;
                 cGold += 1;
 
-                if (GameManager.GM.GoldText)
+                if (GoldText)
                 {
-                    GameManager.GM.GoldText.text = cGold.ToString();
+                    GoldText.text = cGold.ToString();
                 }
 
                 yield return new WaitForFixedUpdate();
@@ -366,9 +366,9 @@ namespace Game
         public void RefreshMoneyState(int nMoneyNum)
         {
             Player.Me.baseInfo.gold = nMoneyNum;
-            if (GameManager.GM.GoldText)
+            if (GoldText)
             {
-                GameManager.GM.GoldText.text = nMoneyNum.ToString();
+                GoldText.text = nMoneyNum.ToString();
             }
         }
 
@@ -398,9 +398,9 @@ namespace Game
                 pl.StopCoroutine("LoadGoldView");
                 pl.StartCoroutine("LoadGoldView");
                 
-                if (GameManager.GM.GoldText)
+                if (pl.GoldText)
                 {
-                    GameManager.GM.GoldText.text = Player.Me.baseInfo.gold.ToString();
+                    pl.GoldText.text = Player.Me.baseInfo.gold.ToString();
                 }
             }
         }

@@ -5,7 +5,8 @@ using UnityEngine.SceneManagement;
 public class ServerSelect : MonoBehaviour {
 	public int Server = 1;
 	/// <summary>
-	/// Saves the chosen server before clearing game state, disconnecting and reloading MainUI.
+	/// Saves the chosen server before clearing game state, disconnecting and reloading Logo, where
+	/// the cleared game logs in again.
 	/// </summary>
 	public void SS()
         {
@@ -17,7 +18,7 @@ public class ServerSelect : MonoBehaviour {
 			PhotonNetwork.Disconnect();
 
 				
-				SceneManager.LoadScene("MainUI");
+				SceneManager.LoadScene("Logo");
         }
 }
 }

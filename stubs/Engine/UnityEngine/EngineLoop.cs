@@ -203,11 +203,12 @@ namespace UnityEngine
 			foreach (Component c in comps)
 				if (c != null) c.m_Destroyed = true;
 			foreach (GameObject g in gos) g.m_Destroyed = true;
-			if (go != null)
+			// Marked destroyed now, so they read as null: compared as references.
+			if ((object)go != null)
 			{
 				if (go.transform.m_Parent != null) go.transform.m_Parent.m_Children.Remove(go.transform);
 			}
-			else if (comps[0] != null) comps[0].m_GameObject.m_Components.Remove(comps[0]);
+			else if ((object)comps[0] != null) comps[0].m_GameObject.m_Components.Remove(comps[0]);
 			else obj.m_Destroyed = true;
 		}
 

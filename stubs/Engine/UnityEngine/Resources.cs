@@ -1,5 +1,5 @@
 // Stand-in for Unity's Resources and TextAsset (plain: text files come from the Resources folder beside the program;
-// anything else is a blank inactive GameObject, as prefabs and art are engine assets).
+// anything else is a blank inactive GameObject, or a blank of the type Load<T> asks, as prefabs and art are engine assets).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,6 +33,16 @@ namespace UnityEngine
 			o = file != null ? new TextAsset(name, File.ReadAllBytes(file)) : (Object)new GameObject(name, false);
 			s_Cache[path] = o;
 			return o;
+		}
+
+		// Typed: an asset that is not a file is a blank one of the asked type (an image, a clip ...).
+		public static T Load<T>(string path) where T : Object
+		{
+			Object o = Load(path);
+			if (o is T || FindFile(path) != null) return o as T;
+			T blank = (T)Activator.CreateInstance(typeof(T), true);
+			blank.m_Name = Path.GetFileName(path);
+			return blank;
 		}
 
 		// The first file whose name without extension is the asked one (Table/value -> Table/value.txt, .csv, .bytes ...).

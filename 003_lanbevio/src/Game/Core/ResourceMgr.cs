@@ -15,11 +15,11 @@ namespace Game
     public class ResourceSet
     {
         /// <summary>
-        /// The image at path in the Resources folders; null when it does not load as a texture.
+        /// The image at path in the Resources folders.
         /// </summary>
         public Texture2D LoadImageTexture2D(string path)
         {
-            return Resources.Load(path) as Texture2D;
+            return Resources.Load<Texture2D>(path);
         }
 
         /// <summary>

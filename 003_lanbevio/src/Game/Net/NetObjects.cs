@@ -89,7 +89,7 @@ namespace Game.NetObject
     public interface IWorldPlayerFromClient
     {
         /// <summary>
-        /// 1: the gift of code is given; 0: unknown code, or already used by this player.
+        /// The gold the gift of code gives; 0: unknown code, or already used by this player.
         /// </summary>
         int ConversionGift(Guid playerGuid, string code);
     }

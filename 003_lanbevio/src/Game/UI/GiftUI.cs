@@ -28,7 +28,16 @@ namespace Game.UI
             }
             else
             {
-                Player.Me.SendToWarZone("ConversionGift", Player.Me.guid, input.text);
+                // The answer is the gift's gold (0 refused): the client adds it to the gold it
+                // keeps and shows the OK stamp.
+                Player.Me.SendToWarZone("ConversionGift", Player.Me.guid, input.text).OnResult += gold =>
+                {
+                    if ((int)gold > 0)
+                    {
+                        MainUIGameManager.MGM.setGold(MainUIGameManager.MGM.getGold() + (int)gold);
+                        exchangeOK.gameObject.SetActive(true);
+                    }
+                };
             }
             
         }
