@@ -1,6 +1,7 @@
 // The start. It plays Unity's part and no more: it creates the objects of the first scene ("Logo")
 // that the login path finds or is wired to, runs frames through the engine stand-in's loop, and
-// hands the nickname from the command line to NickButton.OnClicked when the nickname dialog shows.
+// hands the nicknames from the command line to NickButton.OnClicked when the nickname dialog shows,
+// the next one each time an alert answers the last (a name that is taken, say).
 // It stops once the "Main" scene has loaded and prints the player's name, gold and level.
 using System;
 using System.Threading;
@@ -11,7 +12,6 @@ public static class Program
 {
 	static int Main(string[] args)
 	{
-		string nick = args.Length > 0 ? args[0] : null;
 		NickButton nickButton = null;
 		bool mainLoaded = false;
 		EngineLoop.SceneBuilder = name => { if (name == "Logo") nickButton = BuildLogo(); };
@@ -19,20 +19,29 @@ public static class Program
 		nickButton = BuildLogo();
 
 		DateTime end = DateTime.Now.AddSeconds(60);
-		bool sent = false;
+		int next = 0;
+		bool waiting = false;
+		float alpha = 0f;
 		while (!mainLoaded && !EngineLoop.Quitting && DateTime.Now < end)
 		{
 			EngineLoop.Frame();
 			Thread.Sleep(10);
-			if (nickButton != null && nickButton.gameObject.activeSelf && !sent)
+			UILabel alert = Game.GameMain.singleton != null ? Game.GameMain.singleton.Alert.GetComponent<UILabel>() : null;
+			if (alert != null && alert.alpha > 0f && alpha <= 0f)
 			{
-				if (nick == null)
+				Console.WriteLine(alert.text);
+				waiting = false;
+			}
+			alpha = alert != null ? alert.alpha : 0f;
+			if (nickButton != null && nickButton.gameObject.activeSelf && !waiting)
+			{
+				if (next == args.Length)
 				{
 					Console.WriteLine("The server asks for a nickname: start again with one, e.g. dotnet run --project example -- Tommy");
 					return 2;
 				}
-				sent = true;
-				nickButton.OnClicked(nick);
+				waiting = true;
+				nickButton.OnClicked(args[next++]);
 			}
 		}
 		if (!mainLoaded || Game.Player.Me == null)

@@ -54,9 +54,9 @@ public class NickButton : MonoBehaviour {
                 n = nick;
                 Debug.Log("devtest --->onCliecked CreatePlayer");
                 Game.ClientNetMgr.singleton.Send("CreatePlayer", nick);
-                // click is set right after sending, so a second tap cannot send CreatePlayer
-                // again before any reply.
-                click = true;
+                // click is cleared again right after sending, so a second tap can send
+                // CreatePlayer again before any reply.
+                click = false;
             }
         }
     }

@@ -209,7 +209,7 @@ public class Player_Controller : MonoBehaviour
 			move_speed = 0.9f;
 			SkinItemLang = num - (1000 - GameManager.GM.MM.Type * 100);
 			((Component)this).transform.parent = GameManager.GM.Hider;
-			GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("Player/Item/" + GameManager.GM.MM.Type + "/Item " + (num - 1000)), ((Component)this).transform) as GameObject;
+			GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("Player/Item/" + GameManager.GM.MM.Type + "/Item " + (num - 1000)), HideRootGameObject ? HideRootGameObject.transform : ((Component)this).transform) as GameObject;
 			gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
 			gameObject.transform.localScale = new Vector3(1.25f, 1.25f, 1.25f);
 			gameObject.transform.rotation = ((Component)this).transform.rotation;

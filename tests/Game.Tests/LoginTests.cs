@@ -58,7 +58,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TakenNameAlertsNickexist()
+		public void TakenNameAlertsNickexistThenAnotherLogsIn()
 		{
 			Harness.NewWorld();
 			using (new ServerProcess())
@@ -71,7 +71,21 @@ namespace Game.Tests
 				UILabel alert = GameMain.singleton.Alert.GetComponent<UILabel>();
 				Assert.True(Harness.RunUntil(() => alert.text == "nickname already exists"));
 				Assert.Null(Player.Me);
+				nick.OnClicked("Tommy2");
+				Assert.True(Harness.RunUntil(() => Player.Me != null));
+				Assert.Equal("Tommy2", Player.Me.baseInfo.name);
 			}
+		}
+
+		[Fact]
+		public void FirstStartWritesThePersonalFile()
+		{
+			Harness.NewWorld();
+			var errors = new List<string>();
+			Application.logMessageReceivedThreaded += (c, s, t) => { if (t == LogType.Error) errors.Add(c); };
+			Program.BuildLogo();
+			Assert.True(System.IO.File.Exists(Application.persistentDataPath + "/PersonalData.txt"));
+			Assert.DoesNotContain(errors, e => e.StartsWith("write LoadPersonalFile"));
 		}
 
 		[Fact]

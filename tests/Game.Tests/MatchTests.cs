@@ -418,7 +418,8 @@ namespace Game.Tests
 			jc.Move(new Vector2(0f, 1f));
 			Assert.Equal(0.9f, pc.rb.velocity.magnitude, 3);
 			EventTriggerListener.Get(jc.HideLeftGameObject).OnPointerDown();
-			Assert.Equal(359f, pc.HideRootGameObject.transform.rotation.eulerAngles.y, 3);
+			// The prop turns with its root.
+			Assert.Equal(359f, pc.HideRootGameObject.transform.GetChild(0).rotation.eulerAngles.y, 3);
 			jc.Jump();
 			Assert.Equal(1.5f, pc.timejump);
 			jc.Low();

@@ -16,6 +16,9 @@ namespace Game
                 return;
             if (!GameMain.singleton.audioOpen)
                 return;
+            m_CurAudioID = resid;
+            m_PlayClip = Resources.Load<AudioClip>("Sound/" + resid);
+            PlayAudio(m_PlayClip, 1f);
         }
         /// <summary>
         /// Plays a one-shot clip on the UI source at the global sound volume times fVolume, e.g.

@@ -24,12 +24,19 @@ namespace Game
         public Config config { get; private set; }
 
         /// <summary>
-        /// Reads the config file, then calls onDone on the next frame.
+        /// Reads the config file, so that it is there as soon as GameMain registers this.
         /// </summary>
-        public IEnumerator Init(Action onDone)
+        public GameConfig()
         {
             TextAsset text = Resources.Load("Config") as TextAsset;
             config = JsonUtility.FromJson<Config>(text.text);
+        }
+
+        /// <summary>
+        /// Calls onDone on the next frame.
+        /// </summary>
+        public IEnumerator Init(Action onDone)
+        {
             yield return null;
             onDone();
         }
