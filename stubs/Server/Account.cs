@@ -13,16 +13,17 @@ namespace Server
     /// table by the count of slots owned (UIShop.showSlotMoneyNum). The client names no price
     /// for ChangeHider, ReviveHider and PickItem: they cost 50 like the other in-match gold
     /// operations. Counts from Table/value: SkinCount skins, ItemCount1 to ItemCount15 items of
-    /// the 15 maps. The client keeps the gold it shows and sends its totals (SetGold); nothing
-    /// tells it of a change here, so the lobby's nick colour, skin slot and item draw check the
-    /// price and take nothing, as the client shows them, and a gift's gold goes back as the
-    /// answer for the client to add.
+    /// the 15 maps. The client keeps the gold it shows and sends its totals (SetGold); a gold
+    /// operation here pushes the new total (IClientPlayer.RefreshMoneyState), save renaming, whose
+    /// 300 the client takes itself, and a gift, whose gold goes back as the answer for the client
+    /// to add.
     /// </summary>
     class Account : IPlayer, IWorldPlayerFromClient
     {
         const int RenamePrice = 300, GoldOpPrice = 50, SkinCount = 279, MaxSlots = 15;
         static readonly int[] itemCounts = { 60, 63, 45, 71, 59, 62, 59, 54, 54, 59, 51, 61, 48, 43, 62 };
         static readonly Random random = new Random();
+        static readonly SkinPrice_Table slotPrices = LoadSlotPrices();
         readonly GameServer server;
         readonly HashSet<string> usedGifts = new HashSet<string>();
         public PlayerAsyncData data;
@@ -54,6 +55,9 @@ namespace Server
             }
         }
 
+        /// <summary>
+        /// Takes price and pushes the new total: 1; 0 when the gold is short.
+        /// </summary>
         int Pay(int price)
         {
             if (info.gold < price)
@@ -61,17 +65,42 @@ namespace Server
                 return 0;
             }
             info.gold -= price;
+            Push(nameof(IClientPlayer.RefreshMoneyState), info.gold);
             return 1;
         }
 
         /// <summary>
-        /// The price of the next skin slot when count slots are owned: the rows of Table/skinprice
-        /// (2: 500 to 14: 72500), which grow as SkinAddCoinNeed's n*n*500+500 for n slots bought.
-        /// There is no row for 15, the most slots (language row "slot15").
+        /// The client's Table/skinprice, beside this program as beside the game: the price of the
+        /// next skin slot by the count of slots owned (2 to 14; 15 is the most, language row "slot15").
         /// </summary>
-        static int SlotPrice(int count)
+        static SkinPrice_Table LoadSlotPrices()
         {
-            return (count - 2) * (count - 2) * 500 + 500;
+            SkinPrice_Table table = new SkinPrice_Table();
+            table.Load("Table/skinprice");
+            table.Init(TableInitType.GameTables);
+            return table;
+        }
+
+        /// <summary>
+        /// A round's reward (GameManager.getPointPlay/End/Spec): baseGold times the factor the
+        /// client sizes its gold bursts by, 1 + 0.03 per player in the game, rounded down, in gold
+        /// (doubled while the boost is on) and in exp. The level rises each time exp reaches the
+        /// client's nextExp, level*20+50, and the rest stays. A find in play gives 5, a won round
+        /// 20 and a spectator's share of its last team's win 10.
+        /// </summary>
+        void Reward(int baseGold, int inGamePlayerCount)
+        {
+            int reward = (int)(baseGold * (1 + 0.03f * inGamePlayerCount));
+            info.gold += info.boost ? reward * 2 : reward;
+            info.exp += reward;
+            while (info.exp >= info.level * 20 + 50)
+            {
+                info.exp -= info.level * 20 + 50;
+                info.level++;
+            }
+            Push(nameof(IClientPlayer.RefreshMoneyState), info.gold);
+            Push(nameof(IClientPlayer.setExp), info.exp);
+            Push(nameof(IClientPlayer.setLevel), info.level);
         }
 
         public void SetGold(int gold)
@@ -106,7 +135,7 @@ namespace Server
         }
 
         /// <summary>
-        /// A new slot holds a random skin.
+        /// A new slot holds a random skin; the skins and the slot count are pushed after the gold.
         /// </summary>
         public int DoAddMaxSlot()
         {
@@ -114,12 +143,14 @@ namespace Server
             {
                 return 3;
             }
-            if (info.gold < SlotPrice(data.fairskins.Count))
+            if (Pay(slotPrices.getValue(data.fairskins.Count)) == 0)
             {
                 return 2;
             }
             data.fairskins.Add(random.Next(1, SkinCount));
             info.maxslot = data.fairskins.Count;
+            Push(nameof(IClientPlayer.setSkins), data.fairskins);
+            Push(nameof(IClientPlayer.setMaxSlot), info.maxslot);
             return 1;
         }
 
@@ -129,7 +160,7 @@ namespace Server
         /// </summary>
         public PickItemResult PickItem()
         {
-            if (info.gold < GoldOpPrice)
+            if (Pay(GoldOpPrice) == 0)
             {
                 return new PickItemResult { ot = eDMMOp_Result.Fail_MoneyNotEnough };
             }
@@ -150,7 +181,7 @@ namespace Server
 
         public int OpGold_NickColor()
         {
-            return info.gold < GoldOpPrice ? 0 : 1;
+            return Pay(GoldOpPrice);
         }
 
         public int OpGold_QuitToMenu()
@@ -169,8 +200,8 @@ namespace Server
         }
 
         /// <summary>
-        /// The match runs on Photon and the client counts its own gold (SetGold); these only tell
-        /// the server, which keeps nothing of them.
+        /// The match runs on Photon; the start of a round only tells the server, which keeps
+        /// nothing of it.
         /// </summary>
         public void GameStart(int team, bool offlineMode)
         {
@@ -178,14 +209,17 @@ namespace Server
 
         public void FindTargetPlay(int inGamePlayerCount)
         {
+            Reward(5, inGamePlayerCount);
         }
 
         public void FindTargetEnd(int inGamePlayerCount)
         {
+            Reward(20, inGamePlayerCount);
         }
 
         public void FindTargetSpec(int inGamePlayerCount)
         {
+            Reward(10, inGamePlayerCount);
         }
 
         /// <summary>

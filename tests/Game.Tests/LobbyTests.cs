@@ -191,8 +191,8 @@ namespace Game.Tests
 			Assert.False(vm.UM.NickChangeUI.activeSelf);
 		}
 
-		// Job 3: the nick colour: the server agrees, the colour is stored and shown on the name labels; the server takes
-		// no gold, as the client shows none taken, so the same 50 buys another.
+		// Job 3: the nick colour: the server takes its 50, the colour is stored and shown on the name labels, and so is
+		// the gold left.
 		[Fact]
 		public void NickColourIsStoredAndShown()
 		{
@@ -206,10 +206,7 @@ namespace Game.Tests
 			Assert.Equal(colour, load.ULNickOperator.color);
 			mgm.MainPlayerNameShow();
 			Assert.Equal(colour, mgm.UIPlayerName.PlayerName.color);
-			Assert.Equal("50", mgm.GoldText.text);
-			PlayerPrefs.DeleteKey("b");
-			load.getColor();
-			Assert.True(Harness.RunUntil(() => PlayerPrefs.HasKey("b")));
+			Assert.Equal("0", mgm.GoldText.text);
 		}
 
 		// The refusals: too little gold for a rename (the client) or the colour (the server), a short name, a leading
@@ -320,19 +317,25 @@ namespace Game.Tests
 			Assert.True(gm.JC.Joy2.activeSelf && !gm.JC.Joy1.activeSelf);
 		}
 
+		// The shop opened, with the prefab of its item rows.
+		CharacterManager OpenShop()
+		{
+			var label = (GameObject)Resources.Load("ItemLabel");
+			label.tag = "ItemList";
+			label.AddComponent<BoxCollider>();
+			Wire(label.AddComponent<ItemLabel>());
+			vm.UM.ShopUIOpen();
+			EngineLoop.Frame();
+			return CharacterManager.CM;
+		}
+
 		// Job 8: the shop: browse the slots, equip one, draw a prop into the collection and list it, step the maps,
 		// preview an item; the slot price comes from Table/skinprice.
 		[Fact]
 		public void ShopBrowsesEquipsAndDrawsProps()
 		{
 			Lobby(1000);
-			var label = (GameObject)Resources.Load("ItemLabel");
-			label.tag = "ItemList";
-			label.AddComponent<BoxCollider>();
-			Wire(label.AddComponent<ItemLabel>());
-			CharacterManager shop = CharacterManager.CM;
-			vm.UM.ShopUIOpen();
-			EngineLoop.Frame();
+			CharacterManager shop = OpenShop();
 			Assert.Equal(" #1", shop.CharLabel.text);
 			Assert.Equal("500", shop.SlotButtonGoldText.text);
 			Assert.Equal("0/60", shop.ULItemIndex.text);
@@ -348,7 +351,7 @@ namespace Game.Tests
 			ItemLabel[] items = Enumerable.Range(0, shop.UIItem.transform.childCount).Select(i => shop.UIItem.transform.GetChild(i).GetComponent<ItemLabel>()).ToArray();
 			Assert.Equal(count - 1, items.Length);
 			ItemLabel got = Assert.Single(items, i => i.Have);
-			Assert.Equal("1000", mgm.GoldText.text);
+			Assert.Equal("950", mgm.GoldText.text);
 			shop.IT.OnTriggerStay(got.GetComponent<BoxCollider>());
 			Assert.Equal("Item " + got.Item + "(Clone)", shop.IT.Item.GetChild(0).name);
 			shop.IT.OnRhsClicked();
@@ -365,12 +368,24 @@ namespace Game.Tests
 			CharacterManager.CM.doAddMaxSlot();
 			Assert.True(Harness.RunUntil(() => Alert(vm.Info) == Lang("needcoin")));
 			Clear(vm.Info);
-			mgm.addGold(100000 - 499);
+			mgm.addGold(400000 - 499);
 			for (int i = 0; i < 14; i++)
 			{
 				CharacterManager.CM.doAddMaxSlot();
 			}
 			Assert.True(Harness.RunUntil(() => Alert(vm.Info) == Lang("skinmax")));
+		}
+
+		// A slot bought: the server takes its price, and the shop shows the new slot and the next price at once.
+		[Fact]
+		public void SlotPurchaseShowsTheNewSlotAndPriceAndTakesTheGold()
+		{
+			Lobby(600);
+			CharacterManager shop = OpenShop();
+			shop.doAddMaxSlot();
+			Assert.True(Harness.RunUntil(() => shop.SlotButtonGoldText.text == "1000"));
+			Assert.Equal("3 / 3", shop.CharSkinNumLabel.text);
+			Assert.Equal("100", mgm.GoldText.text);
 		}
 
 		// GiftUI as its prefab holds it: the OK stamp (GiftOK fades it out) hidden until a gift is given.

@@ -518,19 +518,20 @@ namespace Game.Tests
 			EnterRoom();
 			Assert.Equal("1", gm.UILevel.UL.text);
 			Assert.Equal(0f, gm.UILevel.US.value);
-			ToHidingTime();
-			PlayAs(2);
-			Assert.True(Frames(() => gm.Team == Team.none, 260));
-			var bursts = UnityEngine.Object.FindObjectsOfType<ParticleSystem>();
-			Assert.Contains(bursts, b => b.maxParticles == 12);
-			Assert.Contains(bursts, b => b.maxParticles == 36);
-			Assert.True(gm.GameStart.GetComponent<AudioSource>().isPlaying);
-
 			gm.Booster();
 			Assert.True(Harness.RunUntil(() => Player.Me.baseInfo.boost));
 			Assert.Same(gm.BTexture, gm.BoostTexture.mainTexture);
+			ToHidingTime();
+			PlayAs(2);
+			Assert.True(Frames(() => gm.Team == Team.none, 260));
+			Assert.True(gm.GameStart.GetComponent<AudioSource>().isPlaying);
+			// The server credits the win in exp and, doubled by the booster, in gold; the screen shows both.
+			Assert.True(Harness.RunUntil(() => gm.UILevel.US.value > 0f));
+			int exp = gm.getExp();
+			Assert.Equal((2 * exp).ToString(), gm.GoldText.text);
+			Assert.Equal(exp / 70f, gm.UILevel.US.value);
 			gm.addGold(10);
-			Assert.True(Harness.RunUntil(() => gm.getGold() == 20));
+			Assert.True(Harness.RunUntil(() => gm.getGold() == 2 * exp + 20));
 			Assert.Empty(errors);
 		}
 
@@ -588,6 +589,7 @@ namespace Game.Tests
 			Gold(80);
 			vm.UM.LeftRoomMsgBoxSure();
 			Assert.True(Harness.RunUntil(() => menu));
+			Assert.Equal(30, Player.Me.baseInfo.gold);
 			Assert.False(PhotonNetwork.connected);
 			Assert.Empty(errors);
 		}

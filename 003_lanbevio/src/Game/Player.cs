@@ -159,6 +159,40 @@ namespace Game
             this.transSenderHelper.Result(this, guid, buff);
         }
 
+        /// <summary>
+        /// The server's state (gold, skin slots, level and exp) goes to the manager of the scene
+        /// that is up: the lobby's or the match's.
+        /// </summary>
+        public void RefreshMoneyState(int nMoneyNum)
+        {
+            if (MainUIGameManager.MGM) MainUIGameManager.MGM.RefreshMoneyState(nMoneyNum);
+            else if (lanbevio.GameManager.GM) lanbevio.GameManager.GM.RefreshMoneyState(nMoneyNum);
+        }
+
+        public void setSkins(System.Collections.Generic.List<int> skins)
+        {
+            if (MainUIGameManager.MGM) MainUIGameManager.MGM.setSkins(skins);
+            else if (lanbevio.GameManager.GM) lanbevio.GameManager.GM.setSkins(skins);
+        }
+
+        public void setMaxSlot(int nMaxSlot)
+        {
+            if (MainUIGameManager.MGM) MainUIGameManager.MGM.setMaxSlot(nMaxSlot);
+            else if (lanbevio.GameManager.GM) lanbevio.GameManager.GM.setMaxSlot(nMaxSlot);
+        }
+
+        public void setLevel(int nlevel)
+        {
+            if (MainUIGameManager.MGM) MainUIGameManager.MGM.setLevel(nlevel);
+            else if (lanbevio.GameManager.GM) lanbevio.GameManager.GM.setLevel(nlevel);
+        }
+
+        public void setExp(int e)
+        {
+            if (MainUIGameManager.MGM) MainUIGameManager.MGM.setExp(e);
+            else if (lanbevio.GameManager.GM) lanbevio.GameManager.GM.setExp(e);
+        }
+
 
         /// <summary>
         /// The server's reply to ChangePlayerName. The 300 gold is deducted here, only on success.

@@ -75,12 +75,18 @@ namespace Game.NetObject
     }
 
     /// <summary>
-    /// Game server to client, on the player; Player implements it.
+    /// Game server to client, on the player; Player implements it. The server's state (gold, skin
+    /// slots, level and exp) goes to the manager of the scene that is up.
     /// </summary>
     public interface IClientPlayer
     {
         void PlayerNameChange(bool suc, string name);
         void WarZoneResult(Guid guid, SysBuffer buff);
+        void RefreshMoneyState(int nMoneyNum);
+        void setSkins(List<int> skins);
+        void setMaxSlot(int nMaxSlot);
+        void setLevel(int nlevel);
+        void setExp(int e);
     }
 
     /// <summary>

@@ -138,6 +138,16 @@ namespace Game
                     w.Write(pair.Value);
                 }
             }
+            else if (value is List<int>)
+            {
+                List<int> list = (List<int>)value;
+                w.Write((byte)11);
+                w.Write(list.Count);
+                foreach (int i in list)
+                {
+                    w.Write(i);
+                }
+            }
             else
             {
                 MemoryStream ms = new MemoryStream();
@@ -180,6 +190,13 @@ namespace Game
                 case 10:
                     Type contract = types.Find(r.ReadString());
                     return serializer.Deserialize(new MemoryStream(r.ReadBytes(r.ReadInt32())), null, contract);
+                case 11:
+                    List<int> list = new List<int>();
+                    for (int n = r.ReadInt32(); n > 0; n--)
+                    {
+                        list.Add(r.ReadInt32());
+                    }
+                    return list;
                 default:
                     return null;
             }
