@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using AvoEx;
 using Game;
 using UnityEngine;
@@ -64,9 +65,9 @@ public class JoinPlayer : MonoBehaviour
                 GameManager.GM.Secret,
                 GameManager.GM.getLevel(),
                 type == 4,
-                EncryptPrefs.GetFloat("r", 1f) + ":" +
-                EncryptPrefs.GetFloat("g", 1f) + ":" +
-                EncryptPrefs.GetFloat("b", 1f)
+                EncryptPrefs.GetFloat("r", 1f).ToString(CultureInfo.InvariantCulture) + ":" +
+                EncryptPrefs.GetFloat("g", 1f).ToString(CultureInfo.InvariantCulture) + ":" +
+                EncryptPrefs.GetFloat("b", 1f).ToString(CultureInfo.InvariantCulture)
             };
             // The old avatar is destroyed first so this client never owns two players at once.
             if (GameManager.GM.MyPlayer != null)

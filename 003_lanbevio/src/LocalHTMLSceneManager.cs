@@ -19,8 +19,7 @@ public class LocalHTMLSceneManager : MonoBehaviour {
     }
 
     /// <summary>
-    /// Reuses a GameObject named WebView when one exists, but adds a new UniWebView component on
-    /// every call.
+    /// Reuses a GameObject named WebView and its UniWebView component when they exist.
     /// </summary>
     UniWebView CreateWebView()
     {
@@ -30,7 +29,11 @@ public class LocalHTMLSceneManager : MonoBehaviour {
             go = new GameObject("WebView");
         }
 
-        UniWebView webView = go.AddComponent<UniWebView>();
+        UniWebView webView = go.GetComponent<UniWebView>();
+        if (webView == null)
+        {
+            webView = go.AddComponent<UniWebView>();
+        }
         webView.toolBarShow = true;
 
         return webView;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Text;
+using System.Globalization;
 using UnityEngine;
 using lanbevio;
 
@@ -294,7 +295,7 @@ public class Player_Controller : MonoBehaviour
 			if (pv.instantiationData.Length >= 7)
 			{
 				string[] array = ((string)pv.instantiationData[6]).Split(':');
-				TM.color = new Color(float.Parse(array[0]), float.Parse(array[1]), float.Parse(array[2]));
+				TM.color = new Color(float.Parse(array[0], CultureInfo.InvariantCulture), float.Parse(array[1], CultureInfo.InvariantCulture), float.Parse(array[2], CultureInfo.InvariantCulture));
 			}
 		}
 		catch (Exception ex)

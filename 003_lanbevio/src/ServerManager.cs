@@ -196,7 +196,7 @@ public class ServerManager : MonoBehaviour
             }
             else
             {
-                if (PlayerPrefs.GetInt("Channelvis", 0) == 0)
+                if (PlayerPrefs.GetInt("Channelvis", 0) == 1)
                 {
                     OnJoinChannel(PlayerPrefs.GetString("Channel", "none"), true);
                 }

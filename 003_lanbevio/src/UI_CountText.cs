@@ -63,14 +63,15 @@ public class UI_CountText : MonoBehaviour
 
     /// <summary>
     /// t is a target PhotonNetwork.time in seconds. For example, t = now + 10.6 gives a count of
-    /// 10. Only counts from 2 to 99 start the loop.
+    /// 10. Only counts from 2 to 99 start the loop; any other leaves the count as it is.
     /// </summary>
     public void setCountTimestamp(int t)
     {
-        count = (int)(t - PhotonNetwork.time);
-        if (count < 100 && count>1)
+        int c = (int)(t - PhotonNetwork.time);
+        if (c < 100 && c>1)
         {
             StopCoroutine("CountThread");
+            count = c;
             countstart = true;
             StartCoroutine("CountThread");
         }

@@ -3,6 +3,7 @@ using lanbevio;
 
 using UnityEngine.UI;
 using System.Linq;
+using System.Globalization;
 
 
 public class UI_List : MonoBehaviour
@@ -39,7 +40,7 @@ public class UI_List : MonoBehaviour
                     {
                         string[] tc = ((string)PC.pv.instantiationData[6]).Split(':');
                         sb.Append("[");
-                        sb.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(tc[0]), float.Parse(tc[1]), float.Parse(tc[2]))));
+                        sb.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(tc[0], CultureInfo.InvariantCulture), float.Parse(tc[1], CultureInfo.InvariantCulture), float.Parse(tc[2], CultureInfo.InvariantCulture))));
                         sb.Append("]");
                     }
                     else if (PC.pv.isMine && !PC.AI)
@@ -74,7 +75,7 @@ public class UI_List : MonoBehaviour
                     {
                         string[] tc = ((string)PC.pv.instantiationData[6]).Split(':');
                         sb.Append("[");
-                        sb.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(tc[0]), float.Parse(tc[1]), float.Parse(tc[2]))));
+                        sb.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(tc[0], CultureInfo.InvariantCulture), float.Parse(tc[1], CultureInfo.InvariantCulture), float.Parse(tc[2], CultureInfo.InvariantCulture))));
                         sb.Append("]");
                     }
                     else if (PC.pv.isMine && !PC.AI)

@@ -467,6 +467,10 @@ namespace Game.Tests
 			select.SelectWeixin();
 			Assert.Equal(3, PlatformMgr.singleton.curSDK.platform.id);
 			Assert.True(select.weChatLoginFaile.activeSelf && GameMain.singleton.canConnectLogin);
+			// A phone's row (plat_type 1) starts the WeChat SDK.
+			TableMgr.singleton.platform[3].plat_type = 1;
+			select.SelectWeixin();
+			Assert.IsType<PlatWeChatAndroid>(PlatformMgr.singleton.curSDK);
 			select.SelectWelnodor();
 			Assert.Equal(1, PlatformMgr.singleton.curSDK.platform.id);
 			Assert.False(select.weChatLoginFaile.activeSelf);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Game.Data;
 using Game.NetObject;
+using Game.Platform;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -25,6 +26,8 @@ namespace Game.Tests
 		public void NewGuestCreatesANameAndLogsIn()
 		{
 			Harness.NewWorld();
+			// An SDK account may hold '+', '&' or '#'.
+			PlayerPrefs.SetString("account", "guest+1#a&b");
 			using (new ServerProcess())
 			{
 				NickButton nick = Program.BuildLogo();
@@ -86,6 +89,23 @@ namespace Game.Tests
 			Program.BuildLogo();
 			Assert.True(System.IO.File.Exists(Application.persistentDataPath + "/PersonalData.txt"));
 			Assert.DoesNotContain(errors, e => e.StartsWith("write LoadPersonalFile"));
+		}
+
+		[Fact]
+		public void AnotherStoredMajorVersionStartsTheGameAgain()
+		{
+			Harness.NewWorld();
+			var errors = new List<string>();
+			Application.logMessageReceivedThreaded += (c, s, t) => { if (t == LogType.Exception) errors.Add(c); };
+			string file = Application.persistentDataPath + "/PersonalData.txt";
+			System.IO.Directory.CreateDirectory(Application.persistentDataPath);
+			System.IO.File.WriteAllText(file, "<PersonalInfo><BigVersionName>0</BigVersionName></PersonalInfo>");
+			EngineLoop.SceneBuilder = name => { if (name == "Logo") Program.BuildLogo(); };
+			Program.BuildLogo();
+			GameMain first = GameMain.singleton;
+			Assert.True(Harness.RunUntil(() => GameMain.singleton != null && GameMain.singleton != first && PlatformMgr.singleton.curSDK != null));
+			Assert.Contains("<BigVersionName>1</BigVersionName>", System.IO.File.ReadAllText(file));
+			Assert.Empty(errors);
 		}
 
 		[Fact]

@@ -337,6 +337,7 @@ namespace Game.Tests
 			Assert.Contains(Lang("single"), gm.VerLabel.text);
 			ServerManager.SM.OnJoinChannel("Room7", true);
 			Assert.True(Harness.RunUntil(() => PhotonNetwork.room != null && PhotonNetwork.room.Name == "Room7"));
+			Assert.True(PhotonNetwork.room.IsVisible);
 			Assert.Equal("none", PlayerPrefs.GetString("Channel", "none"));
 			Gold(100);
 			ServerManager.SM.speedChannel();
@@ -415,11 +416,16 @@ namespace Game.Tests
 			Assert.Equal(gm.Hider, pc.transform.parent);
 			Assert.Equal(2, jc.JoyMode);
 			Assert.Equal(1, gm.HM.getHP());
-			jc.Move(new Vector2(0f, 1f));
+			jc.Move(new Vector2(1f, 1f));
 			Assert.Equal(0.9f, pc.rb.velocity.magnitude, 3);
+			Assert.Equal(2f, pc.transform.rotation.eulerAngles.y, 3);
+			// The prop turns with its root, on top of the body's turn, a degree a press.
+			Transform prop = pc.HideRootGameObject.transform.GetChild(0);
 			EventTriggerListener.Get(jc.HideLeftGameObject).OnPointerDown();
-			// The prop turns with its root.
-			Assert.Equal(359f, pc.HideRootGameObject.transform.GetChild(0).rotation.eulerAngles.y, 3);
+			Assert.Equal(1f, prop.rotation.eulerAngles.y, 3);
+			EventTriggerListener.Get(jc.HideRightGameObject).OnPointerDown();
+			EventTriggerListener.Get(jc.HideRightGameObject).OnPointerDown();
+			Assert.Equal(3f, prop.rotation.eulerAngles.y, 3);
 			jc.Jump();
 			Assert.Equal(1.5f, pc.timejump);
 			jc.Low();
@@ -551,9 +557,16 @@ namespace Game.Tests
 			Assert.Equal("[B7F0B1][FF]" + gm.getNick() + "[CC] (Lv.1)\n[FFFFFF][FF]Ann[CC] (Lv.7)\n[b][B2EBF4]-  2  -", users.text);
 			Assert.True(Frames(() => gm.GameReady != null, 30));
 			EngineLoop.Frame(1f);
+			Remote("Player/Player", 2, "Ann", 1001, false, false, 7, false, "1:0.5:0");
+			EngineLoop.Frame(1f);
+			// A device with a decimal comma reads the colour that another sent.
+			var culture = System.Globalization.CultureInfo.CurrentCulture;
+			System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
 			var roster = Add<UILabel>("TeamList");
 			roster.gameObject.AddComponent<UI_List>();
+			System.Globalization.CultureInfo.CurrentCulture = culture;
 			Assert.Contains(" (AI)", roster.text);
+			Assert.Contains("[FF8000]Ann", roster.text);
 			Assert.Equal("房间号: " + PhotonNetwork.room.Name + " ", gm.RoomNumLabel.text);
 
 			var panel = Add<MainJoinpanel>("JoinPanel");
@@ -627,6 +640,8 @@ namespace Game.Tests
 		{
 			EnterRoom();
 			Assert.True(Frames(() => !gm.ReviveButton.activeSelf, 3));
+			// A server time 100 s or more ahead starts no count and leaves the next one free.
+			vm.Count.setCountTimestamp((int)PhotonNetwork.time + 150);
 			vm.Count.setCount(3);
 			Assert.Equal("2", vm.Count.GetComponent<UILabel>().text);
 			Assert.True(Frames(() => vm.Count.GetComponent<UILabel>().text == " ", 3));

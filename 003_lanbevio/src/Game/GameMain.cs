@@ -243,6 +243,12 @@ namespace Game
         public void InitEnd()
         {
             LoadBundleFileList();
+            // A new major version has run ReLogin, which released this object and the
+            // singletons; the Logo scene starts the game again.
+            if (singleton == null)
+            {
+                return;
+            }
             TableMgr.singleton.LoadTables(TableMgr.singleton.CollectClientTables(new List<TableBaseMgr.TableLoader>()));
             TableMgr.singleton.InitUnInitTables(TableInitType.GameTables);
             NameCheckMgr.singleton.Init();
@@ -715,11 +721,10 @@ namespace Game
             if (openLoadFlg == null)
                 openLoadFlg = Singleton<LoadingUIMgr>.singleton.Open();
 
-            // The login request carries the JSON as a query argument. The whole URL is escaped
-            // after it is built, so the braces and quotes in the JSON are percent-encoded.
-            string url = string.Format(Singleton<GameConfig>.singleton.config.LoginUrl + "api/Login?arg={0}", json);
+            // The login request carries the JSON as a query argument, escaped as data, so the
+            // braces, quotes and any '+', '&' or '#' in the account or token are percent-encoded.
+            string url = string.Format(Singleton<GameConfig>.singleton.config.LoginUrl + "api/Login?arg={0}", Uri.EscapeDataString(json));
             MyLog.Log("Login:{0}", Singleton<GameConfig>.singleton.config.LoginUrl);
-            url = Uri.EscapeUriString(url);
             ConnectLogin(url);
         }
 

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using Game;
 using UnityEngine;
 
@@ -494,7 +495,7 @@ namespace lanbevio
 					{
 						num = 50;
 					}
-					gameObject.GetComponent<Object_UIGold>().Setting(UnityEngine.Random.Range(8, 15) + Level);
+					gameObject.GetComponent<Object_UIGold>().Setting(UnityEngine.Random.Range(8, 15) + num);
 					gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
 				}
 				this.UILevel.Setting((float)exp / (float)n, string.Empty + Level);
@@ -923,7 +924,7 @@ namespace lanbevio
                         false,
                         UnityEngine.Random.Range(1, 30),
                         false,
-                        (UnityEngine.Random.Range(0.1f, 1f) + ":" + UnityEngine.Random.Range(0.1f, 1f) + ":" + UnityEngine.Random.Range(0.1f, 1f))
+                        (UnityEngine.Random.Range(0.1f, 1f).ToString(CultureInfo.InvariantCulture) + ":" + UnityEngine.Random.Range(0.1f, 1f).ToString(CultureInfo.InvariantCulture) + ":" + UnityEngine.Random.Range(0.1f, 1f).ToString(CultureInfo.InvariantCulture))
                     };
 					PhotonNetwork.InstantiateSceneObject("Player/AI", new Vector3(UnityEngine.Random.Range(-23f, -30f), 1f, UnityEngine.Random.Range(-6f, -14f)), Quaternion.identity, 0, instantiationData);
 				}
@@ -946,7 +947,7 @@ namespace lanbevio
 					false,
 					UnityEngine.Random.Range(1, 30),
 					false,
-					UnityEngine.Random.Range(0.1f, 1f) + ":" + UnityEngine.Random.Range(0.1f, 1f) + ":" + UnityEngine.Random.Range(0.1f, 1f)
+					UnityEngine.Random.Range(0.1f, 1f).ToString(CultureInfo.InvariantCulture) + ":" + UnityEngine.Random.Range(0.1f, 1f).ToString(CultureInfo.InvariantCulture) + ":" + UnityEngine.Random.Range(0.1f, 1f).ToString(CultureInfo.InvariantCulture)
 				};
 				PhotonNetwork.InstantiateSceneObject("Player/AI", this.MM.HiderPoint[this.MM.Type] + new Vector3(UnityEngine.Random.Range(-3f, 3f),0f,UnityEngine.Random.Range(-3f, 3f)), Quaternion.identity, 0, instantiationData);
 			}

@@ -143,7 +143,7 @@ namespace lanbevio
             }
             else if (GameManager.GM.Team == PunTeams.Team.red && s == 2)
             {
-                GameManager.GM.getPointEnd(GameManager.GM.fcamera.transform.position + GameManager.GM.fcamera.transform.forward);
+                GameManager.GM.getPointEnd(GameManager.GM.fcamera.transform.position + GameManager.GM.fcamera.transform.forward * 4);
                 this.GetComponent<AudioSource>().Play();
             }
             else if(GameManager.GM.LastTeam == PunTeams.Team.blue && (s == 1|| s == 3))

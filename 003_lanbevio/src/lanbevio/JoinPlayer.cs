@@ -2,6 +2,7 @@ using AvoEx;
 using Game;
 using static Game.MyLog;
 using System;
+using System.Globalization;
 using UnityEngine;
 
 namespace lanbevio
@@ -50,7 +51,7 @@ namespace lanbevio
                     GameManager.GM.Secret,
                     GameManager.GM.getLevel(),
 					type == 4,
-                    EncryptPrefs.GetFloat("r",1)+":"+ EncryptPrefs.GetFloat("g", 1) +":"+ EncryptPrefs.GetFloat("b", 1)
+                    EncryptPrefs.GetFloat("r",1).ToString(CultureInfo.InvariantCulture)+":"+ EncryptPrefs.GetFloat("g", 1).ToString(CultureInfo.InvariantCulture) +":"+ EncryptPrefs.GetFloat("b", 1).ToString(CultureInfo.InvariantCulture)
                 };
                 if (GameManager.GM.MyPlayer != null) PhotonNetwork.Destroy(GameManager.GM.MyPlayer);
 
@@ -87,6 +88,7 @@ namespace lanbevio
                     if (GameManager.GM.HelpViewHider)
                     {
                         mshowHelpView = true;
+                        myTimer = 8;
                         int count = PlayerPrefs.GetInt(StaticManager.HelpViewHiderCount, 0);
                         if (count < StaticManager.MaxHelpViewHiderCount)
                         {

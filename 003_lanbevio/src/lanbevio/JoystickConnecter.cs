@@ -699,8 +699,8 @@ namespace lanbevio
         }
         public void MoveRbRight()
         {
-            // Turns the model by only 1 degree per call. The new rotation is built from
-            // HideRootGameObject's local angles, not the model's own angles.
+            // Turns the model by only 1 degree per call, from HideRootGameObject's local angles,
+            // so the turns add up under the body's own rotation.
             if (_PlayerController.HideRootGameObject && !_PlayerController.Lock)
             {
                 for (int i = 0; i < _PlayerController.transform.childCount; i++)
@@ -710,7 +710,7 @@ namespace lanbevio
                     // the buttons silently do nothing.
                     if (t.name == "ModelRoot")
                     {
-                        t.transform.rotation = Quaternion.Euler(new Vector3(_PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.x, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.y + 1, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.z));
+                        t.transform.localRotation = Quaternion.Euler(new Vector3(_PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.x, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.y + 1, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.z));
 
                     }
                 }
@@ -726,7 +726,7 @@ namespace lanbevio
                     Transform t = _PlayerController.transform.GetChild(i);
                     if (t.name == "ModelRoot")
                     {
-                        t.transform.rotation = Quaternion.Euler(new Vector3(_PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.x, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.y - 1, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.z));
+                        t.transform.localRotation = Quaternion.Euler(new Vector3(_PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.x, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.y - 1, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.z));
 
                     }
                 }

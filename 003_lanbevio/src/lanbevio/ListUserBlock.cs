@@ -35,7 +35,7 @@ namespace lanbevio
             {
                 Transform t = GameManager.GM.playerList.GetChild(i);
                 JoinPlayer a = t.GetComponent<JoinPlayer>();
-                if (name.Substring(8) == a.Nick)
+                if (!t.GetComponent<PhotonView>().isMine && name.Substring(8) == a.Nick)
                 {   
                     a.block = !a.block;
                     if (a.block)

@@ -62,11 +62,12 @@ public class UI_CountText : MonoBehaviour {
     public void setCountTimestamp(int t)
     {
         // t is a server time in seconds. For example, 10.7 s remaining truncates to 10. Only
-        // results from 2 to 99 start a count.
-        count = (int)(t-PhotonNetwork.time);
-        if (count < 100 && count > 1)
+        // results from 2 to 99 start a count; any other leaves the count as it is.
+        int c = (int)(t-PhotonNetwork.time);
+        if (c < 100 && c > 1)
         {
             StopCoroutine("CountThread");
+            count = c;
             countstart = true;
             StartCoroutine("CountThread");
         }

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 namespace lanbevio{
 /// <summary>
 /// Builds the team roster text each time the object is enabled. The text is not refreshed while it
@@ -41,7 +42,7 @@ public class UI_List : MonoBehaviour {
 
                         string[] cc = ((string)pc.pv.instantiationData[6]).Split(new[] { ':' });
                         Ss.Append("[");
-                        Ss.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(cc[0]), float.Parse(cc[1]), float.Parse(cc[2]))));
+                        Ss.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(cc[0], CultureInfo.InvariantCulture), float.Parse(cc[1], CultureInfo.InvariantCulture), float.Parse(cc[2], CultureInfo.InvariantCulture))));
                         Ss.Append("]");
 
                         
@@ -83,7 +84,7 @@ public class UI_List : MonoBehaviour {
 
                         string[] cc = ((string)pc.pv.instantiationData[6]).Split(new[] { ':' });
                         Ss.Append("[");
-                        Ss.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(cc[0]), float.Parse(cc[1]), float.Parse(cc[2]))));
+                        Ss.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(cc[0], CultureInfo.InvariantCulture), float.Parse(cc[1], CultureInfo.InvariantCulture), float.Parse(cc[2], CultureInfo.InvariantCulture))));
                         Ss.Append("]");
 
                     }

@@ -21,9 +21,10 @@ namespace Game.Platform
                 {
                     return notisdk;
                 }
+#if UNITY_ANDROID
                 notisdk = new AndroidNotifiSDK();
-                // A constructor never returns null, so this branch never runs and the Android
-                // backend is always used.
+#endif
+                // Any other player uses the desktop backend.
                 if (notisdk == null)
                 {
                     notisdk = new PCNotifiSDK();

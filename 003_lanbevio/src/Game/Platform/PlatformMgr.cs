@@ -21,7 +21,7 @@ namespace Game.Platform
             else
             {
                 // plat_type 0 is the desktop guest SDK; 3 sets none; any other type chooses by row
-                // id, where only id 1 is mapped.
+                // id: 1 Welnodor, 3 WeChat (eGamePlatform).
                 switch (item.plat_type)
                 {
                     case 0:
@@ -37,13 +37,22 @@ namespace Game.Platform
                             case 1:
                                 this.platformSdk = new PlatWelnodorAndroid();
                                 break;
+
+                            case 3:
+                                this.platformSdk = new PlatWeChatAndroid();
+                                break;
                         }
                         break;
+                }
+                // With no SDK for the row, it only logs an error, as for a missing row.
+                if (this.platformSdk == null)
+                {
+                    MyLog.LogError("init Platform Error! no sdk for platform {0}", new object[] { plat_id });
+                    return;
                 }
                 // callBack runs before SdkInit and SdkLogin, so it cannot rely on login having
                 // happened.
                 callBack();
-                // When no SDK was chosen above, platformSdk stays null here.
                 this.platformSdk.SdkInit(item);
                 this.platformSdk.SdkLogin();
             }

@@ -52,8 +52,8 @@ namespace Game.UI
     /// </summary>
     public void ShareToChat(){
             Texture2D t2D = resources.LoadImageTexture2D("Image/Share/share");
-              // Sends the texture's raw pixel data, which is not an encoded image file.
-              byte[] byt = t2D.GetRawTextureData();
+              // The thumbnail goes as an encoded image file.
+              byte[] byt = t2D.EncodeToPNG();
 
             string title =Singleton<ClientString>.singleton.GetClientString(GetTitleID());
             string desc =Singleton<ClientString>.singleton.GetClientString(150) ;
@@ -69,7 +69,7 @@ namespace Game.UI
 	/// </summary>
 	public void ShareToFriends(){
             Texture2D t2D = resources.LoadImageTexture2D("Image/Share/share");
-              byte[] byt = t2D.GetRawTextureData();
+              byte[] byt = t2D.EncodeToPNG();
 
             string title =Singleton<ClientString>.singleton.GetClientString(GetTitleID());
             string desc =Singleton<ClientString>.singleton.GetClientString(150) ;

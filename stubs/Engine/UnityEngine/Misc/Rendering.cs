@@ -61,8 +61,8 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		// No image is decoded here, so a texture holds no pixels.
-		public byte[] GetRawTextureData() { return new byte[0]; }
+		// No image is decoded here, so a texture holds no pixels and encodes to nothing.
+		public byte[] EncodeToPNG() { return new byte[0]; }
 	}
 
 	public class Sprite : Object

@@ -57,7 +57,7 @@ namespace Game.Platform.Android
 
 		public override void Destroy ()
 		{
-			AndroidMgr.SafeCall (room, "LeaveRoom");
+			AndroidMgr.SafeCall (room, "leaveRoom");
 		}
 
 		/// <summary>
