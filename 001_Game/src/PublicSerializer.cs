@@ -341,7 +341,7 @@ namespace Game {
     
     /// <summary>
     /// No instance is created in this routine. The value passed in, possibly default(BattleResult)
-    /// from _5, is filled and returned as it is.
+    /// from ReadBattleResult(object, ProtoReader), is filled and returned as it is.
     /// </summary>
     private static Game.Battles.Datas.BattleResult Read(Game.Battles.Datas.BattleResult a, ProtoReader b) {
       int num;
@@ -4013,8 +4013,7 @@ namespace Game {
     /// object agree, and a mismatch throws InvalidCastException.
     /// </summary>
     protected override void Serialize(int a, object b, ProtoWriter c) {
-      int obj0 = a;
-      switch (obj0) {
+      switch (a) {
         // An unknown key returns without writing anything, so the caller gets an empty message and
         // no error.
         default:
@@ -4159,8 +4158,7 @@ namespace Game {
     /// actually filled, and that may be a different object from the one passed in.
     /// </summary>
     protected override object Deserialize(int a, object b, ProtoReader c) {
-      int obj0 = a;
-      switch (obj0) {
+      switch (a) {
         // An unknown key yields null without reading anything, so the reader's position in the
         // stream is left where it was.
         default:
@@ -4178,25 +4176,25 @@ namespace Game {
         case 5:
           // The helper methods are used for types whose Read never creates an instance. The helper
           // passes in the existing value or the default of the type.
-          return _5(b, c);
+          return ReadBattleResult(b, c);
         case 6:
           return Read(((Game.Battles.Datas.BattleStateData)(b)), c);
         case 7:
           return Read(((Game.Battles.Datas.ObjectBattleAsyncData)(b)), c);
         case 8:
-          return _8(b, c);
+          return ReadClientUseServerInfo(b, c);
         case 9:
           return Read(((ConnectInfoData)(b)), c);
         case 10:
-          return _10(b, c);
+          return ReadAccountInfo(b, c);
         case 11:
           return Read(((Game.Data.Announcement)(b)), c);
         case 12:
-          return _12(b, c);
+          return ReadAnnouncementType(b, c);
         case 13:
           return Read(((Game.Data.BattleSceneAsyncData)(b)), c);
         case 14:
-          return _14(b, c);
+          return ReadSceneBattlePlayerInfo(b, c);
         case 15:
           return Read(((Game.Data.DevicesData)(b)), c);
         case 16:
@@ -4218,15 +4216,15 @@ namespace Game {
         case 24:
           return Read(((GameServerState)(b)), c);
         case 25:
-          return _25(b, c);
+          return ReadInt64Flag(b, c);
         case 26:
-          return _26(b, c);
+          return ReadIntFlag(b, c);
         case 27:
-          return _27(b, c);
+          return ReadLoginData(b, c);
         case 28:
           return Read(((Other)(b)), c);
         case 29:
-          return _29(b, c);
+          return ReadPickItemResult(b, c);
         case 30:
           return Read(((PlayerPrefsData)(b)), c);
         case 31:
@@ -4236,23 +4234,23 @@ namespace Game {
         case 33:
           return Read(((ServerListSysData)(b)), c);
         case 34:
-          return _34(b, c);
+          return ReadSysBuffer(b, c);
         case 35:
           return Read(((TeamData)(b)), c);
         case 36:
-          return _36(b, c);
+          return ReadTeamPlayerSysData(b, c);
         case 37:
-          return _37(b, c);
+          return ReadStringPair(b, c);
         case 38:
-          return _38(b, c);
+          return ReadServerListPair(b, c);
         case 39:
-          return _39(b, c);
+          return ReadIntListPair(b, c);
         case 40:
-          return _40(b, c);
+          return ReadBattleResultPair(b, c);
         case 41:
-          return _41(b, c);
+          return ReadIntPair(b, c);
         case 42:
-          return _42(b, c);
+          return ReadDMMOpResult(b, c);
       }
     }
     
@@ -4260,119 +4258,119 @@ namespace Game {
     /// Unboxes the caller's value when there is one. Otherwise it starts from default(T): null for
     /// a class, or all-zero fields for a struct.
     /// </summary>
-    internal static object _5(object a, ProtoReader b) {
+    internal static object ReadBattleResult(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((Game.Battles.Datas.BattleResult)(a)), b);
       }
       return Read(default(Game.Battles.Datas.BattleResult), b);
     }
     
-    internal static object _8(object a, ProtoReader b) {
+    internal static object ReadClientUseServerInfo(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((ClientUseServerInfo)(a)), b);
       }
       return Read(default(ClientUseServerInfo), b);
     }
     
-    internal static object _10(object a, ProtoReader b) {
+    internal static object ReadAccountInfo(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((Game.Data.AccountInfo)(a)), b);
       }
       return Read(default(Game.Data.AccountInfo), b);
     }
     
-    internal static object _12(object a, ProtoReader b) {
+    internal static object ReadAnnouncementType(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((Game.Data.AnnouncementType)(a)), b);
       }
       return Read(default(Game.Data.AnnouncementType), b);
     }
     
-    internal static object _14(object a, ProtoReader b) {
+    internal static object ReadSceneBattlePlayerInfo(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((Game.Data.BattleSceneAsyncData.BattlePlayerInfo)(a)), b);
       }
       return Read(default(Game.Data.BattleSceneAsyncData.BattlePlayerInfo), b);
     }
     
-    internal static object _25(object a, ProtoReader b) {
+    internal static object ReadInt64Flag(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((Int64Flag)(a)), b);
       }
       return Read(default(Int64Flag), b);
     }
     
-    internal static object _26(object a, ProtoReader b) {
+    internal static object ReadIntFlag(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((IntFlag)(a)), b);
       }
       return Read(default(IntFlag), b);
     }
     
-    internal static object _27(object a, ProtoReader b) {
+    internal static object ReadLoginData(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((LoginData)(a)), b);
       }
       return Read(default(LoginData), b);
     }
     
-    internal static object _29(object a, ProtoReader b) {
+    internal static object ReadPickItemResult(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((PickItemResult)(a)), b);
       }
       return Read(default(PickItemResult), b);
     }
     
-    internal static object _34(object a, ProtoReader b) {
+    internal static object ReadSysBuffer(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((SysBuffer)(a)), b);
       }
       return Read(default(SysBuffer), b);
     }
     
-    internal static object _36(object a, ProtoReader b) {
+    internal static object ReadTeamPlayerSysData(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((TeamPlayerSysData)(a)), b);
       }
       return Read(default(TeamPlayerSysData), b);
     }
     
-    internal static object _37(object a, ProtoReader b) {
+    internal static object ReadStringPair(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((System.Collections.Generic.KeyValuePair<string, string>)(a)), b);
       }
       return Read(default(System.Collections.Generic.KeyValuePair<string, string>), b);
     }
     
-    internal static object _38(object a, ProtoReader b) {
+    internal static object ReadServerListPair(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((System.Collections.Generic.KeyValuePair<int, ServerListSysData>)(a)), b);
       }
       return Read(default(System.Collections.Generic.KeyValuePair<int, ServerListSysData>), b);
     }
     
-    internal static object _39(object a, ProtoReader b) {
+    internal static object ReadIntListPair(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((System.Collections.Generic.KeyValuePair<int, System.Collections.Generic.List<int>>)(a)), b);
       }
       return Read(default(System.Collections.Generic.KeyValuePair<int, System.Collections.Generic.List<int>>), b);
     }
     
-    internal static object _40(object a, ProtoReader b) {
+    internal static object ReadBattleResultPair(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((System.Collections.Generic.KeyValuePair<int, Game.Battles.Datas.BattleResult>)(a)), b);
       }
       return Read(default(System.Collections.Generic.KeyValuePair<int, Game.Battles.Datas.BattleResult>), b);
     }
     
-    internal static object _41(object a, ProtoReader b) {
+    internal static object ReadIntPair(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((System.Collections.Generic.KeyValuePair<int, int>)(a)), b);
       }
       return Read(default(System.Collections.Generic.KeyValuePair<int, int>), b);
     }
     
-    internal static object _42(object a, ProtoReader b) {
+    internal static object ReadDMMOpResult(object a, ProtoReader b) {
       if ((a != null)) {
         return Read(((Game.eDMMOp_Result)(a)), b);
       }
