@@ -8,12 +8,12 @@ public partial class LangManager : Game.Singleton<LangManager> {
         if (count > 10) {
             count = 11;
         }
-        System.Text.StringBuilder TagCont= new System.Text.StringBuilder();
-        TagCont.Append("t");
-        TagCont.Append(count);
+        System.Text.StringBuilder key = new System.Text.StringBuilder();
+        key.Append("t");
+        key.Append(count);
         // Falls back to language type 4 when the player has never saved a language choice.
         int langType = PlayerPrefs.GetInt("LangType", 4);
 
-        return Game.TableMgr.singleton._LangData_Table.getLang(TagCont.ToString(), langType);
+        return Game.TableMgr.singleton._LangData_Table.getLang(key.ToString(), langType);
     }
 }
