@@ -34,7 +34,7 @@ public class Logo : MonoBehaviour
     {
         if (string.IsNullOrEmpty(data.addr))
         {
-            Game.MyLog.Log.Invoke("Logo SetLogin data.addr==''");
+            Game.MyLog.Log("Logo SetLogin data.addr==''");
             Game.GameMain.singleton.CurSDK_onLoginCallback(Game.Platform.PlatformMgr.singleton.curSDK);
 
             return;

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using UnityEngine.SceneManagement;
-using UnityEngine.SceneManagement;
 
 public class Navigator : MonoBehaviour {
 	public Navigator()

@@ -16,7 +16,7 @@ public class NickButton : MonoBehaviour {
 
     public GameObject Nick;
     
-	private string n;
+	private string pendingNick;
     private bool click;
     private bool change;
     private Game.UI.LoadHandel loadHand;
@@ -51,7 +51,7 @@ public class NickButton : MonoBehaviour {
             else
             {
 
-                n = nick;
+                pendingNick = nick;
                 Debug.Log("devtest --->onCliecked CreatePlayer");
                 Game.ClientNetMgr.singleton.Send("CreatePlayer", nick);
                 // click is cleared again right after sending, so a second tap can send
@@ -87,9 +87,9 @@ public class NickButton : MonoBehaviour {
             else
             {
 
-                n = nick;
+                pendingNick = nick;
                 change = true;
-                Game.Player.Me.SendR("ChangePlayerName", n);              
+                Game.Player.Me.SendR("ChangePlayerName", pendingNick);              
                 Nick.SetActive(false);
                 // Setting click blocks OnClicked until dis() or CreateCommand.OnEnd clears it.
                 click = true;
@@ -122,7 +122,7 @@ public class NickButton : MonoBehaviour {
 
         WWWForm sendForm = new WWWForm();
         sendForm.AddField("type", "check");
-        sendForm.AddField("name", n);
+        sendForm.AddField("name", pendingNick);
 
         WWW www1 = new WWW(url, sendForm);
         yield return www1;
@@ -142,11 +142,11 @@ public class NickButton : MonoBehaviour {
             {
                 GameManager.GM.addGold(-300);
             }
-            ViewManager.VM.Alert.addText(n + Game.Singleton<LangManager>.singleton.getLang("nickcreate"), 3f );
-            EncryptPrefs.SetString("Nick", n);
+            ViewManager.VM.Alert.addText(pendingNick + Game.Singleton<LangManager>.singleton.getLang("nickcreate"), 3f );
+            EncryptPrefs.SetString("Nick", pendingNick);
             EncryptPrefs.Save();
             ViewManager.VM.inMenu();
-            GameManager.GM.NickName = n;
+            GameManager.GM.NickName = pendingNick;
             Nick.SetActive(false);
             click = false;
         }
@@ -163,16 +163,16 @@ public class NickButton : MonoBehaviour {
             }
             WWWForm sendForm2 = new WWWForm();
             sendForm2.AddField("type", "add");
-            sendForm2.AddField("name", n);
+            sendForm2.AddField("name", pendingNick);
             WWW www2 = new WWW(url, sendForm2);
             // The result of the "add" request is not checked before the name is saved.
             yield return www2;
             www2.Dispose();
-            ViewManager.VM.Alert.addText(n + Game.Singleton<LangManager>.singleton.getLang("nickcreate"), 3f);
-            EncryptPrefs.SetString("Nick", n);
+            ViewManager.VM.Alert.addText(pendingNick + Game.Singleton<LangManager>.singleton.getLang("nickcreate"), 3f);
+            EncryptPrefs.SetString("Nick", pendingNick);
             EncryptPrefs.Save();
             ViewManager.VM.inMenu();
-            GameManager.GM.NickName = n;
+            GameManager.GM.NickName = pendingNick;
             Nick.SetActive(false);
         }
        
@@ -186,11 +186,11 @@ public class NickButton : MonoBehaviour {
     /// </summary>
     public class CreateCommand : BaseCommand
     {
-        NickButton info;
-        public CreateCommand(NickButton ui)
+        NickButton owner;
+        public CreateCommand(NickButton button)
             : base(Game.Singleton<Game.TableBaseMgr>.singleton.values.client_max_connec_timeout)
         {
-            info = ui;
+            owner = button;
             ViewManager.VM.Loading.SetActive(true);
         }
 
@@ -204,7 +204,7 @@ public class NickButton : MonoBehaviour {
             base.OnUpdate(ft);
             // change is set only in OnChanged, so for a create the command finishes on its first
             // update.
-            if (!info.change)
+            if (!owner.change)
             {
                 ToFinish();
                 ViewManager.VM.Loading.SetActive(false);
@@ -217,10 +217,10 @@ public class NickButton : MonoBehaviour {
         {
             base.OnEnd();
             ViewManager.VM.Loading.SetActive(false);
-            if (info != null)
+            if (owner != null)
             {
-                info.change = false;
-                info.click = false;
+                owner.change = false;
+                owner.click = false;
             }
         }
     }

@@ -27,12 +27,12 @@ public class ServerManager : MonoBehaviour
     private float conntime = 0;
 
     //追加
-    private bool speed = false;
+    private bool randomJoining = false;
     /// <summary>
     /// Set after a failed named-room join, so later random joins use SerialMatching instead of
     /// FillRoom. Cleared in OnJoinedRoom.
     /// </summary>
-    private bool ran = false;
+    private bool useSerialMatching = false;
     /// <summary>
     /// Set by speedChannel. Gives one extra random join before OnPhotonRandomJoinFailed falls back
     /// to creating a room.
@@ -43,7 +43,7 @@ public class ServerManager : MonoBehaviour
     /// directly.
     /// </summary>
     private bool ranroomcreate = false;
-    private int count = 0;
+    private int joinFailCount = 0;
     public int ConnServer;
     /// <summary>Cleared with Connected when the player leaves the match (GameManager.inMenu).</summary>
     public bool ConnectSelfServer;
@@ -102,12 +102,12 @@ public class ServerManager : MonoBehaviour
                     conntime = 0f;
                     if (PhotonNetwork.connected)
                     {
-                        Game.MyLog.Log.Invoke(@"rextest ----ServerManager relogin PhotonNetwork.connected  == true !!");
+                        Game.MyLog.Log(@"rextest ----ServerManager relogin PhotonNetwork.connected  == true !!");
                     } else
                     {
-                        Game.MyLog.Log.Invoke(@"rextest ----ServerManager relogin PhotonNetwork.connected  == false !!");
+                        Game.MyLog.Log(@"rextest ----ServerManager relogin PhotonNetwork.connected  == false !!");
                     }
-                    Game.MyLog.Log.Invoke(@"rextest ----ServerManager relogin LoadScene 0 ", PhotonNetwork.connected);
+                    Game.MyLog.Log(@"rextest ----ServerManager relogin LoadScene 0 ", PhotonNetwork.connected);
                     ServerSelect(0);
                 }
                 else
@@ -121,7 +121,7 @@ public class ServerManager : MonoBehaviour
     //サーバ選択
     public void ServerSelect(int i)
     {
-        Game.MyLog.Log.Invoke(@"rextest ------->ServerManager ServerSelect");
+        Game.MyLog.Log(@"rextest ------->ServerManager ServerSelect");
         string AppID = lanbevio.StaticManager.ConnectCode;
         // Kept so speedChannel can store the current server in PlayerPrefs.
         ConnServer = i;
@@ -142,11 +142,11 @@ public class ServerManager : MonoBehaviour
         {
             PhotonNetwork.Disconnect();
         }
-        ServerSettings ss = PhotonNetwork.PhotonServerSettings;
-        ss.UseCloud(AppID);
-        ss.PreferredRegion = CloudRegionCode.asia;
-        PhotonNetwork.PhotonServerSettings = ss;
-        Game.MyLog.Log.Invoke(@"rextest ServerManager ServerSelect ConnectUsingSettings");
+        ServerSettings settings = PhotonNetwork.PhotonServerSettings;
+        settings.UseCloud(AppID);
+        settings.PreferredRegion = CloudRegionCode.asia;
+        PhotonNetwork.PhotonServerSettings = settings;
+        Game.MyLog.Log(@"rextest ServerManager ServerSelect ConnectUsingSettings");
 
         // Clients only match with others that have the same Version and scene build index, for
         // example "1.0".
@@ -156,10 +156,10 @@ public class ServerManager : MonoBehaviour
     //マスターサーバ接続(親)
     public virtual void OnConnectedToMaster()
     {
-        Game.MyLog.Log.Invoke(@"rextest ServerManager OnConnectedToMaster 1");
+        Game.MyLog.Log(@"rextest ServerManager OnConnectedToMaster 1");
         if (loadHand != null)
         {
-            Game.MyLog.Log.Invoke(@"rextest ServerManager OnConnectedToMaster");
+            Game.MyLog.Log(@"rextest ServerManager OnConnectedToMaster");
             loadHand.Close();
             loadHand = null;
         }
@@ -169,7 +169,7 @@ public class ServerManager : MonoBehaviour
         if (ranroomcreate)
         {
             ranroomcreate = false;
-            count = 0;
+            joinFailCount = 0;
             ExitGames.Client.Photon.Hashtable expectedCustomRoomProperties = new ExitGames.Client.Photon.Hashtable() { { "open", "true" } };//部屋の可視設定
             RoomOptions ro = new RoomOptions();
             ro.MaxPlayers = 25;
@@ -184,7 +184,7 @@ public class ServerManager : MonoBehaviour
             if (PlayerPrefs.GetString("Channel", "none").Equals("none"))
             {
                 //ランダム接続できない場合マッチメイキング                          
-                if (ran)
+                if (useSerialMatching)
                 {
                     PhotonNetwork.JoinRandomRoom(null, 0, MatchmakingMode.SerialMatching, null, null);
                 }
@@ -192,7 +192,7 @@ public class ServerManager : MonoBehaviour
                 {
                     PhotonNetwork.JoinRandomRoom(null, 0, MatchmakingMode.FillRoom, null, null);
                 }
-                speed = true;
+                randomJoining = true;
             }
             else
             {
@@ -209,7 +209,7 @@ public class ServerManager : MonoBehaviour
                 // to random matching, and makes OnJoinChannel store a new name instead of joining.
                 PlayerPrefs.SetString("Channel", "none");
                 PlayerPrefs.Save();
-                speed = false;
+                randomJoining = false;
             }
         }
     }
@@ -217,7 +217,7 @@ public class ServerManager : MonoBehaviour
     //ロビー参加
     public virtual void OnJoinedLobby()
     {
-        if (ran)
+        if (useSerialMatching)
         {
             PhotonNetwork.JoinRandomRoom(null, 0, MatchmakingMode.SerialMatching, null, null);
         }
@@ -284,13 +284,13 @@ public class ServerManager : MonoBehaviour
     //ランダム接続失敗
     public virtual void OnPhotonRandomJoinFailed()
     {
-        Game.MyLog.Log.Invoke(@"ServerManager ----> rextest OnPhotonRandomJoinFailed ");
+        Game.MyLog.Log(@"ServerManager ----> rextest OnPhotonRandomJoinFailed ");
         // A paid quick join first retries the random join once, then creates a room on the next
         // failure.
         if (speedjoin)
         {
             speedjoin = false;
-            if (ran)
+            if (useSerialMatching)
             {
                 PhotonNetwork.JoinRandomRoom(null, 0, MatchmakingMode.SerialMatching, null, null);
             }
@@ -298,7 +298,7 @@ public class ServerManager : MonoBehaviour
             {
                 PhotonNetwork.JoinRandomRoom(null, 0, MatchmakingMode.FillRoom, null, null);
             }
-            Game.MyLog.Log.Invoke(@"ServerManager ----> rextest JoinRandomRoom ");
+            Game.MyLog.Log(@"ServerManager ----> rextest JoinRandomRoom ");
         }
         else
         {
@@ -310,42 +310,42 @@ public class ServerManager : MonoBehaviour
             ro.CustomRoomPropertiesForLobby = new string[] { "open" };
             ro.CustomRoomProperties = expectedCustomRoomProperties;
             PhotonNetwork.CreateRoom(null, ro, null);
-            Game.MyLog.Log.Invoke(@"ServerManager ----> rextest CreateRoom ");
+            Game.MyLog.Log(@"ServerManager ----> rextest CreateRoom ");
         }
 
     }
 
     public virtual void OnCreatedRoom()
     {
-        Game.MyLog.Log.Invoke(@"ServerManager ----> rextest OnCreatedRoom ");
+        Game.MyLog.Log(@"ServerManager ----> rextest OnCreatedRoom ");
     }
 
     public virtual void OnPhotonCreateRoomFailed()
     {
-        Game.MyLog.Log.Invoke(@"ServerManager ----> rextest OnPhotonCreateRoomFailed ");
+        Game.MyLog.Log(@"ServerManager ----> rextest OnPhotonCreateRoomFailed ");
     }
 
     //チャンネル入力失敗
     public virtual void OnPhotonJoinRoomFailed()
     {
-        Game.MyLog.Log.Invoke(@"ServerManager ----> rextest OnPhotonJoinRoomFailed ");
+        Game.MyLog.Log(@"ServerManager ----> rextest OnPhotonJoinRoomFailed ");
         // After 8 failures in a row, ranroomcreate makes the next master connection create a room.
-        count++;
-        if (count > 7)
+        joinFailCount++;
+        if (joinFailCount > 7)
         {
             ranroomcreate = true;
-            count = 0;
+            joinFailCount = 0;
         }
-        ran = true;
-        // speed is true during random matching, so the message and the fallback random join happen
+        useSerialMatching = true;
+        // randomJoining is true during random matching, so the message and the fallback random join happen
         // once per named-channel attempt.
-        if (!speed)
+        if (!randomJoining)
         {
            
             GameViewManager.VM.Alert.addText(Singleton<LangManager>.singleton.getLang("notroomjoin"), 10f);
               PhotonNetwork.JoinRandomRoom(null, 0, MatchmakingMode.SerialMatching, null, null);
             
-            speed = true;
+            randomJoining = true;
         }
         else
         {
@@ -383,8 +383,8 @@ public class ServerManager : MonoBehaviour
     {
         Debug.Log("rextest ----OnPhotonJoinFailed");
         //失敗していたら
-        speed = true;
-        if (ran)
+        randomJoining = true;
+        if (useSerialMatching)
         {
             PhotonNetwork.JoinRandomRoom(null, 0, MatchmakingMode.SerialMatching, null, null);
         }
@@ -420,8 +420,8 @@ public class ServerManager : MonoBehaviour
     {
         GameManager.GM.TimeLabel.text = "?";
         speedjoin = false;
-        ran = false;
-        count = 0;
+        useSerialMatching = false;
+        joinFailCount = 0;
         ranroomcreate = false;
         // Counts joins up to 20. On the next join it resets to 0 and deletes the stored best
         // region, so the region is chosen again.

@@ -23,7 +23,7 @@ public class UIAnimationMask : MonoBehaviour
 		// Restores the remaining fill from elapsed whole seconds when the mask is created during a
 		// cooldown; 4 of 10 seconds gone gives 0.6.
 		if (state == true && TimeMgr.singleton.second - startTime < cdTime) {
-						float diff = 1.0f * (TimeMgr.singleton.second - startTime) / cdTime;
+						float diff = (TimeMgr.singleton.second - startTime) / cdTime;
 						uiTex.fillAmount = 1.0f - diff;
 				} 
 	}

@@ -153,9 +153,9 @@ public class UIShop : MonoBehaviour {
 	}
 	
 	
-	public void showSlotMoneyNumShop(int strgoldtext)
+	public void showSlotMoneyNumShop(int price)
 	{
-		SlotButtonGoldText.text = string.Empty + strgoldtext;
+		SlotButtonGoldText.text = string.Empty + price;
 	}
 	
 	public void getCharacter()
@@ -178,9 +178,9 @@ public class UIShop : MonoBehaviour {
 	int nCount = Game.MainUIGameManager.MGM.getSkins().Count -1;
 	// Looks up the price by the current slot count, so with 3 slots the price for entry 3 is
 	// shown.
-	int 	iSkinMaxSlot = Game.TableMgr.singleton._SkinPrice_Table.getValue( nCount +1   );
+	int 	slotPrice = Game.TableMgr.singleton._SkinPrice_Table.getValue( nCount +1   );
 
-		showSlotMoneyNumShop(iSkinMaxSlot);
+		showSlotMoneyNumShop(slotPrice);
 	}
 
 	public void ViewItem(int MapId)
@@ -288,10 +288,10 @@ public class UIShop : MonoBehaviour {
 		
 			// Result 1 is success with no message; 3 means the slot limit is reached; any other
 			// code shows the not-enough-coins text.
-			if ((int)ret_v == 1) {
+			if ((int)ret_v == (int)eDMMOp_Result.Success) {
 			
 				
-			} else if ((int)ret_v == 3) {
+			} else if ((int)ret_v == (int)eDMMOp_Result.Fail_SkinNumAreadyMax) {
 				
 				
 				lanbevio.ViewManager.VM.Info.addText(Singleton<LangManager>.singleton.getLang("skinmax"), 3);
@@ -316,8 +316,8 @@ public class UIShop : MonoBehaviour {
 	
 
 		int nCount = Game.MainUIGameManager.MGM.getSkins().Count -1;
-		int iSkinMaxSlot = Game.TableMgr.singleton._SkinPrice_Table.getValue( nCount +1   );
-	showSlotMoneyNumShop(iSkinMaxSlot);
+		int slotPrice = Game.TableMgr.singleton._SkinPrice_Table.getValue( nCount +1   );
+	showSlotMoneyNumShop(slotPrice);
 	
 		// Hides the buy-slot button once owned slots reach the table's SkinCount.
 		if( Game.MainUIGameManager.MGM.getSkins().Count >= Game.Singleton<Game.TableBaseMgr>.singleton.values.SkinCount  )
@@ -447,9 +447,9 @@ public class UIShop : MonoBehaviour {
 		};
 	}
 	                    
-	private void haveitem(bool b)
+	private void haveitem(bool isNew)
 	{
-		if (!b) {
+		if (!isNew) {
 		
 			// The badge is shown after 0.1 seconds through Invoke by method name, so renaming
 			// haveretry or havenew breaks it silently.
@@ -484,7 +484,7 @@ void OnDisable()
 			
 			// Only result 1 commits the equipped slot locally; other codes show the
 			// not-enough-coins text.
-			if ((int)ret_v == 1) {
+			if ((int)ret_v == (int)eDMMOp_Result.Success) {
 				lanbevio.SoundManager.SM.PickSound ();
 				ani.avatar = null;
 				if ( PS.isPlaying ) {

@@ -23,7 +23,7 @@ public class UnityLogMgr : Singleton<UnityLogMgr>
         }
         catch (System.Exception ex)
         {
-            Game.MyLog.LogError.Invoke("UnityLogMgr WriteLog ex={0}",ex);
+            Game.MyLog.LogError("UnityLogMgr WriteLog ex={0}",ex);
         }
     }
 }

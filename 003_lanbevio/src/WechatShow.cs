@@ -11,14 +11,14 @@ using Game.Platform;
         {
             // The share panel is only turned on when the WeChat check passes; otherwise it stays
             // as set in the scene.
-            if (Install() == true)
+            if (IsWechatInstalled() == true)
             {
                 Debug.Log(Singleton<PlatformMgr>.singleton.curSDK.IsWechatInstalled());
                 shareUI.SetActive(true);
             }
         }
 
-	bool Install()
+	bool IsWechatInstalled()
 	{
 
 		return PlatWeChatAndroid.IsWechatInstalledlxy();
