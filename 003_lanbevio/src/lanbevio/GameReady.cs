@@ -23,10 +23,10 @@ namespace lanbevio
                 {
                     PhotonNetwork.Destroy(GameManager.GM.GameReady.gameObject);
                 }
-                GameObject gs = GameObject.Find("GameStart(Clone)");
-                if (gs != null)
+                GameObject gameStart = GameObject.Find("GameStart(Clone)");
+                if (gameStart != null)
                 {
-                    PhotonNetwork.Destroy(gs);
+                    PhotonNetwork.Destroy(gameStart);
                 }
             }
             GameManager.GM.GameReady = this.transform;
@@ -53,13 +53,13 @@ namespace lanbevio
 
                     // Seconds still remaining by the network clock; a value above 5 means this
                     // client's local timer ran out well ahead of the shared deadline.
-                    int i = StaticManager.GameReadyTime - (int)(PhotonNetwork.time - (int)GetComponent<PhotonView>().instantiationData[0]);
+                    int secondsLeft = StaticManager.GameReadyTime - (int)(PhotonNetwork.time - (int)GetComponent<PhotonView>().instantiationData[0]);
                     // The master's timer is behind the network clock, so it waits the remaining
                     // time, records a warning and hands the master role to a random other player.
-                    if (i > 5)
+                    if (secondsLeft > 5)
                     {
                         GameManager.GM.warning++;
-                        times = i;
+                        times = secondsLeft;
                         if (PhotonNetwork.otherPlayers.Length > 0)
                         {
                             PhotonNetwork.SetMasterClient(PhotonNetwork.otherPlayers[Random.Range(0, PhotonNetwork.otherPlayers.Length)]);
@@ -67,10 +67,10 @@ namespace lanbevio
                     }
                     else
                     {
-                        object[] dat;
-                        dat = new object[1];
-                        dat[0] = PhotonNetwork.time;
-                        PhotonNetwork.InstantiateSceneObject("GameStart", new Vector3(0, 0, 0), Quaternion.identity, 0, dat);
+                        object[] data;
+                        data = new object[1];
+                        data[0] = PhotonNetwork.time;
+                        PhotonNetwork.InstantiateSceneObject("GameStart", new Vector3(0, 0, 0), Quaternion.identity, 0, data);
                         // Destroy follows the spawn so the round is never left without a phase
                         // object.
                         PhotonNetwork.Destroy(this.gameObject);

@@ -95,7 +95,7 @@ namespace lanbevio
         /// hider win, 4 means restart and awards no points.
         /// </summary>
         [PunRPC]
-        public void gameEnd(int s)
+        public void gameEnd(int result)
         {
 
 			Dictionary<string,System.Object> dataDic = new Dictionary<string, System.Object>();
@@ -115,25 +115,25 @@ namespace lanbevio
 			}
             GameManager.GM.JC.setController(ControllerType.Spec);
 			string info = string.Empty;
-            if(s == 1)
+            if(result == 1)
             {
 				info = "[B2CCFF]" + Singleton<LangManager>.singleton.getLang("hidewin");
 			}
-            else if (s == 2)
+            else if (result == 2)
             {
 				info = "[FFA7A7]" + Singleton<LangManager>.singleton.getLang("seekwin");
             }
-			else if (s == 3)
+			else if (result == 3)
 			{
 				info = "[B2CCFF]" + Singleton<LangManager>.singleton.getLang("timeover");
 			}
-			else if (s == 4)
+			else if (result == 4)
 			{
 				info = Singleton<LangManager>.singleton.getLang("restart");
 			}
 
 			GameViewManager.VM.Alert.addText(info, 10);
-			if (GameManager.GM.Team == PunTeams.Team.blue && (s == 1 || s == 3))
+			if (GameManager.GM.Team == PunTeams.Team.blue && (result == 1 || result == 3))
 			{
 				// Current winners get points through getPointEnd. Players whose previous team won
 				// get points through getPointSpec instead. The first matching branch is the only
@@ -141,16 +141,16 @@ namespace lanbevio
 				GameManager.GM.getPointEnd(GameManager.GM.fcamera.transform.position + GameManager.GM.fcamera.transform.forward * 4);
 				this.GetComponent<AudioSource>().Play();
             }
-            else if (GameManager.GM.Team == PunTeams.Team.red && s == 2)
+            else if (GameManager.GM.Team == PunTeams.Team.red && result == 2)
             {
                 GameManager.GM.getPointEnd(GameManager.GM.fcamera.transform.position + GameManager.GM.fcamera.transform.forward * 4);
                 this.GetComponent<AudioSource>().Play();
             }
-            else if(GameManager.GM.LastTeam == PunTeams.Team.blue && (s == 1|| s == 3))
+            else if(GameManager.GM.LastTeam == PunTeams.Team.blue && (result == 1|| result == 3))
             {
 				GameManager.GM.getPointSpec(GameManager.GM.fcamera.transform.position + GameManager.GM.fcamera.transform.forward * 4);
 			}
-            else if (GameManager.GM.LastTeam == PunTeams.Team.red && s == 2)
+            else if (GameManager.GM.LastTeam == PunTeams.Team.red && result == 2)
             {
 				GameManager.GM.getPointSpec(GameManager.GM.fcamera.transform.position + GameManager.GM.fcamera.transform.forward * 4);
 			}
@@ -162,13 +162,13 @@ namespace lanbevio
             // three children.
             for (int a = 0; a < GameManager.GM.Hider.childCount; a++) {
 				Transform t = GameManager.GM.Hider.GetChild(a);
-				Player_Controller npc = t.GetComponent<Player_Controller>();
-                npc.TM.gameObject.SetActive(true);
+				Player_Controller pc = t.GetComponent<Player_Controller>();
+                pc.TM.gameObject.SetActive(true);
                 if (t.GetChild(2).GetComponent<MeshRenderer>() != null)
                 {
 					Material mat = t.GetChild(2).GetComponent<MeshRenderer>().material;
 					mat.shader = GameManager.GM.shader;
-					npc.TM.transform.localPosition = new Vector3(0,((MeshRenderer)npc.transform.GetChild(2).GetComponent<MeshRenderer>()).bounds.size.y+1,0);
+					pc.TM.transform.localPosition = new Vector3(0,pc.transform.GetChild(2).GetComponent<MeshRenderer>().bounds.size.y+1,0);
                 }
                 
             }

@@ -71,12 +71,12 @@ namespace lanbevio
             {
                 if (PhotonNetwork.isMasterClient)
                 {
-                    object[] dat;
-                    dat = new object[1];
+                    object[] data;
+                    data = new object[1];
                     // The time is cut down to whole seconds, because GameReady reads this value
                     // back as an int.
-                    dat[0] = (int)PhotonNetwork.time;
-                    PhotonNetwork.InstantiateSceneObject("GameReady", new Vector3(0, 0, 0), Quaternion.identity, 0, dat);
+                    data[0] = (int)PhotonNetwork.time;
+                    PhotonNetwork.InstantiateSceneObject("GameReady", new Vector3(0, 0, 0), Quaternion.identity, 0, data);
                     GameManager.GM.GameStartTeam();
                     PhotonNetwork.Destroy(this.gameObject);
                     wait = false;

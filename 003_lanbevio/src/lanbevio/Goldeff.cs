@@ -5,10 +5,10 @@ namespace lanbevio
 	public class Goldeff : MonoBehaviour {
 		public void Setting(int count)
 		{
-			ParticleSystem pa = GetComponent<ParticleSystem> ();
+			ParticleSystem particles = GetComponent<ParticleSystem> ();
 			// count sets the particle limit before playback starts.
-			pa.maxParticles = count;
-			pa.Play ();
+			particles.maxParticles = count;
+			particles.Play ();
 		}
 
 	}

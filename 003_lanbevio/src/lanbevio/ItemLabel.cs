@@ -9,16 +9,16 @@ namespace lanbevio
         public UILabel UL;
         public GameObject UICheckTexture;
 
-        public void Setting(int i, string n, bool have)
+        public void Setting(int item, string itemName, bool have)
         {
             // Entry 0 gets no collider, so ItemTrigger can never preview it.
-            if (i == 0)
+            if (item == 0)
             {
                 GetComponent<BoxCollider>().enabled = false;
             }
-            Item = i;
+            Item = item;
             Have = have;
-            UL.text = i + "." + n;
+            UL.text = item + "." + itemName;
             if (have)
             {
                 UICheckTexture.SetActive(true);

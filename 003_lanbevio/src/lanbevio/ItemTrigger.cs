@@ -127,8 +127,8 @@ namespace lanbevio
             {
                 UL.text = "1."+ Game.Singleton<LangManager>.singleton.getLang("office") + " " + Game.Singleton<LangManager>.singleton.getLang("object");
             }
-            Game.MyLog.Log.Invoke("devtest map id is {0} ", new object[] { nMapId });
-            Game.MyLog.Log.Invoke("devtest map id is {0} ", new object[] { "1." + Game.Singleton<LangManager>.singleton.getLang("office") + " " + Game.Singleton<LangManager>.singleton.getLang("object") });
+            Game.MyLog.Log("devtest map id is {0} ", nMapId);
+            Game.MyLog.Log("devtest map id is {0} ", "1." + Game.Singleton<LangManager>.singleton.getLang("office") + " " + Game.Singleton<LangManager>.singleton.getLang("object"));
         }
 
         
@@ -157,26 +157,26 @@ namespace lanbevio
                 if (!it)
                 {
                     NGUITools.DestroyChildren(Item);
-                    GameObject p;
+                    GameObject model;
                     int item = coll.GetComponent<ItemLabel>().Item;
                     // Resource folders are 0-based, while Type and the config keys are 1-based.
-                    int t = Type-1;
+                    int folder = Type-1;
 
-                    p = Instantiate(Resources.Load("Player/Item/" + t + "/Item " + item), Item) as GameObject;
-                    int Size = Game.TableMgr.singleton._ConfigItem_Table.getValue(Type + "_" + item);
+                    model = Instantiate(Resources.Load("Player/Item/" + folder + "/Item " + item), Item) as GameObject;
+                    int size = Game.TableMgr.singleton._ConfigItem_Table.getValue(Type + "_" + item);
                     // A negative table value means no configured size, so 75 is used.
-                    if(Size<0)
+                    if(size<0)
                     {
-                        Size = 75;
+                        size = 75;
                     }
-                    p.transform.localScale = new Vector3(Size, Size, Size);
-                    p.transform.localPosition = new Vector3(0, 0, 0);
+                    model.transform.localScale = new Vector3(size, size, size);
+                    model.transform.localPosition = new Vector3(0, 0, 0);
                     // Objects the player does not have are drawn with the placeholder material.
                     if (!coll.GetComponent<ItemLabel>().Have)
                     {
-                        if (p.GetComponent<MeshRenderer>() != null)
+                        if (model.GetComponent<MeshRenderer>() != null)
                         {
-                            p.GetComponent<MeshRenderer>().material = mat;
+                            model.GetComponent<MeshRenderer>().material = mat;
                         }
                     }
                     it = true;

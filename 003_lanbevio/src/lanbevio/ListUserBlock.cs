@@ -15,14 +15,14 @@ namespace lanbevio
                 Transform t = GameManager.GM.playerList.GetChild(i);
                 if (!t.GetComponent<PhotonView>().isMine)
                 {
-                    JoinPlayer a = t.GetComponent<JoinPlayer>();
-                    if (a.block)
+                    JoinPlayer player = t.GetComponent<JoinPlayer>();
+                    if (player.block)
                     {
-                        UP.AddItem("[FF0000]"+a.Nick);
+                        UP.AddItem("[FF0000]"+player.Nick);
                     }
                     else
                     {
-                        UP.AddItem("[FFFFFF]" + a.Nick);
+                        UP.AddItem("[FFFFFF]" + player.Nick);
                     }
                 }
             }
@@ -34,17 +34,17 @@ namespace lanbevio
             for (int i = 0; i < GameManager.GM.playerList.childCount; i++)
             {
                 Transform t = GameManager.GM.playerList.GetChild(i);
-                JoinPlayer a = t.GetComponent<JoinPlayer>();
-                if (!t.GetComponent<PhotonView>().isMine && name.Substring(8) == a.Nick)
+                JoinPlayer player = t.GetComponent<JoinPlayer>();
+                if (!t.GetComponent<PhotonView>().isMine && name.Substring(8) == player.Nick)
                 {   
-                    a.block = !a.block;
-                    if (a.block)
+                    player.block = !player.block;
+                    if (player.block)
                     {
-                        GameManager.GM.UTL.Add("[FFC19E]"+a.Nick + " OFF");
+                        GameManager.GM.UTL.Add("[FFC19E]"+player.Nick + " OFF");
                     }
                     else
                     {
-                        GameManager.GM.UTL.Add(  "[FFC19E]" + a.Nick +" ON" );
+                        GameManager.GM.UTL.Add(  "[FFC19E]" + player.Nick +" ON" );
                     }
                     break;
                 }

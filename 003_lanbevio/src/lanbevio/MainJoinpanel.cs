@@ -15,7 +15,7 @@ namespace lanbevio
 
         void Updat()
         {
-            StringBuilder a = new StringBuilder();
+            StringBuilder sb = new StringBuilder();
 
             if (GameManager.GM.playerList.childCount > 10)
             {
@@ -24,18 +24,18 @@ namespace lanbevio
                 for (int i = 0; i < GameManager.GM.playerList.childCount; i++)
                 {
                     Transform t = GameManager.GM.playerList.GetChild(i);
-                    JoinPlayer j = t.GetComponent<JoinPlayer>();
-                    a.Append("[FFFFFF]");
-                    a.Append("[FF]");
-                    a.Append(j.Nick);
-                    a.Append("[CC]");
-                    a.Append(j.Level);
-                    a.Append("\n");
+                    JoinPlayer player = t.GetComponent<JoinPlayer>();
+                    sb.Append("[FFFFFF]");
+                    sb.Append("[FF]");
+                    sb.Append(player.Nick);
+                    sb.Append("[CC]");
+                    sb.Append(player.Level);
+                    sb.Append("\n");
                 }
-                a.Append("[b][B2EBF4]-  ");
-                a.Append(GameManager.GM.playerList.childCount);
-                a.Append("  -");
-                ul.text = a.ToString();
+                sb.Append("[b][B2EBF4]-  ");
+                sb.Append(GameManager.GM.playerList.childCount);
+                sb.Append("  -");
+                ul.text = sb.ToString();
             }
             else
             {

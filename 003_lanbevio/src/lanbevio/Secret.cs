@@ -7,14 +7,14 @@ namespace lanbevio
         public GameObject t;
         private bool start;
         /// <summary>
-        /// The first call only sets start, so the initial change is ignored. Later calls copy b
+        /// The first call only sets start, so the initial change is ignored. Later calls copy isOn
         /// into GM.Secret and show t for 8 seconds.
         /// </summary>
-        public void OnChange(bool b)
+        public void OnChange(bool isOn)
         {
             if (start)
             {
-                if (b)
+                if (isOn)
                 {
                     GameManager.GM.Secret = true;
                 }
