@@ -91,15 +91,15 @@ namespace lanbevio
 
 		public bool joinalret;
 
-		private int aExp;
+		private int pendingExp;
 
-		private int aGold;
+		private int pendingGold;
 
 		private bool end;
 
 		public int c = 4;
 
-		private float mt;
+		private float managerTimer;
 
 		public GameObject HiderChangerButton;
 
@@ -143,7 +143,7 @@ namespace lanbevio
 
 		private bool exitn;
 
-		private float tt;
+		private float restartTimer;
 
 		private void Start()
 		{
@@ -178,30 +178,30 @@ namespace lanbevio
 			if (this.GameStart != null)
 			{
 				Player.Me.SendR("FindTargetPlay", this.inGamePlayerCount);
-				int num = 0;
-				float num2 = (float)this.inGamePlayerCount * 0.03f + 1f;
+				int gold = 0;
+				float factor = this.inGamePlayerCount * 0.03f + 1f;
 				if (PhotonNetwork.offlineMode)
 				{
-					num2 = 0.3f;
+					factor = 0.3f;
 				}
 
 				if (this.Team == Team.blue)
 				{
 					if (this.rev)
 					{
-						num = (int)((200f - this.GameTimes) / 11f * num2);
+						gold = (int)((200f - this.GameTimes) / 11f * factor);
 					}
 					else
 					{
-						num = (int)((200f - this.GameTimes) / 9f * num2);
+						gold = (int)((200f - this.GameTimes) / 9f * factor);
 					}
 				}
 				else if (this.Team == Team.red)
 				{
-					num = (int)(3.3f * num2);
+					gold = (int)(3.3f * factor);
 				}
-				EffManager.EM.EffLoad(2, num, v);
-				EffManager.EM.EffLoad(3, num * 3, v);
+				EffManager.EM.EffLoad(2, gold, v);
+				EffManager.EM.EffLoad(3, gold * 3, v);
 			}
 		}
 
@@ -230,30 +230,30 @@ namespace lanbevio
 			if (204 - (int)(PhotonNetwork.time - (double)this.GameStart.GetComponent<PhotonView>().instantiationData[0]) < 104)
 			{
 				Player.Me.SendR("FindTargetEnd", this.inGamePlayerCount);
-				int num = 0;
-				float num2 = (float)this.inGamePlayerCount * 0.03f + 1f;
+				int gold = 0;
+				float factor = this.inGamePlayerCount * 0.03f + 1f;
 				if (PhotonNetwork.offlineMode)
 				{
-					num2 = 0.3f;
+					factor = 0.3f;
 				}
 				if (this.Team == Team.blue)
 				{
 					if (this.rev)
 					{
-						num = (int)(33f * num2);
+						gold = (int)(33f * factor);
 					}
 					else
 					{
-						num = (int)(43f * num2);
+						gold = (int)(43f * factor);
 					}
-					EffManager.EM.EffLoad(2, num, v);
-					EffManager.EM.EffLoad(3, num * 3, v);
+					EffManager.EM.EffLoad(2, gold, v);
+					EffManager.EM.EffLoad(3, gold * 3, v);
 				}
 				else if (this.Team == Team.red)
 				{
-					num = (int)(10f * num2);
-					EffManager.EM.EffLoad(2, num, v);
-					EffManager.EM.EffLoad(3, num * 3, v);
+					gold = (int)(10f * factor);
+					EffManager.EM.EffLoad(2, gold, v);
+					EffManager.EM.EffLoad(3, gold * 3, v);
 				}
 			}
 		}
@@ -263,16 +263,16 @@ namespace lanbevio
 			if (this.GameTimes < 104f && this.Team == Team.none && this.LastTeam != Team.none)
 			{
 				Player.Me.SendR("FindTargetSpec", this.inGamePlayerCount);
-				int num = 0;
-				float num2 = (float)this.inGamePlayerCount * 0.03f + 1f;
+				int gold = 0;
+				float factor = this.inGamePlayerCount * 0.03f + 1f;
 				if (PhotonNetwork.offlineMode)
 				{
-					num2 = 0.3f;
+					factor = 0.3f;
 				}
-				num = (int)(6f * num2);
+				gold = (int)(6f * factor);
 				this.LastTeam = Team.none;
-				EffManager.EM.EffLoad(2, num, v);
-				EffManager.EM.EffLoad(3, num * 3, v);
+				EffManager.EM.EffLoad(2, gold, v);
+				EffManager.EM.EffLoad(3, gold * 3, v);
 				this.GameStart.GetComponent<AudioSource>().Play();
 				return;
 			}
@@ -455,7 +455,7 @@ namespace lanbevio
 		{
 			if (this.UILevel)
 			{
-				this.UILevel.Setting((float)this.getExp() / (float)this.nextExp(this.getLevel()), string.Empty + this.getLevel());
+				this.UILevel.Setting((float)this.getExp() / this.nextExp(this.getLevel()), string.Empty + this.getLevel());
 			}
 		}
 
@@ -471,34 +471,34 @@ namespace lanbevio
 		private IEnumerator LoadLevelExpView()
 		{
 			int exp = this.getExp();
-			int Level = this.getLevel();
-			int n = this.nextExp(Level);
-			while (this.aExp > 0)
+			int level = this.getLevel();
+			int nextLevelExp = this.nextExp(level);
+			while (this.pendingExp > 0)
 			{
-				this.aExp--;
+				this.pendingExp--;
 				exp++;
 				if (exp % 7 == 0)
 				{
 					SoundManager.SM.PlayAudio(SoundManager.SM.Expup);
 				}
-				if (exp >= n)
+				if (exp >= nextLevelExp)
 				{
 					exp = 0;
-					this.aExp = 0;
-					n = this.nextExp(this.getLevel());
-					Level++;
+					this.pendingExp = 0;
+					nextLevelExp = this.nextExp(this.getLevel());
+					level++;
 					SoundManager.SM.PlayAudio(SoundManager.SM.LevelUp);
-					GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("UIGold"), GameViewManager.VM.GamePanel.transform) as GameObject;
-					gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
-					int num = Level;
-					if (num > 50)
+					GameObject uiGold = UnityEngine.Object.Instantiate(Resources.Load("UIGold"), GameViewManager.VM.GamePanel.transform) as GameObject;
+					uiGold.transform.localScale = new Vector3(1f, 1f, 1f);
+					int bonusLevel = level;
+					if (bonusLevel > 50)
 					{
-						num = 50;
+						bonusLevel = 50;
 					}
-					gameObject.GetComponent<Object_UIGold>().Setting(UnityEngine.Random.Range(8, 15) + num);
-					gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
+					uiGold.GetComponent<Object_UIGold>().Setting(UnityEngine.Random.Range(8, 15) + bonusLevel);
+					uiGold.transform.localPosition = new Vector3(0f, 0f, 0f);
 				}
-				this.UILevel.Setting((float)exp / (float)n, string.Empty + Level);
+				this.UILevel.Setting((float)exp / nextLevelExp, string.Empty + level);
 				yield return new WaitForFixedUpdate();
 			}
 			yield break;
@@ -507,9 +507,9 @@ namespace lanbevio
 		private IEnumerator LoadGoldView()
 		{
 			int gold = this.getGold();
-			while (this.aGold > 0)
+			while (this.pendingGold > 0)
 			{
-				this.aGold--;
+				this.pendingGold--;
 				gold++;
 				if (GameManager.GM.GoldText)
 				{
@@ -742,11 +742,11 @@ namespace lanbevio
 				};
 				NickName = (string)instantiationData[0];
 				PlayerDataControl.joinPlayer = PhotonNetwork.Instantiate("Player/JoinPlayer", new Vector3(-24.5f, 0f, -7.5f), Quaternion.identity, 0, instantiationData);
-				GameObject gameObject = PlayerDataControl.joinPlayer;
-				gameObject.GetComponent<JoinPlayer>().pv.onSerializeTransformOption = OnSerializeTransform.All;
-				gameObject.transform.parent = this.playerList;
+				GameObject joinPlayer = PlayerDataControl.joinPlayer;
+				joinPlayer.GetComponent<JoinPlayer>().pv.onSerializeTransformOption = OnSerializeTransform.All;
+				joinPlayer.transform.parent = this.playerList;
 				this.HiderChangerButton.SetActive(false);
-				this.MyPlayerFlag = gameObject;
+				this.MyPlayerFlag = joinPlayer;
 				if (!this.Gamein)
 				{
 					if (this.GameStart != null || this.GameReady != null)
@@ -755,7 +755,7 @@ namespace lanbevio
 					}
 				}
 				GameViewManager.VM.inGame();
-				this.JC.setController(0);
+				this.JC.setController(ControllerType.Spec);
 				this.Team = Team.none;
 				this.JC._FollowCamera = this.fcamera;
 				this.fcamera.transform.position = new Vector3(this.fcamera.transform.position.x, 10f, this.fcamera.transform.position.z);
@@ -793,7 +793,7 @@ namespace lanbevio
 			int seekerCount = 0;
 			int hiderCount = 0;
 			int playerCount = this.playerList.childCount;
-			int maxSeeker = (int)((float)this.playerList.childCount * 0.15f + 2.6f);
+			int maxSeeker = (int)(this.playerList.childCount * 0.15f + 2.6f);
 			if (UnityEngine.Random.Range(0, 4) == 0 && this.playerList.childCount > 15)
 			{
 				maxSeeker++;
@@ -1058,7 +1058,7 @@ namespace lanbevio
 					Game.UI.Window cross = Game.Singleton<Game.UI.UIMgr>.singleton.Find("CrossScene");
 					if (cross == null)
 					{
-						Game.UI.View findHider = Game.Singleton<Game.UI.UIMgr>.singleton.Open("FindHider");
+						Game.Singleton<Game.UI.UIMgr>.singleton.Open("FindHider");
 					}
 					this.JoySet.SetActive(true);
 				}
@@ -1066,13 +1066,13 @@ namespace lanbevio
 			else if (this.JoySet.GetActive())
 			{
 				this.JoySet.SetActive(false);
-				Game.UI.JoySetUI joySetUI2 = Game.Singleton<Game.UI.UIMgr>.singleton.FindView<Game.UI.JoySetUI>("joysetUI");
-					if (joySetUI2)
-						joySetUI2.Close();
+				Game.UI.JoySetUI joySetUI = Game.Singleton<Game.UI.UIMgr>.singleton.FindView<Game.UI.JoySetUI>("joysetUI");
+					if (joySetUI)
+						joySetUI.Close();
 
-				Game.UI.FindHiderUI findHiderUI2 = Game.Singleton<Game.UI.UIMgr>.singleton.FindView<Game.UI.FindHiderUI>("FindHider");
-					if (findHiderUI2)
-						findHiderUI2.Close();
+				Game.UI.FindHiderUI findHiderUI = Game.Singleton<Game.UI.UIMgr>.singleton.FindView<Game.UI.FindHiderUI>("FindHider");
+					if (findHiderUI)
+						findHiderUI.Close();
 			}
 			if (this.c >= 5)
 			{
@@ -1106,22 +1106,22 @@ namespace lanbevio
                                 PhotonNetwork.Destroy(this.GameReady.gameObject);
                             }
                         }
-                        int num = 0;
+                        int humanCount = 0;
 						for (int i = 0; i < this.Seeker.childCount; i++)
 						{
 							if (!this.Seeker.GetChild(i).GetComponent<Player_Controller>().AI)
 							{
-								num++;
+								humanCount++;
 							}
 						}
 						for (int j = 0; j < this.Hider.childCount; j++)
 						{
 							if (!this.Hider.GetChild(j).GetComponent<Player_Controller>().AI)
 							{
-								num++;
+								humanCount++;
 							}
 						}
-						if (num <= 0)
+						if (humanCount <= 0)
 						{
 							if (this.GameStart != null)
 							{
@@ -1163,13 +1163,13 @@ namespace lanbevio
 						}
 						else
 						{
-							object obj2;
-							PhotonNetwork.room.CustomProperties.TryGetValue("open", out obj2);
-							if (((string)obj2).Equals("false"))
+							object obj;
+							PhotonNetwork.room.CustomProperties.TryGetValue("open", out obj);
+							if (((string)obj).Equals("false"))
 							{
-								ExitGames.Client.Photon.Hashtable hashtable2 = new ExitGames.Client.Photon.Hashtable();
-								hashtable2.Add("open", "true");
-								PhotonNetwork.room.SetCustomProperties(hashtable2, null, false);
+								ExitGames.Client.Photon.Hashtable hashtable = new ExitGames.Client.Photon.Hashtable();
+								hashtable.Add("open", "true");
+								PhotonNetwork.room.SetCustomProperties(hashtable, null, false);
 							}
 						}
 					}
@@ -1236,15 +1236,15 @@ namespace lanbevio
 				this.end = false;
 				this.ready = false;
 			}
-			if (this.mt <= 0f)
+			if (this.managerTimer <= 0f)
 			{
                 this.ManagerThread();
-                this.mt = 1f;
+                this.managerTimer = 1f;
 
 			}
 			else
 			{
-				this.mt -= Time.fixedDeltaTime;
+				this.managerTimer -= Time.fixedDeltaTime;
 			}
 			if (PhotonNetwork.isMasterClient)
 			{
@@ -1259,10 +1259,10 @@ namespace lanbevio
 					if (this.playerList.childCount > 0 && !this.ready)
 					{
 						this.ready = true;
-                        object[] obj = new object[] { (int)PhotonNetwork.time };
+                        object[] instantiationData = new object[] { (int)PhotonNetwork.time };
 						if (this.GameWait == null)
 						{
-							PhotonNetwork.InstantiateSceneObject("GameWait", new Vector3(0f, 0f, 0f), Quaternion.identity, 0, obj);
+							PhotonNetwork.InstantiateSceneObject("GameWait", new Vector3(0f, 0f, 0f), Quaternion.identity, 0, instantiationData);
 						}
 						else
 						{
@@ -1294,8 +1294,8 @@ namespace lanbevio
 						{
 							if (!this.timechk)
 							{
-								int num = 204 - (int)(PhotonNetwork.time - (double)this.GameStart.GetComponent<PhotonView>().instantiationData[0]);
-								if (num > 300)
+								int serverTimeLeft = 204 - (int)(PhotonNetwork.time - (double)this.GameStart.GetComponent<PhotonView>().instantiationData[0]);
+								if (serverTimeLeft > 300)
 								{
 									this.timechk = true;
 									if (PhotonNetwork.otherPlayers.Length > 0)
@@ -1303,10 +1303,10 @@ namespace lanbevio
 										PhotonNetwork.SetMasterClient(PhotonNetwork.otherPlayers[UnityEngine.Random.Range(0, PhotonNetwork.otherPlayers.Length)]);
 									}
 								}
-								else if (this.GameTimes + 10f <= (float)num)
+								else if (this.GameTimes + 10f <= serverTimeLeft)
 								{
 									this.warning++;
-									this.GameTimes = (float)num;
+									this.GameTimes = serverTimeLeft;
 									if (PhotonNetwork.otherPlayers.Length > 0)
 									{
 										PhotonNetwork.SetMasterClient(PhotonNetwork.otherPlayers[UnityEngine.Random.Range(0, PhotonNetwork.otherPlayers.Length)]);
@@ -1343,12 +1343,12 @@ namespace lanbevio
 			}
 		}
 
-		private void restartcall(float t, float l)
+		private void restartcall(float deltaTime, float delay)
 		{
-			this.tt += t;
-			if (this.tt >= l)
+			this.restartTimer += deltaTime;
+			if (this.restartTimer >= delay)
 			{
-				this.tt = 0f;
+				this.restartTimer = 0f;
 				try
 				{
 					if (base.transform.childCount > 0)
