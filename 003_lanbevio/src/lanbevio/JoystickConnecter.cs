@@ -36,31 +36,31 @@ namespace lanbevio
         public GameObject HideLeftGameObject;
         public GameObject HideRightGameObject;
 
-        private float addspeed = 0;
-        private Vector3 VX;
-        private Vector3 VY;
+        private float speedBonus = 0;
+        private Vector3 strafeVelocity;
+        private Vector3 forwardVelocity;
 
         void Awake()
         {
             // The left hide button rotates the model only on press events, and the right hide
-            // button is wired the same way despite the handler's name.
-            EventTriggerListener.Get(HideLeftGameObject.gameObject).onPress = OnLeftButtonOnPointerDown;
-            EventTriggerListener.Get(HideRightGameObject.gameObject).onPress = OnRightButtonOnPointerUp;
+            // button is wired the same way.
+            EventTriggerListener.Get(HideLeftGameObject).onPress = OnLeftButtonOnPointerDown;
+            EventTriggerListener.Get(HideRightGameObject).onPress = OnRightButtonOnPointerDown;
         }
 
         void OnLeftButtonOnPointerDown(GameObject go)
         {
             // The listener passes the pressed object, so the check keeps the handler tied to its
             // own button.
-            if (go == HideLeftGameObject.gameObject)
+            if (go == HideLeftGameObject)
             {
                 MoveRbLeft();
             }
         }
 
-        void OnRightButtonOnPointerUp(GameObject go)
+        void OnRightButtonOnPointerDown(GameObject go)
         {
-            if (go == HideRightGameObject.gameObject)
+            if (go == HideRightGameObject)
             {
                 MoveRbRight();
             }
@@ -158,16 +158,16 @@ namespace lanbevio
                     // lowSpeed 0.5 and vec.y 1 adds a velocity change of 3.1 per call.
                     if (_PlayerController.addSpeed > 0)
                     {
-                        addspeed = 0.6f;
+                        speedBonus = 0.6f;
                     }
                     else
                     {
-                        addspeed = 0;
+                        speedBonus = 0;
                     }
                     // The forward vector has y zeroed and is normalized, so looking up or down
                     // does not slow the walk or lift the body.
-                    _PlayerController.rb.AddForce(new Vector3(_PlayerController.transform.forward.x, 0, _PlayerController.transform.forward.z).normalized * ((_PlayerController.move_speed + addspeed - _PlayerController.lowSpeed) * vec.y), ForceMode.VelocityChange);
-                    _PlayerController.transform.Rotate(_PlayerController.transform.up * (vec.x * (_PlayerController.rote_speed + addspeed)));
+                    _PlayerController.rb.AddForce(new Vector3(_PlayerController.transform.forward.x, 0, _PlayerController.transform.forward.z).normalized * ((_PlayerController.move_speed + speedBonus - _PlayerController.lowSpeed) * vec.y), ForceMode.VelocityChange);
+                    _PlayerController.transform.Rotate(_PlayerController.transform.up * (vec.x * (_PlayerController.rote_speed + speedBonus)));
                     // Speed is set to 1 here but never to 0. Only MoveEnd brings the animation
                     // back to idle.
                     if (vec.y != 0)
@@ -191,15 +191,15 @@ namespace lanbevio
         }
 
         /// <summary>
-        /// Moves relative to the view point, strafing on x. The velocity is stored in VX and VY and
+        /// Moves relative to the view point, strafing on x. The velocity is stored in strafeVelocity and forwardVelocity and
         /// applied in FixedUpdate, so it keeps acting until MoveEnd clears it.
         /// </summary>
         public void MoveSeeker(Vector2 vec)
         {
             // Cleared first so a locked, dead or missing player stops adding the last stored
             // velocity.
-            VY = Vector3.zero;
-            VX = Vector3.zero;
+            forwardVelocity = Vector3.zero;
+            strafeVelocity = Vector3.zero;
 
             if (_PlayerController && !_PlayerController.Lock)
             {
@@ -207,17 +207,17 @@ namespace lanbevio
                 {
                     if (_PlayerController.addSpeed > 0)
                     {
-                        addspeed = 0.6f;
+                        speedBonus = 0.6f;
                     }
                     else
                     {
-                        addspeed = 0;
+                        speedBonus = 0;
                     }
-                    Vector3 forw = new Vector3(_PlayerController.ViewPoint.forward.x, 0, _PlayerController.ViewPoint.forward.z).normalized;
-                    Vector3 forwF = forw * ((_PlayerController.move_speed + addspeed - _PlayerController.lowSpeed) * vec.y);
-                    Vector3 forwR = new Vector3(_PlayerController.ViewPoint.right.x, 0, _PlayerController.ViewPoint.right.z).normalized * ((_PlayerController.move_speed + addspeed - _PlayerController.lowSpeed) * vec.x);
-                    VX = forwR;
-                    VY = forwF;
+                    Vector3 flatForward = new Vector3(_PlayerController.ViewPoint.forward.x, 0, _PlayerController.ViewPoint.forward.z).normalized;
+                    Vector3 forwardMove = flatForward * ((_PlayerController.move_speed + speedBonus - _PlayerController.lowSpeed) * vec.y);
+                    Vector3 strafeMove = new Vector3(_PlayerController.ViewPoint.right.x, 0, _PlayerController.ViewPoint.right.z).normalized * ((_PlayerController.move_speed + speedBonus - _PlayerController.lowSpeed) * vec.x);
+                    strafeVelocity = strafeMove;
+                    forwardVelocity = forwardMove;
                     if (vec.y != 0 || vec.x != 0)
                     {
                         _PlayerController.ani.SetFloat("Speed", 1);
@@ -290,7 +290,7 @@ namespace lanbevio
                         }
                     }
                     // Layout mode 1 turns the body at 2 degrees per unit and the others at 1.75.
-                    if (JoyMode == 1)
+                    if (JoyMode == ControllerType.Attack)
                     {
                         _PlayerController.transform.Rotate(_PlayerController.transform.up * (vx * 2));
                     }
@@ -335,7 +335,7 @@ namespace lanbevio
                     }
                     else
                     {
-                        if (JoyMode == 1)
+                        if (JoyMode == ControllerType.Attack)
                         {
                             _PlayerController.transform.Rotate(_PlayerController.transform.up * (vx * 2));
                         }
@@ -366,8 +366,8 @@ namespace lanbevio
             // this, MoveSeeker's force keeps being applied every physics step.
             if (_PlayerController != null)
             {
-                VY = Vector3.zero;
-                VX = Vector3.zero;
+                forwardVelocity = Vector3.zero;
+                strafeVelocity = Vector3.zero;
                 _PlayerController.ani.SetFloat("Speed", 0);
                 _PlayerController.rb.velocity = Vector3.zero;
             }
@@ -394,8 +394,8 @@ namespace lanbevio
                 if (_PlayerController.rb != null)
                 {
                     // Stored joystick velocity is added every physics step while it is nonzero.
-                    _PlayerController.rb.AddForce(VX, ForceMode.VelocityChange);
-                    _PlayerController.rb.AddForce(VY, ForceMode.VelocityChange);
+                    _PlayerController.rb.AddForce(strafeVelocity, ForceMode.VelocityChange);
+                    _PlayerController.rb.AddForce(forwardVelocity, ForceMode.VelocityChange);
                 }
                 // The height checks below have empty bodies and change nothing.
                 if (GameManager.GM.MM.Type == 2 || GameManager.GM.MM.Type == 5 || GameManager.GM.MM.Type == 7 || GameManager.GM.MM.Type == 8 || GameManager.GM.MM.Type == 9 || GameManager.GM.MM.Type == 12 || GameManager.GM.MM.Type == 13 || GameManager.GM.MM.Type == 14)
@@ -710,7 +710,7 @@ namespace lanbevio
                     // the buttons silently do nothing.
                     if (t.name == "ModelRoot")
                     {
-                        t.transform.localRotation = Quaternion.Euler(new Vector3(_PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.x, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.y + 1, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.z));
+                        t.localRotation = Quaternion.Euler(new Vector3(_PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.x, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.y + 1, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.z));
 
                     }
                 }
@@ -726,7 +726,7 @@ namespace lanbevio
                     Transform t = _PlayerController.transform.GetChild(i);
                     if (t.name == "ModelRoot")
                     {
-                        t.transform.localRotation = Quaternion.Euler(new Vector3(_PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.x, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.y - 1, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.z));
+                        t.localRotation = Quaternion.Euler(new Vector3(_PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.x, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.y - 1, _PlayerController.HideRootGameObject.transform.localRotation.eulerAngles.z));
 
                     }
                 }
