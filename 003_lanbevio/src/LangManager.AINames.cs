@@ -22,7 +22,7 @@ public partial class LangManager : Game.Singleton<LangManager>
     /// Fills AIName with the name list for one language code. A new five-slot array is made on
     /// every call, so only the slot for this code is filled and any earlier lists are dropped.
     /// </summary>
-    void AINAME(int type)
+    void AINameCreate(int type)
     {
         AIName = new ArrayList[5];
         // Codes 0 and 4 share this English list of 68 names.
@@ -372,7 +372,7 @@ public partial class LangManager : Game.Singleton<LangManager>
         }
 
         else
-            AINAME(0);
+            AINameCreate(0);
     }
 
 }

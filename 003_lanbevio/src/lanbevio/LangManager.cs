@@ -17,7 +17,7 @@ namespace lanbevio {
         /// </summary>
         public Dictionary<string, string>[] Lang;
         /// <summary>
-        /// Bot name lists indexed like Lang. Only the slot for the type passed to AINAME is
+        /// Bot name lists indexed like Lang. Only the slot for the type passed to AINameCreate is
         /// allocated; the other slots stay null.
         /// </summary>
         ArrayList[] AIName;
@@ -757,7 +757,7 @@ namespace lanbevio {
             else if(type == 4) // indo
             {
                 #region Lang
-                // Indonesian is index 4. LangItemCreate and AINAME give this index the English
+                // Indonesian is index 4. LangItemCreate and AINameCreate give this index the English
                 // object and bot name sets.
                 Lang[4] = new Dictionary<string, string>();
                 Lang[4].Add("needcoin", "koin kurang");
@@ -2705,7 +2705,7 @@ namespace lanbevio {
         /// Builds the in-memory bot name list for one language. It reallocates the array on each
         /// call, so only one language's list exists at a time.
         /// </summary>
-        private void AINAME(int type)
+        private void AINameCreate(int type)
         {
             AIName = new ArrayList[5];
 
@@ -2894,7 +2894,7 @@ namespace lanbevio {
                 // Japanese, Thai, index 5 and any unmatched type use the English list, placed in
                 // slot 0 by this recursive call. The reallocation in that call replaces the array
                 // made here.
-                AINAME(0);
+                AINameCreate(0);
             }
         }
         
