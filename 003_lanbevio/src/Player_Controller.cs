@@ -47,7 +47,7 @@ public class Player_Controller : MonoBehaviour
 
 	public bool AI;
 
-	private bool MoveTarget;
+	private bool targetMoving;
 
 	private float time;
 
@@ -71,7 +71,7 @@ public class Player_Controller : MonoBehaviour
 
 	private Transform ItemSkin;
 
-	private float punf = 20f;
+	private float tapRange = 20f;
 
 	private float sectime = 0.2f;
 
@@ -86,7 +86,7 @@ public class Player_Controller : MonoBehaviour
 
 	private int checkcount;
 
-	private Vector3 tb;
+	private Vector3 touchStart;
 
 	private void RotateType()
 	{
@@ -146,7 +146,7 @@ public class Player_Controller : MonoBehaviour
 	{
 		if (coll != null)
 		{
-			if (!((Component)coll.transform).tag.Equals("Player"))
+			if (!coll.transform.tag.Equals("Player"))
 			{
 				center = true;
 			}
@@ -163,7 +163,7 @@ public class Player_Controller : MonoBehaviour
 
 	public void OnTriggerExit(Collider coll)
 	{
-		if (!((Component)coll.transform).tag.Equals("Player"))
+		if (!coll.transform.tag.Equals("Player"))
 		{
 			center = false;
 		}
@@ -179,9 +179,9 @@ public class Player_Controller : MonoBehaviour
 			if (checkcount >= 4)
 			{
 				center = false;
-				Vector3[] array = GameManager.GM.MM.ItemPostion[GameManager.GM.MM.Type];
-				Vector3 vector = array[UnityEngine.Random.Range(0, array.Length)];
-				transform.position = new Vector3(vector.x, 2.5f, vector.z);
+				Vector3[] points = GameManager.GM.MM.ItemPostion[GameManager.GM.MM.Type];
+				Vector3 point = points[UnityEngine.Random.Range(0, points.Length)];
+				transform.position = new Vector3(point.x, 2.5f, point.z);
 				checkcount = 0;
 				if (Lock)
 				{
@@ -202,19 +202,19 @@ public class Player_Controller : MonoBehaviour
 			rb.isKinematic = true;
 		}
 		PlayerName = (string)pv.instantiationData[0];
-		int num = (int)pv.instantiationData[1];
+		int modelId = (int)pv.instantiationData[1];
 		AI = (bool)pv.instantiationData[2];
 		secret = (bool)pv.instantiationData[3];
-		if (num > 1000)
+		if (modelId > 1000)
 		{
 			move_speed = 0.9f;
-			SkinItemLang = num - (1000 - GameManager.GM.MM.Type * 100);
-			((Component)this).transform.parent = GameManager.GM.Hider;
-			GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("Player/Item/" + GameManager.GM.MM.Type + "/Item " + (num - 1000)), HideRootGameObject ? HideRootGameObject.transform : ((Component)this).transform) as GameObject;
-			gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
-			gameObject.transform.localScale = new Vector3(1.25f, 1.25f, 1.25f);
-			gameObject.transform.rotation = ((Component)this).transform.rotation;
-			ItemSkin = gameObject.transform;
+			SkinItemLang = modelId - (1000 - GameManager.GM.MM.Type * 100);
+			transform.parent = GameManager.GM.Hider;
+			GameObject item = UnityEngine.Object.Instantiate(Resources.Load("Player/Item/" + GameManager.GM.MM.Type + "/Item " + (modelId - 1000)), HideRootGameObject ? HideRootGameObject.transform : transform) as GameObject;
+			item.transform.localPosition = new Vector3(0f, 0f, 0f);
+			item.transform.localScale = new Vector3(1.25f, 1.25f, 1.25f);
+			item.transform.rotation = transform.rotation;
+			ItemSkin = item.transform;
 			PCTeam = PunTeams.Team.blue;
 			if (pv.instantiationData.Length > 5 && (bool)pv.instantiationData[5])
 			{
@@ -224,30 +224,30 @@ public class Player_Controller : MonoBehaviour
 					GameViewManager.VM.Count.setCount(8);
 				}
 			}
-			MR = ((Component)((Component)this).transform.GetChild(2)).GetComponent<MeshRenderer>();
+			MR = transform.GetChild(2).GetComponent<MeshRenderer>();
 			if (pv.isMine && !AI)
 			{
 				GameManager.GM.JC.setController(2);
 				GameManager.GM.HM.setHP(1);
-				lanbevio.is_TriggerChecker component = gameObject.GetComponent<lanbevio.is_TriggerChecker>();
-				if (MR != null && component == null)
+				lanbevio.is_TriggerChecker triggerChecker = item.GetComponent<lanbevio.is_TriggerChecker>();
+				if (MR != null && triggerChecker == null)
 				{
-					BoxCollider boxCollider = gameObject.AddComponent<BoxCollider>();
+					BoxCollider boxCollider = item.AddComponent<BoxCollider>();
 					boxCollider.isTrigger = true;
 					boxCollider.size *= 0.2f;
 				}
-				((MonoBehaviour)this).InvokeRepeating("CheckLand", 2f, 2f);
+				InvokeRepeating("CheckLand", 2f, 2f);
 			}
 			AIHP = 1;
 		}
 		else
 		{
 			move_speed = 1.05f;
-			((Component)this).transform.parent = GameManager.GM.Seeker;
-			GameObject gameObject2 = UnityEngine.Object.Instantiate(Resources.Load("Player/Skin/Skin " + num), ((Component)this).transform) as GameObject;
-			gameObject2.transform.localPosition = new Vector3(0f, 0f, 0f);
-			gameObject2.transform.localScale = new Vector3(1f, 1f, 1f);
-			if (num > 180)
+			transform.parent = GameManager.GM.Seeker;
+			GameObject skin = UnityEngine.Object.Instantiate(Resources.Load("Player/Skin/Skin " + modelId), transform) as GameObject;
+			skin.transform.localPosition = new Vector3(0f, 0f, 0f);
+			skin.transform.localScale = new Vector3(1f, 1f, 1f);
+			if (modelId > 180)
 			{
 				ani.avatar = GameManager.GM.avatar2;
 			}
@@ -255,23 +255,23 @@ public class Player_Controller : MonoBehaviour
 			{
 				ani.avatar = GameManager.GM.avatar;
 			}
-			gameObject2.transform.rotation = ((Component)this).transform.rotation;
+			skin.transform.rotation = transform.rotation;
 			PCTeam = PunTeams.Team.red;
 			if (pv.isMine && !AI)
 			{
-				((Collider)((Component)this).GetComponent<BoxCollider>()).enabled = true;
-				GameManager.GM.JC.setController(1);
+				GetComponent<BoxCollider>().enabled = true;
+				GameManager.GM.JC.setController(ControllerType.Attack);
 				GameManager.GM.HM.setHP(5);
-				Head = gameObject2.GetComponent<HeadFind>();
-				((MonoBehaviour)this).Invoke("RotateType", 0.5f);
-				punf = (float)Screen.width / 100f;
+				Head = skin.GetComponent<HeadFind>();
+				Invoke("RotateType", 0.5f);
+				tapRange = Screen.width / 100f;
 			}
 		}
 		if (secret)
 		{
 			if (PCTeam != PunTeams.Team.red)
 			{
-				((Component)TM).gameObject.SetActive(false);
+				TM.gameObject.SetActive(false);
 			}
 		}
 		else if (PCTeam == PunTeams.Team.blue)
@@ -280,13 +280,13 @@ public class Player_Controller : MonoBehaviour
 			{
 				if (MR != null)
 				{
-					((Renderer)MR).material.shader = GameManager.GM.shader;
-					((Component)TM).transform.localPosition = new Vector3(0f, ((Renderer)MR).bounds.size.y + 1f, 0f);
+					MR.material.shader = GameManager.GM.shader;
+					TM.transform.localPosition = new Vector3(0f, MR.bounds.size.y + 1f, 0f);
 				}
 			}
 			else if (GameManager.GM.Team == PunTeams.Team.red || GameManager.GM.Secret)
 			{
-				((Component)TM).gameObject.SetActive(false);
+				TM.gameObject.SetActive(false);
 			}
 		}
 		TM.text = (string)pv.instantiationData[0];
@@ -294,8 +294,8 @@ public class Player_Controller : MonoBehaviour
 		{
 			if (pv.instantiationData.Length >= 7)
 			{
-				string[] array = ((string)pv.instantiationData[6]).Split(':');
-				TM.color = new Color(float.Parse(array[0], CultureInfo.InvariantCulture), float.Parse(array[1], CultureInfo.InvariantCulture), float.Parse(array[2], CultureInfo.InvariantCulture));
+				string[] rgb = ((string)pv.instantiationData[6]).Split(':');
+				TM.color = new Color(float.Parse(rgb[0], CultureInfo.InvariantCulture), float.Parse(rgb[1], CultureInfo.InvariantCulture), float.Parse(rgb[2], CultureInfo.InvariantCulture));
 			}
 		}
 		catch (Exception ex)
@@ -306,21 +306,21 @@ public class Player_Controller : MonoBehaviour
 		LM.text = "Lv." + ((int)pv.instantiationData[4]).ToString();
 		if (!AI)
 		{
-			((MonoBehaviour)this).StartCoroutine("PlayerThread");
+			StartCoroutine("PlayerThread");
 			return;
 		}
 		time = UnityEngine.Random.Range(0f, 2.5f);
 		rb.isKinematic = true;
-		NMA = ((Component)this).GetComponent<NavMeshAgent>();
+		NMA = GetComponent<NavMeshAgent>();
 		if (PCTeam == PunTeams.Team.red)
 		{
-			if (((Component)((Component)this).transform.GetChild(2).GetChild(0)).GetComponent<CapsuleCollider>() != null)
+			if (transform.GetChild(2).GetChild(0).GetComponent<CapsuleCollider>() != null)
 			{
-				((Component)((Component)this).transform.GetChild(2).GetChild(0)).GetComponent<CapsuleCollider>().radius = 0.29f;
+				transform.GetChild(2).GetChild(0).GetComponent<CapsuleCollider>().radius = 0.29f;
 			}
 			else
 			{
-				((Component)((Component)this).transform.GetChild(2).GetChild(1)).GetComponent<CapsuleCollider>().radius = 0.29f;
+				transform.GetChild(2).GetChild(1).GetComponent<CapsuleCollider>().radius = 0.29f;
 			}
 		}
 		else
@@ -329,39 +329,39 @@ public class Player_Controller : MonoBehaviour
 			NMA.height = 0.5f;
 			NMA.radius = 0.15f;
 		}
-		((MonoBehaviour)this).StartCoroutine("AIThread");
+		StartCoroutine("AIThread");
 	}
 
 	private GameObject AI_FindHiderTarget()
 	{
-		GameObject gameObject;
+		GameObject target;
 		if (UnityEngine.Random.Range(0, 100) <= 12 && GameManager.GM.Hider.childCount > 0)
 		{
-			gameObject = ((Component)GameManager.GM.Hider.GetChild(UnityEngine.Random.Range(0, GameManager.GM.Hider.childCount))).gameObject;
+			target = GameManager.GM.Hider.GetChild(UnityEngine.Random.Range(0, GameManager.GM.Hider.childCount)).gameObject;
 		}
 		else
 		{
-			int num = UnityEngine.Random.Range(0, GameManager.GM.MM.getObject(GameManager.GM.MM.Type)[0].transform.childCount);
-			gameObject = ((Component)GameManager.GM.MM.getObject(GameManager.GM.MM.Type)[0].transform.GetChild(num)).gameObject;
+			int index = UnityEngine.Random.Range(0, GameManager.GM.MM.getObject(GameManager.GM.MM.Type)[0].transform.childCount);
+			target = GameManager.GM.MM.getObject(GameManager.GM.MM.Type)[0].transform.GetChild(index).gameObject;
 		}
-		if (gameObject.GetActive())
+		if (target.GetActive())
 		{
-			MoveTarget = false;
-			return gameObject;
+			targetMoving = false;
+			return target;
 		}
 		return AI_FindHiderTarget();
 	}
 
 	private Transform AI_FindHideTarget()
 	{
-		Transform transform;
+		Transform target;
 		if (UnityEngine.Random.Range(0, 5) <= 3)
 		{
-			int num = UnityEngine.Random.Range(0, GameManager.GM.MM.getObject(GameManager.GM.MM.Type)[0].transform.childCount);
-			transform = ((Component)GameManager.GM.MM.getObject(GameManager.GM.MM.Type)[0].transform.GetChild(num)).transform;
-			if (!transform.gameObject.GetActive())
+			int index = UnityEngine.Random.Range(0, GameManager.GM.MM.getObject(GameManager.GM.MM.Type)[0].transform.childCount);
+			target = GameManager.GM.MM.getObject(GameManager.GM.MM.Type)[0].transform.GetChild(index).transform;
+			if (!target.gameObject.GetActive())
 			{
-				return transform;
+				return target;
 			}
 			return AI_FindHideTarget();
 		}
@@ -373,10 +373,10 @@ public class Player_Controller : MonoBehaviour
 		for (int i = 0; i < GameManager.GM.Hider.childCount; i++)
 		{
 			Transform child = GameManager.GM.Hider.GetChild(i);
-			if (((Component)child).GetComponent<Rigidbody>().velocity.magnitude > 1f && Vector3.Distance(child.position, ((Component)this).transform.position) < 10f)
+			if (child.GetComponent<Rigidbody>().velocity.magnitude > 1f && Vector3.Distance(child.position, transform.position) < 10f)
 			{
 				AITarget = child;
-				MoveTarget = true;
+				targetMoving = true;
 			}
 		}
 	}
@@ -387,16 +387,16 @@ public class Player_Controller : MonoBehaviour
 		{
 			if (GameManager.GM.GameReady != null && GameManager.GM.Team == PunTeams.Team.red && PCTeam == PunTeams.Team.blue)
 			{
-				if (((Component)this).gameObject.layer != 8)
+				if (gameObject.layer != 8)
 				{
-					((Component)this).gameObject.layer = 8;
-					NGUITools.SetChildLayer(((Component)this).transform, 8);
+					gameObject.layer = 8;
+					NGUITools.SetChildLayer(transform, 8);
 				}
 			}
-			else if (((Component)this).gameObject.layer != 0)
+			else if (gameObject.layer != 0)
 			{
-				((Component)this).gameObject.layer = 0;
-				NGUITools.SetChildLayer(((Component)this).transform, 0);
+				gameObject.layer = 0;
+				NGUITools.SetChildLayer(transform, 0);
 			}
 			if (PhotonNetwork.isMasterClient)
 			{
@@ -412,7 +412,7 @@ public class Player_Controller : MonoBehaviour
 					}
 					else
 					{
-						PhotonNetwork.Destroy(((Component)this).gameObject);
+						PhotonNetwork.Destroy(gameObject);
 					}
 				}
 				else if (GameManager.GM.GameStart != null && PCTeam == PunTeams.Team.red)
@@ -444,15 +444,15 @@ public class Player_Controller : MonoBehaviour
 							NMA.SetDestination(AITarget.position);
 						}
 					}
-					else if (Vector3.Distance(new Vector3(((Component)this).transform.position.x, 0f, ((Component)this).transform.position.z), new Vector3(AITarget.position.x, 0f, AITarget.position.z)) < 3f)
+					else if (Vector3.Distance(new Vector3(transform.position.x, 0f, transform.position.z), new Vector3(AITarget.position.x, 0f, AITarget.position.z)) < 3f)
 					{
 						Transform target = AITarget;
 						AITarget = null;
-						NMA.SetDestination(((Component)this).transform.position);
+						NMA.SetDestination(transform.position);
 						ani.SetFloat("Speed", 0f);
 						if (GameManager.GM.GameTimes > 50f)
 						{
-							if (MoveTarget)
+							if (targetMoving)
 							{
 								if (UnityEngine.Random.Range(0, 10) < 8)
 								{
@@ -491,27 +491,27 @@ public class Player_Controller : MonoBehaviour
 							NMA.SetDestination(AITarget.position);
 						}
 					}
-					else if (Vector3.Distance(((Component)this).transform.position, AITarget.position) < 1f)
+					else if (Vector3.Distance(transform.position, AITarget.position) < 1f)
 					{
-						((Component)this).transform.rotation = AITarget.rotation;
+						transform.rotation = AITarget.rotation;
 						if (time <= 3f)
 						{
 							time += Time.deltaTime;
 						}
 						else
 						{
-							NMA.SetDestination(((Component)this).transform.position);
-							((Component)this).transform.rotation = AITarget.rotation;
+							NMA.SetDestination(transform.position);
+							transform.rotation = AITarget.rotation;
 							NMA.Stop();
 						}
 					}
-					else if (Vector3.Distance(((Component)this).transform.position, AITarget.position) < 4f && AITarget.position.y > 1f)
+					else if (Vector3.Distance(transform.position, AITarget.position) < 4f && AITarget.position.y > 1f)
 					{
-						NMA.Warp(new Vector3(((Component)this).transform.position.x, 1.7f, ((Component)this).transform.position.z));
+						NMA.Warp(new Vector3(transform.position.x, 1.7f, transform.position.z));
 					}
 					if (NMA.velocity.magnitude <= 0f && AITarget != null)
 					{
-						((Component)this).transform.rotation = AITarget.rotation;
+						transform.rotation = AITarget.rotation;
 					}
 				}
 				else if (GameManager.GM.GameStart != null && PCTeam == PunTeams.Team.blue && NMA.velocity.magnitude > 0f)
@@ -519,7 +519,7 @@ public class Player_Controller : MonoBehaviour
 					NMA.Stop();
 					try
 					{
-						((Component)this).transform.rotation = AITarget.rotation;
+						transform.rotation = AITarget.rotation;
 					}
 					catch (Exception ex)
 					{
@@ -529,9 +529,9 @@ public class Player_Controller : MonoBehaviour
 			}
 			else
 			{
-				if (((Component)this).transform.localScale.x != 0.8f)
+				if (transform.localScale.x != 0.8f)
 				{
-					((Component)this).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+					transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 				}
 				yield return new WaitForSecondsRealtime(1f);
 			}
@@ -547,9 +547,9 @@ public class Player_Controller : MonoBehaviour
 			{
 				if (Input.GetMouseButtonDown(0))
 				{
-					tb = Input.mousePosition;
+					touchStart = Input.mousePosition;
 				}
-				else if (Input.GetMouseButtonUp(0) && Vector2.Distance(tb, Input.mousePosition) < punf)
+				else if (Input.GetMouseButtonUp(0) && Vector2.Distance(touchStart, Input.mousePosition) < tapRange)
 				{
 					Hit(Input.mousePosition);
 				}
@@ -559,9 +559,9 @@ public class Player_Controller : MonoBehaviour
 				Touch touch = Input.GetTouch(Input.touchCount - 1);
 				if (touch.phase == TouchPhase.Began)
 				{
-					tb = touch.position;
+					touchStart = touch.position;
 				}
-				else if (touch.phase == TouchPhase.Ended && Vector2.Distance(tb, touch.position) < punf)
+				else if (touch.phase == TouchPhase.Ended && Vector2.Distance(touchStart, touch.position) < tapRange)
 				{
 					Hit(touch.position);
 				}
@@ -579,18 +579,18 @@ public class Player_Controller : MonoBehaviour
 				{
 					secrettime -= sectime;
 				}
-				if (((Component)this).gameObject.layer != 8)
+				if (gameObject.layer != 8)
 				{
-					((Component)this).gameObject.layer = 8;
-					NGUITools.SetChildLayer(((Component)this).transform, 8);
+					gameObject.layer = 8;
+					NGUITools.SetChildLayer(transform, 8);
 				}
 			}
 			else if (GameManager.GM.GameStart != null)
 			{
-				if (((Component)this).gameObject.layer != 0)
+				if (gameObject.layer != 0)
 				{
-					((Component)this).gameObject.layer = 0;
-					NGUITools.SetChildLayer(((Component)this).transform, 0);
+					gameObject.layer = 0;
+					NGUITools.SetChildLayer(transform, 0);
 				}
 				if (pv.isMine && GameManager.GM.fcamera.Target == null && !Lock)
 				{
@@ -602,25 +602,25 @@ public class Player_Controller : MonoBehaviour
 			{
 				if (GameManager.GM.MM.Type == 2 || GameManager.GM.MM.Type == 5 || GameManager.GM.MM.Type == 7 || GameManager.GM.MM.Type == 8 || GameManager.GM.MM.Type == 9)
 				{
-					if (((Component)this).transform.position.y > 5f)
+					if (transform.position.y > 5f)
 					{
-						((Component)this).transform.position = new Vector3(((Component)this).transform.position.x, 5f, ((Component)this).transform.position.z);
+						transform.position = new Vector3(transform.position.x, 5f, transform.position.z);
 					}
 				}
-				else if (((Component)this).transform.position.y > 3.5f)
+				else if (transform.position.y > 3.5f)
 				{
-					((Component)this).transform.position = new Vector3(((Component)this).transform.position.x, 3.5f, ((Component)this).transform.position.z);
+					transform.position = new Vector3(transform.position.x, 3.5f, transform.position.z);
 				}
 				if (GameManager.GM.MM.Type == 4)
 				{
-					if (((Component)this).transform.position.y < -6f)
+					if (transform.position.y < -6f)
 					{
-						((Component)this).transform.position = GameManager.GM.MM.HiderPoint[GameManager.GM.MM.Type];
+						transform.position = GameManager.GM.MM.HiderPoint[GameManager.GM.MM.Type];
 					}
 				}
-				else if (((Component)this).transform.position.y < -1f)
+				else if (transform.position.y < -1f)
 				{
-					((Component)this).transform.position = GameManager.GM.MM.HiderPoint[GameManager.GM.MM.Type];
+					transform.position = GameManager.GM.MM.HiderPoint[GameManager.GM.MM.Type];
 				}
 				if (ani.GetFloat("Speed") > 0f)
 				{
@@ -662,7 +662,7 @@ public class Player_Controller : MonoBehaviour
 							{
 								if (GameManager.GM.GameTimes > 4f)
 								{
-									GameManager.GM.getPointMoving(((Component)this).transform.position + ((Component)this).transform.up);
+									GameManager.GM.getPointMoving(transform.position + transform.up);
 								}
 								moving = 0f;
 							}
@@ -722,27 +722,26 @@ public class Player_Controller : MonoBehaviour
 					}
 					else
 					{
-						GameManager.GM.JC.setController(0);
+						GameManager.GM.JC.setController(ControllerType.Spec);
 						GameManager.GM.Team = PunTeams.Team.none;
-						int i;
-						for (i = 0; i < GameManager.GM.Hider.childCount; i++)
+						for (int i = 0; i < GameManager.GM.Hider.childCount; i++)
 						{
 							Transform child = GameManager.GM.Hider.GetChild(i);
-							Player_Controller component = ((Component)child).GetComponent<Player_Controller>();
-							if (!component.secret)
+							Player_Controller hider = child.GetComponent<Player_Controller>();
+							if (!hider.secret)
 							{
-								((Component)component.TM).gameObject.SetActive(true);
-								if (((Component)child.GetChild(2)).GetComponent<MeshRenderer>() != null)
+								hider.TM.gameObject.SetActive(true);
+								if (child.GetChild(2).GetComponent<MeshRenderer>() != null)
 								{
-									Material material = ((Renderer)((Component)child.GetChild(2)).GetComponent<MeshRenderer>()).material;
+									Material material = child.GetChild(2).GetComponent<MeshRenderer>().material;
 									material.shader = GameManager.GM.shader;
-									((Component)component.TM).transform.localPosition = new Vector3(0f, ((Renderer)((Component)((Component)component).transform.GetChild(2)).GetComponent<MeshRenderer>()).bounds.size.y + 1f, 0f);
+									hider.TM.transform.localPosition = new Vector3(0f, hider.transform.GetChild(2).GetComponent<MeshRenderer>().bounds.size.y + 1f, 0f);
 								}
 							}
 						}
 						GameViewManager.VM.Info.addDontVisibleText(Game.Singleton<LangManager>.singleton.getLang("opserver"), 1f);
 						GameManager.GM.Gamein = false;
-						PhotonNetwork.Destroy(((Component)this).gameObject);
+						PhotonNetwork.Destroy(gameObject);
 					}
 				}
 				else if (GameManager.GM.GameStart != null && Head != null && Head.Head.localScale.x > 0f)
@@ -752,14 +751,14 @@ public class Player_Controller : MonoBehaviour
 			}
 			else
 			{
-				if (((Component)this).transform.localScale.x != 0.8f)
+				if (transform.localScale.x != 0.8f)
 				{
-					((Component)this).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+					transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 				}
 				if (!Alive)
 				{
-					NGUITools.DestroyChildren(((Component)this).transform);
-					((Component)this).transform.parent = GameManager.GM.MM.Temp;
+					NGUITools.DestroyChildren(transform);
+					transform.parent = GameManager.GM.MM.Temp;
 				}
 				if (ASWalk.volume != 0.7f)
 				{
@@ -811,7 +810,7 @@ public class Player_Controller : MonoBehaviour
 					}
 					else
 					{
-						GameManager.GM.getPointPlay(((Component)GameManager.GM.fcamera.AL).transform.position);
+						GameManager.GM.getPointPlay(GameManager.GM.fcamera.AL.transform.position);
 					}
 					GameManager.GM.Team = PunTeams.Team.none;
 				}
@@ -842,16 +841,16 @@ public class Player_Controller : MonoBehaviour
 		}
 	}
 
-	public void Hit(Transform h)
+	public void Hit(Transform target)
 	{
-		if (h == null)
+		if (target == null)
 		{
 			return;
 		}
-		if (!((Component)h).CompareTag("Player"))
+		if (!target.CompareTag("Player"))
 		{
 			ani.SetBool("Hit", true);
-			pv.RPC("HitEffRPC", PhotonTargets.All, new object[1] { ((Component)h).transform.position });
+			pv.RPC("HitEffRPC", PhotonTargets.All, new object[1] { target.transform.position });
 			if (GameManager.GM.GameTimes > 50f)
 			{
 				AIHP--;
@@ -865,7 +864,7 @@ public class Player_Controller : MonoBehaviour
 			return;
 		}
 		ani.SetBool("Hit", true);
-		((Component)h).GetComponent<PhotonView>().RPC("HitRPC", PhotonTargets.All, new object[3] { h.position, PlayerName, 0 });
+		target.GetComponent<PhotonView>().RPC("HitRPC", PhotonTargets.All, new object[3] { target.position, PlayerName, 0 });
 		if (AIHP < 5)
 		{
 			AIHP++;
@@ -875,11 +874,11 @@ public class Player_Controller : MonoBehaviour
 	[PunRPC]
 	public void HitBoomRPC(object[] o)
 	{
-		GameObject val = UnityEngine.Object.Instantiate(Resources.Load("Object/Boom"), (Vector3)o[0], (Quaternion)o[1]) as GameObject;
-		Rigidbody component = val.GetComponent<Rigidbody>();
-		component.AddForce((Vector3)o[2], ForceMode.VelocityChange);
-		component.AddTorque(new Vector3(0f, 15f, 0f));
-		val.GetComponent<lanbevio.Object_Boom>().Setting(this);
+		GameObject bomb = UnityEngine.Object.Instantiate(Resources.Load("Object/Boom"), (Vector3)o[0], (Quaternion)o[1]) as GameObject;
+		Rigidbody body = bomb.GetComponent<Rigidbody>();
+		body.AddForce((Vector3)o[2], ForceMode.VelocityChange);
+		body.AddTorque(new Vector3(0f, 15f, 0f));
+		bomb.GetComponent<lanbevio.Object_Boom>().Setting(this);
 	}
 
 	public void HitBoom()
@@ -890,25 +889,25 @@ public class Player_Controller : MonoBehaviour
 			timef = 1f;
 			object[] array = new object[3]
 			{
-				new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + 1.5f, ((Component)this).transform.position.z) + ((Component)this).transform.forward,
-				((Component)this).transform.rotation,
-				((Component)this).transform.forward * 20f + ((Component)this).transform.up * 1f
+				new Vector3(transform.position.x, transform.position.y + 1.5f, transform.position.z) + transform.forward,
+				transform.rotation,
+				transform.forward * 20f + transform.up * 1f
 			};
 			pv.RPC("HitBoomRPC", PhotonTargets.All, array);
 			GameManager.GM.JC.jBoomb(false);
 		}
 	}
 
-	public void Hit(Vector3 vvv)
+	public void Hit(Vector3 screenPoint)
 	{
-		RaycastHit hitInfo = default(RaycastHit);
-		Ray ray = Camera.main.ScreenPointToRay(vvv);
-		if (!(vvv.x > (float)Screen.width / 800f * 195f) || !(vvv.x < (float)Screen.width / 800f * 605f) || !Physics.Raycast(ray, out hitInfo, 20f))
+		RaycastHit hitInfo;
+		Ray ray = Camera.main.ScreenPointToRay(screenPoint);
+		if (!(screenPoint.x > Screen.width / 800f * 195f) || !(screenPoint.x < Screen.width / 800f * 605f) || !Physics.Raycast(ray, out hitInfo, 20f))
 		{
 			return;
 		}
-		Vector3 val = ray.origin + ray.direction * (hitInfo.distance - 0.1f);
-		if (!(Vector3.Distance(val, ViewPoint.position) < 4.7f))
+		Vector3 hitPoint = ray.origin + ray.direction * (hitInfo.distance - 0.1f);
+		if (!(Vector3.Distance(hitPoint, ViewPoint.position) < 4.7f))
 		{
 			timef = 0.1f;
 			GameViewManager.VM.Info.addText(Game.Singleton<LangManager>.singleton.getLang("farrange"), 2f);
@@ -922,24 +921,24 @@ public class Player_Controller : MonoBehaviour
 		{
 			timef = 0.6f;
 		}
-		if (((Component)hitInfo.collider).CompareTag("Player"))
+		if (hitInfo.collider.CompareTag("Player"))
 		{
-			Player_Controller component = ((Component)hitInfo.transform).GetComponent<Player_Controller>();
-			if (!(component.Alive && component.PCTeam == PunTeams.Team.blue))
+			Player_Controller target = hitInfo.transform.GetComponent<Player_Controller>();
+			if (!(target.Alive && target.PCTeam == PunTeams.Team.blue))
 			{
 				return;
 			}
 			ani.SetBool("Hit", true);
 			object[] array = new object[3];
 			TagCount++;
-			array[0] = val;
+			array[0] = hitPoint;
 			array[1] = PlayerName;
 			array[2] = TagCount;
-			component.pv.RPC("HitRPC", PhotonTargets.All, array);
+			target.pv.RPC("HitRPC", PhotonTargets.All, array);
 			StringBuilder stringBuilder = new StringBuilder();
-			stringBuilder.Append(component.PlayerName);
+			stringBuilder.Append(target.PlayerName);
 			stringBuilder.Append(" (");
-			stringBuilder.Append(Game.Singleton<LangManager>.singleton.getLang(component.SkinItemLang.ToString()));
+			stringBuilder.Append(Game.Singleton<LangManager>.singleton.getLang(target.SkinItemLang.ToString()));
 			stringBuilder.Append(")");
 			stringBuilder.Append(Game.Singleton<LangManager>.singleton.getLang("hasfound"));
 			if (TagCount >= 2)
@@ -953,14 +952,14 @@ public class Player_Controller : MonoBehaviour
 			if (GameManager.GM.Hider.childCount <= 1)
 			{
 				GameViewManager.VM.Alert.addText(Game.Singleton<LangManager>.singleton.getLang("lasttag"), 4f);
-				GameManager.GM.getPointPlay(val);
+				GameManager.GM.getPointPlay(hitPoint);
 			}
-			GameManager.GM.getPointPlay(val);
+			GameManager.GM.getPointPlay(hitPoint);
 		}
 		else
 		{
 			ani.SetBool("Hit", true);
-			pv.RPC("HitEffRPC", PhotonTargets.All, new object[1] { val });
+			pv.RPC("HitEffRPC", PhotonTargets.All, new object[1] { hitPoint });
 			if (GameManager.GM.GameTimes > 50f && GameManager.GM.HM.HPHit(-1))
 			{
 				Alive = false;
