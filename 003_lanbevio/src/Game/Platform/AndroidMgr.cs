@@ -38,7 +38,7 @@ namespace Game.Platform
                     }
                     str.Append( a );
                 }
-                MyLog.LogError.Invoke( "call {0}.{1}({2}) error:{3}", _class.ToString(), fun, str.ToString(), e );
+                MyLog.LogError( "call {0}.{1}({2}) error:{3}", _class.ToString(), fun, str.ToString(), e );
                 return false;
             }
         }
@@ -64,7 +64,7 @@ namespace Game.Platform
                     }
                     str.Append( a );
                 }
-                MyLog.LogError.Invoke( "call {0}.{1}({2}) error:{3}", obj, fun, str.ToString(), e );
+                MyLog.LogError( "call {0}.{1}({2}) error:{3}", obj, fun, str.ToString(), e );
                 return false;
             }
         }
@@ -93,7 +93,7 @@ namespace Game.Platform
                     }
                     str.Append( a );
                 }
-                MyLog.LogError.Invoke( "call {0}.{1}({2}) error:{3}", _class, fun, str.ToString(), e );
+                MyLog.LogError( "call {0}.{1}({2}) error:{3}", _class, fun, str.ToString(), e );
                 return defaultV;
             }
         }
@@ -118,7 +118,7 @@ namespace Game.Platform
                     }
                     str.Append( a );
                 }
-                MyLog.LogError.Invoke( "call {0}.{1}({2}) error:{3}", obj, fun, str.ToString(), e );
+                MyLog.LogError( "call {0}.{1}({2}) error:{3}", obj, fun, str.ToString(), e );
                 return defaultV;
             }
         }
@@ -128,11 +128,11 @@ namespace Game.Platform
         /// </summary>
         public AndroidJavaClass GetAndroidClass( string packname )
         {
-            AndroidJavaClass playerActivityContext = null;
+            AndroidJavaClass javaClass = null;
 
             try
             {
-                playerActivityContext = new AndroidJavaClass( packname );
+                javaClass = new AndroidJavaClass( packname );
                 Debug.Log( string.Format( "GetAndroidClass Class : {0}", packname ) );
             }
             catch ( Exception e )
@@ -141,23 +141,23 @@ namespace Game.Platform
                 return null;
             }
 
-            if ( playerActivityContext == null )
+            if ( javaClass == null )
             {
                 Debug.Log( string.Format( "GetAndroidClass is null name={0}", packname ) );
 
             }
-            return playerActivityContext;
+            return javaClass;
         }
 
         private AndroidJavaObject GetAndroidObject( string packname, string objname )
         {
-            AndroidJavaClass unityPlayer = GetAndroidClass( packname );
-            if ( unityPlayer == null )
+            AndroidJavaClass javaClass = GetAndroidClass( packname );
+            if ( javaClass == null )
             {
                 return null;
             }
             Debug.Log( string.Format( "GetAndroidObject packname={0},objName={1}", packname, objname ) );
-            return unityPlayer.GetStatic<AndroidJavaObject>( objname );
+            return javaClass.GetStatic<AndroidJavaObject>( objname );
         }
 
         /// <summary>

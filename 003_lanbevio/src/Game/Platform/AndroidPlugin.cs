@@ -16,12 +16,12 @@ namespace Game.Platform
 			// treated as a failed check.
 			try
 			{
-				AndroidJavaClass classLoginIns = Singleton<AndroidMgr>.singleton.GetAndroidClass("com.example.hidecat.plugin");
-				string signaStr = classLoginIns.CallStatic<string>("GetSignature", Singleton<AndroidMgr>.singleton.GetUnityPlayer());
+				AndroidJavaClass pluginClass = Singleton<AndroidMgr>.singleton.GetAndroidClass("com.example.hidecat.plugin");
+				string signature = pluginClass.CallStatic<string>("GetSignature", Singleton<AndroidMgr>.singleton.GetUnityPlayer());
 				// The returned string is written to the error log on every call.
-				MyLog.LogError("CheckSignature signaStr={0}", signaStr);
+				MyLog.LogError("CheckSignature signaStr={0}", signature);
 
-				return SIGNATURE_STR == signaStr;
+				return SIGNATURE_STR == signature;
 			}
 			catch(Exception e)
 			{

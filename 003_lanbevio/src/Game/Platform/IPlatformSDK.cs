@@ -51,10 +51,10 @@ namespace Game.Platform
         /// </summary>
         public virtual void LoginCallBack()
         {
-            MyLog.Log.Invoke("sdk login callback ");
+            MyLog.Log("sdk login callback ");
             if ( onLoginCallback != null )
             {
-                MyLog.Log.Invoke( "sdk login callback invoke" );
+                MyLog.Log( "sdk login callback invoke" );
                 onLoginCallback( this );
             }
         }

@@ -45,7 +45,7 @@ namespace Game.Platform
 		/// <summary>
 		/// Checks voice permission and defaults to true when the Java call fails.
 		/// </summary>
-		public static bool CheckVido()
+		public static bool CheckVoice()
 		{
 			return AndroidMgr.SafeCall(true, permiss, "isVoicePermission");
 		}

@@ -49,7 +49,7 @@ namespace Game.Platform
         /// </summary>
         public override void SdkLogin()
         {
-            MyLog.Log("DE plat sdk login", new object[0]);
+            MyLog.Log("DE plat sdk login");
             string key = PlayerPrefs.GetString("account", string.Empty);
             if (string.IsNullOrEmpty(key))
             {
@@ -63,7 +63,7 @@ namespace Game.Platform
                 this.loginParams = new Dictionary<string, string>();
             }
             this.loginParams["account"] = key;
-            MyLog.Log("login account:{0}", new object[] { key });
+            MyLog.Log("login account:{0}", key);
             this.LoginCallBack();
         }
     }

@@ -12,25 +12,25 @@ namespace Game.Platform
         /// </summary>
         private bool CanFastLogin()
         {
-            if (!PlayerPrefs.HasKey("androidfastlogin"))
+            if (!PlayerPrefs.HasKey(FASTLOGIN))
             {
                 return true;
             }
-            int num = PlayerPrefs.GetInt("androidfastlogin");
+            int num = PlayerPrefs.GetInt(FASTLOGIN);
             return (num != 0);
         }
 
         public override void ChangeAccount()
         {
-            Debug.LogFormat("PlatAndroidBase ChangeAccount start", new object[0]);
+            Debug.LogFormat("PlatAndroidBase ChangeAccount start");
             try
             {
-                Singleton<AndroidMgr>.singleton.GetUnityPlayer().Call("doSdkAccount", new object[0]);
-                Debug.LogFormat("PlatAndroidBase ChangeAccount end", new object[0]);
+                Singleton<AndroidMgr>.singleton.GetUnityPlayer().Call("doSdkAccount");
+                Debug.LogFormat("PlatAndroidBase ChangeAccount end");
             }
             catch (Exception exception)
             {
-                Debug.LogFormat("ChangeAccount error!{0}", new object[] { exception });
+                Debug.LogFormat("ChangeAccount error!{0}", exception);
             }
         }
 
@@ -40,7 +40,7 @@ namespace Game.Platform
         /// </summary>
         public override void ClearFastLogin()
         {
-            PlayerPrefs.SetInt("androidfastlogin", 0);
+            PlayerPrefs.SetInt(FASTLOGIN, 0);
         }
 
         /// <summary>
@@ -58,30 +58,30 @@ namespace Game.Platform
         /// </summary>
         public override void OnEvent(string _e, string p1)
         {
-            Debug.LogFormat("PlatAndroidBase OnEvent", new object[0]);
+            Debug.LogFormat("PlatAndroidBase OnEvent");
             try
             {
-                AndroidMgr.SafeCall(Singleton<AndroidMgr>.singleton.GetUnityPlayer(), "OnEvent", new object[] { _e, p1 });
-                Debug.LogFormat("PlatAndroidBase OnEvent End", new object[0]);
+                AndroidMgr.SafeCall(Singleton<AndroidMgr>.singleton.GetUnityPlayer(), "OnEvent", _e, p1);
+                Debug.LogFormat("PlatAndroidBase OnEvent End");
             }
             catch (Exception exception)
             {
-                Debug.LogFormat("sdk OnEvent error!e:{0},p1:{1},error!{2}", new object[] { _e, p1, exception });
+                Debug.LogFormat("sdk OnEvent error!e:{0},p1:{1},error!{2}", _e, p1, exception);
             }
         }
 
         public override void SdkInit(Platform_TableItem plat)
         {
             base.SdkInit(plat);
-            Debug.LogFormat("PlatAndroidBase SdkInit start", new object[0]);
+            Debug.LogFormat("PlatAndroidBase SdkInit start");
             try
             {
-                Singleton<AndroidMgr>.singleton.GetUnityPlayer().Call("SdkInit", new object[0]);
-                Debug.LogFormat("PlatAndroidBase SdkInit end", new object[0]);
+                Singleton<AndroidMgr>.singleton.GetUnityPlayer().Call("SdkInit");
+                Debug.LogFormat("PlatAndroidBase SdkInit end");
             }
             catch (Exception exception)
             {
-                Debug.LogFormat("SdkInit error!{0}", new object[] { exception });
+                Debug.LogFormat("SdkInit error!{0}", exception);
             }
         }
 
@@ -90,19 +90,19 @@ namespace Game.Platform
         /// </summary>
         public override void SdkLogin()
         {
-            Debug.LogFormat("PlatAndroidBase SdkLogin start", new object[0]);
+            Debug.LogFormat("PlatAndroidBase SdkLogin start");
             try
             {
                 // The flag is read and then deleted, so a ClearFastLogin affects only one login;
                 // after it the default of allowing fast login returns.
                 bool flag = this.CanFastLogin();
-                PlayerPrefs.DeleteKey("androidfastlogin");
-                Singleton<AndroidMgr>.singleton.GetUnityPlayer().Call("SdkLogin", new object[] { flag });
-                Debug.LogFormat("PlatAndroidBase SdkLogin end", new object[0]);
+                PlayerPrefs.DeleteKey(FASTLOGIN);
+                Singleton<AndroidMgr>.singleton.GetUnityPlayer().Call("SdkLogin", flag);
+                Debug.LogFormat("PlatAndroidBase SdkLogin end");
             }
             catch (Exception exception)
             {
-                Debug.LogFormat("SdkLogin error!{0}", new object[] { exception });
+                Debug.LogFormat("SdkLogin error!{0}", exception);
             }
         }
 

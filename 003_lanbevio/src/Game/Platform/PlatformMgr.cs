@@ -16,7 +16,7 @@ namespace Game.Platform
             Platform_TableItem item = TableMgr.singleton.platform[plat_id];
             if (item == null)
             {
-                MyLog.LogError("init Platform Error! not find platform {0}", new object[] { plat_id });
+                MyLog.LogError("init Platform Error! not find platform {0}", plat_id);
             }
             else
             {
@@ -34,11 +34,11 @@ namespace Game.Platform
                     default:
                         switch (item.id)
                         {
-                            case 1:
+                            case (int)eGamePlatform.QIHU360:
                                 this.platformSdk = new PlatWelnodorAndroid();
                                 break;
 
-                            case 3:
+                            case (int)eGamePlatform.WEIXIN:
                                 this.platformSdk = new PlatWeChatAndroid();
                                 break;
                         }
@@ -47,7 +47,7 @@ namespace Game.Platform
                 // With no SDK for the row, it only logs an error, as for a missing row.
                 if (this.platformSdk == null)
                 {
-                    MyLog.LogError("init Platform Error! no sdk for platform {0}", new object[] { plat_id });
+                    MyLog.LogError("init Platform Error! no sdk for platform {0}", plat_id);
                     return;
                 }
                 // callBack runs before SdkInit and SdkLogin, so it cannot rely on login having

@@ -22,18 +22,18 @@ namespace Game.Platform
         /// </summary>
         private Dictionary<string, string> GetCallbackData(string param)
         {
-            string[] strArray = param.Split(new char[] { '|' });
+            string[] pairs = param.Split('|');
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            foreach (string str in strArray)
+            foreach (string pair in pairs)
             {
-                string[] strArray2 = str.Split(new char[] { '=' });
-                if (strArray2.Length == 2)
+                string[] keyValue = pair.Split('=');
+                if (keyValue.Length == 2)
                 {
-                    dictionary[strArray2[0]] = strArray2[1];
+                    dictionary[keyValue[0]] = keyValue[1];
                 }
                 else
                 {
-                    MyLog.LogError("GetCallbackData split kv:{0} error!", strArray2);
+                    MyLog.LogError("GetCallbackData split kv:{0} error!", keyValue);
                 }
             }
             return dictionary;
@@ -58,7 +58,7 @@ namespace Game.Platform
             WelnodorIosUser user = JsonUtility.FromJson<WelnodorIosUser>(param);
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("token", user.access_token);
-            MyLog.Log("WelnodorIosLoginCallBack has token={0}", new object[] { !string.IsNullOrEmpty(user.access_token) });
+            MyLog.Log("WelnodorIosLoginCallBack has token={0}", !string.IsNullOrEmpty(user.access_token));
             Singleton<PlatformMgr>.singleton.curSDK.loginParams = dictionary;
             Singleton<PlatformMgr>.singleton.curSDK.LoginCallBack();
         }

@@ -178,7 +178,7 @@ namespace Game.Platform
 
         public void onCreateSuccess(string roomid)
         {
-            Log.Invoke("onCreateSuccess call back roomid:{0}", roomid);
+            Log("onCreateSuccess call back roomid:{0}", roomid);
             if (curVideo != null)
             {
                 curVideo.OnCreateSuccess(roomid);
@@ -187,7 +187,7 @@ namespace Game.Platform
 
         public void onCreateError(string error)
         {
-            Log.Invoke("onCreateError call back msg:{0}", error);
+            Log("onCreateError call back msg:{0}", error);
             if (curVideo != null)
             {
                 curVideo.OnCreateError(error);
@@ -196,7 +196,7 @@ namespace Game.Platform
 
         public void onJoinSuccess(string sn)
         {
-            Log.Invoke("onJoinSuccess call back sn:{0}", sn);
+            Log("onJoinSuccess call back sn:{0}", sn);
             if (curVideo != null)
             {
                 curVideo.OnJoinSuccess(sn);
@@ -205,7 +205,7 @@ namespace Game.Platform
 
         public void onJoinError(string error)
         {
-            Log.Invoke("onJoinError call back sn:{0}", error);
+            Log("onJoinError call back sn:{0}", error);
             if (curVideo != null)
             {
                 curVideo.OnJoinError(error);
@@ -214,7 +214,7 @@ namespace Game.Platform
 
         public void onErrorInfo(string info)
         {
-            Log.Invoke("onErrorInfo call back info:{0}", info);
+            Log("onErrorInfo call back info:{0}", info);
             if (curVideo != null)
             {
                 curVideo.OnErrorInfo(info);
@@ -223,7 +223,7 @@ namespace Game.Platform
 
         public void onConnectionLost(string info)
         {
-            Log.Invoke("onConnectionLost call back info:{0}", info);
+            Log("onConnectionLost call back info:{0}", info);
             if (curVideo != null)
             {
                 curVideo.OnConnectionLost(info);
