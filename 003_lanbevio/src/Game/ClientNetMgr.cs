@@ -57,15 +57,15 @@ namespace Game
             {
                 loadHand = Singleton<LoadingUIMgr>.singleton.Open();
             }
-            if (iresult == 0)
+            if (res == eCreatePlayerResult.Success)
             {
                 return;
             }
-            else if (iresult == 3)
+            else if (res == eCreatePlayerResult.LengthError)
             {
                 GameMain.singleton.Alert.addText(Singleton<LangManager>.singleton.getLang("nick3"), 2f);
             }
-            else if (iresult == 2)
+            else if (res == eCreatePlayerResult.SameName)
             {
                 GameMain.singleton.Alert.addText(Singleton<LangManager>.singleton.getLang("nickexist"), 2f);
             }
@@ -77,7 +77,7 @@ namespace Game
         /// </summary>
         public void RequestCreatePlayer()
         {
-            Log.Invoke("RequestCreatePlayer");
+            Log("RequestCreatePlayer");
             GameMain.singleton.Nicksetting.SetActive(true);
         }
 
@@ -90,10 +90,10 @@ namespace Game
         {
             DevicesData dev = new DevicesData();
             dev.devices = SystemInfo.deviceUniqueIdentifier;
-            DevicesDetailData dev1 = new DevicesDetailData();
-            dev1.model = SystemInfo.deviceModel;
-            dev1.type = SystemInfo.deviceType + "";
-            this.Send("ClientReturnDevice",dev ,dev1);
+            DevicesDetailData detail = new DevicesDetailData();
+            detail.model = SystemInfo.deviceModel;
+            detail.type = SystemInfo.deviceType + "";
+            this.Send("ClientReturnDevice",dev ,detail);
         }
         
         public static string GetRegAccount()
@@ -125,11 +125,11 @@ namespace Game
         /// </summary>
         public void ReLogin(uint serialNumber)
         {
-            Log.Invoke("ReLogin");
+            Log("ReLogin");
             this.Next = Player.Me.messageSink;
             if (Player.Me.msgQueue.ReSendAll(serialNumber))
             {
-                Log.Invoke("ReLogin1");
+                Log("ReLogin1");
             }
             else
             {
@@ -139,7 +139,7 @@ namespace Game
 
         public void ReLoginEnd()
         {
-            Log.Invoke("ReLoginEnd");
+            Log("ReLoginEnd");
         }
 
         /// <summary>
@@ -169,13 +169,12 @@ namespace Game
         public IAsyncCall SendR(string funName, params object[] args)
         {
             this.UpdateSendMessage();
-            IAsyncCall call = this.mSender.Send(funName, args);
-            return call;
+            return this.mSender.Send(funName, args);
         }
 
         public void SysTime(DateTime sysTime)
         {
-            ((TimeBaseMgr)TimeMgr.singleton).SetTime(sysTime);
+            TimeMgr.singleton.SetTime(sysTime);
         }
 
         public void ToLogin()
@@ -186,7 +185,7 @@ namespace Game
 
         public void UpdateSendMessage()
         {
-            this.mStartConnectTime = ((TimeBaseMgr)TimeMgr.singleton).second;
+            this.mStartConnectTime = TimeMgr.singleton.second;
             base.UpdateReConnect();
         }
 
@@ -209,7 +208,7 @@ namespace Game
             {
                 if (loadHand != null)
                 {
-                    Log.Invoke("ClientNetObject  -> devtest Close");
+                    Log("ClientNetObject  -> devtest Close");
                     loadHand.Close();
                     loadHand = null;
                 }
@@ -220,14 +219,14 @@ namespace Game
 
         public void StartIntervalReconnect()
         {
-            this.mStartConnectTime = ((TimeBaseMgr)TimeMgr.singleton).second;
+            this.mStartConnectTime = TimeMgr.singleton.second;
             base.UpdateReConnect();
             base.SetReConnectInterval(this.mConnectInterval);
         }
 
         public void VerifyCallBack(VerifyError error)
         {
-            LogWarning.Invoke("VerifyCallBack error={0}", new object[] { error });
+            LogWarning("VerifyCallBack error={0}", error);
         }
 
         public static ClientNetMgr singleton
@@ -263,7 +262,7 @@ namespace Game
             Game.Platform.IPlatformSDK plat = Game.Singleton<Game.Platform.PlatformMgr>.singleton.curSDK;
             if (!plat.HasAccount())
             {
-                Log.Invoke("not find pl info ,call ChangeAccount");
+                Log("not find pl info ,call ChangeAccount");
                 return;
             }
             if (plat.loginParams == null)
@@ -276,9 +275,9 @@ namespace Game
             plInfo["platID"] = plat.platform.id.ToString();
             ConfigHelper p = new ConfigHelper( plInfo );
 
-            Log.Invoke( "Verify account={0}", p.ToString( "account", string.Empty ) );
+            Log( "Verify account={0}", p.GetString( "account", string.Empty ) );
             // Only whether a token exists is logged, never its value.
-            Log.Invoke( "Verify token={0}", string.IsNullOrEmpty( p.ToString( "token", string.Empty ) ) ? "empty" : "***" );
+            Log( "Verify token={0}", string.IsNullOrEmpty( p.GetString( "token", string.Empty ) ) ? "empty" : "***" );
             this.Send("SendDevices", GameMain.singleton.GetDevice());
             if ( Player.Me != null )
             {

@@ -117,7 +117,7 @@ namespace Game
             Singleton<SingletonMgr>.singleton.AddSingleton(new NotifiSDKMgr());
 
 
-            (GameRemotingTypeMgr.singleton as RemotingTypeCatchMgr).RegAssembly(typeof(IPlayer).Assembly);
+            GameRemotingTypeMgr.singleton.RegAssembly(typeof(IPlayer).Assembly);
             Singleton<SingletonMgr>.singleton.AddSingleton(new ClientNetMgr());
             Singleton<SingletonMgr>.singleton.AddSingleton(new ClientString());
             Singleton<SingletonMgr>.singleton.AddSingleton(new AudioManager());
@@ -176,9 +176,9 @@ namespace Game
         /// </summary>
         public void Clear()
         {
-            if ((ClientNetMgr.singleton as NetChannelSink) != null)
+            if (ClientNetMgr.singleton != null)
             {
-                (ClientNetMgr.singleton as NetChannelSink).Close();
+                ClientNetMgr.singleton.Close();
                 ClientNetMgr.singleton.SetReConnectInterval(0);
             }
             commands.Clear();
@@ -320,7 +320,7 @@ namespace Game
             SafeLog.LogWarning = MyLog.LogWarning;
             SafeLog._log.flushLevel = eLogFlushLevel.WARNNING;
             // Every Unity log message, from any thread, is also routed into the file log by _Log.
-            Application.logMessageReceivedThreaded += new Application.LogCallback(_Log);
+            Application.logMessageReceivedThreaded += _Log;
         }
 
 
@@ -375,8 +375,8 @@ namespace Game
 
                 if (ClientNetMgr.singleton != null && maxSendErrorCount > 0)
                 {
-                    string err2 = string.Format("Account:{0},log:{1}\nstack:{2}", ClientNetMgr.GetRegAccount(), condition, stackTrace);
-                    if (ClientNetMgr.singleton.SendClientLog(LogLevel.WARNNING, err2))
+                    string report = string.Format("Account:{0},log:{1}\nstack:{2}", ClientNetMgr.GetRegAccount(), condition, stackTrace);
+                    if (ClientNetMgr.singleton.SendClientLog(LogLevel.WARNNING, report))
                     {
                         maxSendErrorCount--;
                     }
@@ -574,10 +574,9 @@ namespace Game
             }
 
 
-            PersonalInfo info = personalData;
             // An empty mVersion means no downloaded resources were ever accepted, so the package
             // resources are used and the file list is not read.
-            string curVertion = info.mVersion;
+            string curVertion = personalData.mVersion;
             if (string.IsNullOrEmpty(curVertion))
             {
                 MyLog.Log("Use resources in exe pakage");
@@ -679,10 +678,10 @@ namespace Game
             huajiao_sms_send_time = TableMgr.singleton.values.huajiao_sms_login_time;
             // A counter starts at huajiao_sms_login_time and is broadcast by the time event, going
             // down by one at each broadcast.
-            TimeMgr.singleton.AddEvent(1, new TimeMgr.OnTimeEvent(t => { UIMgr.singleton.BoradCast("HuaJiaoSmsLogin", huajiao_sms_send_time--); }));
+            TimeMgr.singleton.AddEvent(1, t => { UIMgr.singleton.BoradCast("HuaJiaoSmsLogin", huajiao_sms_send_time--); });
         }
 
-        private LoadHandel openLoadFlg, loadHand;
+        private LoadHandel loginLoading, loadHand;
 
 
         public void CurSDK_onLoginCallback(IPlatformSDK obj)
@@ -718,8 +717,8 @@ namespace Game
             string json = JsonUtility.ToJson(data);
             // The loading UI is opened only once. Later callbacks reuse the open handle until
             // CloseLoading clears it.
-            if (openLoadFlg == null)
-                openLoadFlg = Singleton<LoadingUIMgr>.singleton.Open();
+            if (loginLoading == null)
+                loginLoading = Singleton<LoadingUIMgr>.singleton.Open();
 
             // The login request carries the JSON as a query argument, escaped as data, so the
             // braces, quotes and any '+', '&' or '#' in the account or token are percent-encoded.
@@ -730,11 +729,11 @@ namespace Game
 
         private void CloseLoading()
         {
-            if (openLoadFlg != null)
+            if (loginLoading != null)
             {
                 MyLog.Log("GameMain  -> devtest CloseLoading");
-                openLoadFlg.Close();
-                openLoadFlg = null;
+                loginLoading.Close();
+                loginLoading = null;
             }
         }
 

@@ -61,7 +61,7 @@ namespace Game
 
         void Start()
         {
-            var unused = Singleton<UIMgr>.singleton.Open("CrossScene");
+            Singleton<UIMgr>.singleton.Open("CrossScene");
             Input.multiTouchEnabled = true;
 
             MGM = this;
@@ -113,17 +113,17 @@ namespace Game
                 return;
             }
 
-            setgold v = new setgold( );
-            v.pl = this;
-            v.i = getGold() + add;
+            GoldSetter setter = new GoldSetter( );
+            setter.manager = this;
+            setter.gold = getGold() + add;
 
-            if (v.i < 0)
+            if (setter.gold < 0)
             {
-                v.i = 0;
+                setter.gold = 0;
             }
 
-            IAsyncCall c = Player.Me.SendR("SetGold", v.i);
-            c.OnResult += v.pm;
+            IAsyncCall call = Player.Me.SendR("SetGold", setter.gold);
+            call.OnResult += setter.OnGoldSet;
         }
 
         public bool getBoost()
@@ -144,7 +144,7 @@ namespace Game
         {
             if (UILevel)
             {
-                UILevel.Setting( ((float)getExp() / (float)nextExp( getLevel() )), (""+getLevel()) );
+                UILevel.Setting( ((float)getExp() / nextExp( getLevel() )), (""+getLevel()) );
             }
         }
 
@@ -353,7 +353,7 @@ namespace Game
 
         public void OpUIMainPlayerNameClicked()
         {
-            MyLog.Log.Invoke("OpNameBtnTextureClicked");
+            MyLog.Log("OpNameBtnTextureClicked");
         }
 
         public void OnChangeAccountClick()
@@ -387,20 +387,20 @@ namespace Game
             return 1;
         }
 
-        sealed class setgold  // 设置显示获得的金钱
+        sealed class GoldSetter  // 设置显示获得的金钱
         {
-            internal int i;
-            internal MainUIGameManager pl;
+            internal int gold;
+            internal MainUIGameManager manager;
 
-            internal void pm(object ret_v)
+            internal void OnGoldSet(object ret_v)
             {
-                Player.Me.baseInfo.gold = i;
-                pl.StopCoroutine("LoadGoldView");
-                pl.StartCoroutine("LoadGoldView");
+                Player.Me.baseInfo.gold = gold;
+                manager.StopCoroutine("LoadGoldView");
+                manager.StartCoroutine("LoadGoldView");
                 
-                if (pl.GoldText)
+                if (manager.GoldText)
                 {
-                    pl.GoldText.text = Player.Me.baseInfo.gold.ToString();
+                    manager.GoldText.text = Player.Me.baseInfo.gold.ToString();
                 }
             }
         }

@@ -18,7 +18,7 @@ namespace Game
 
         
         private NetQueueBaseObject mNetQueueObject;
-        private IMessageSender mSerder;
+        private IMessageSender mSender;
         public IMessageSender mWarZoneSender;
         private TranseSenderHelper transSenderHelper;
         public int quicklyCDTime = -1;
@@ -45,10 +45,10 @@ namespace Game
             Me = null;
         }
 
-        public static Player Create(PlayerAsyncData baseInfo)
+        public static Player Create(PlayerAsyncData data)
         {
             Player player = new Player();
-            player._data = baseInfo;
+            player._data = data;
             player.Init();
             return player;
         }
@@ -103,7 +103,7 @@ namespace Game
             // it, and the connection forwards to it through messageSink.
             this.mNetQueueObject = new NetQueueBaseObject(MainLogic.singleton.pool_2K, GameRemotingTypeMgr.singleton, eNetQueueType.crossServer, 0, 0);
             this.mNetQueueObject.AddReciver(typeof(IClientPlayer), this);
-            this.mSerder = this.mNetQueueObject.AddSender(typeof(IPlayer));
+            this.mSender = this.mNetQueueObject.AddSender(typeof(IPlayer));
             this.mWarZoneSender = this.mNetQueueObject.AddSender(typeof(IWorldPlayerFromClient));
             this.transSenderHelper = new TranseSenderHelper(this.mNetQueueObject.remotingTypes);
         }
@@ -118,8 +118,7 @@ namespace Game
             {
                 ClientNetMgr.singleton.UpdateSendMessage();
             }
-            IAsyncCall call = this.mSerder.Send(funName, args);
-            return call;
+            return this.mSender.Send(funName, args);
         }
         /// <summary>
         /// 发送单个参数
@@ -130,8 +129,7 @@ namespace Game
             {
                 ClientNetMgr.singleton.UpdateSendMessage();
             }
-            IAsyncCall call = this.mSerder.Send(funName, new object[] { arg1 });
-            return call;
+            return this.mSender.Send(funName, new object[] { arg1 });
         }
 
         /// <summary>
@@ -140,8 +138,8 @@ namespace Game
         public IAsyncCall SendToWarZone(string funName, params object[] args)
         {
             MessageCall call = this.mWarZoneSender.Make(funName, args);
-            TranseSenderHelper.MsgSendInfo patchSenderInfo = this.transSenderHelper.MakeSend(call);
-            SendR("SendToWarZone", new object[] { patchSenderInfo.guid, patchSenderInfo.buff });
+            TranseSenderHelper.MsgSendInfo sendInfo = this.transSenderHelper.MakeSend(call);
+            SendR("SendToWarZone", new object[] { sendInfo.guid, sendInfo.buff });
             return call;
         }
         /// <summary>

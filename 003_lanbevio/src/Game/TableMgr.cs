@@ -49,7 +49,7 @@ namespace Game
             loaders.Add(new TableLoader(@"Table/ui", ui, false));
             // The message box table comes from the language folder, which depends on the platform
             // SDK.
-            loaders.Add(new TableLoader(zh_ch_path + "Msgbox", _Msgbox, true));
+            loaders.Add(new TableLoader(languagePath + "Msgbox", _Msgbox, true));
             loaders.Add(new TableLoader(@"Table/langdata", _LangData_Table, true));
             loaders.Add(new TableLoader(@"Table/langitemdata", _LangItemData_Table, true));
             loaders.Add(new TableLoader(@"Table/langaidata", _LangAiData_Table, true));
@@ -72,7 +72,7 @@ namespace Game
         /// Uses the current SDK's language folder when an SDK is active, otherwise the zh_ch
         /// tables.
         /// </summary>
-        protected override string zh_ch_path
+        protected override string languagePath
         {
             get
             {

@@ -28,7 +28,7 @@ namespace Game
         /// <summary>
         /// The value of key, or defaultValue when the key is absent.
         /// </summary>
-        public string ToString(string key, string defaultValue)
+        public string GetString(string key, string defaultValue)
         {
             string value;
             return mValues.TryGetValue(key, out value) ? value : defaultValue;

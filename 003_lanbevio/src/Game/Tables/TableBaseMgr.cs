@@ -46,7 +46,7 @@ namespace Game
         /// <summary>
         /// Folder of the language dependent tables, ending with '/'.
         /// </summary>
-        protected abstract string zh_ch_path { get; }
+        protected abstract string languagePath { get; }
 
         /// <summary>
         /// Adds the tables shared by every client.

@@ -49,7 +49,7 @@ namespace Game.UI
             if (lanbevio.GameManager.GM.JC)
             {
                 PlayerPrefs.SetInt("Joy", i);
-                Log.Invoke("devtest JoySetUI {0} ",i);
+                Log("devtest JoySetUI {0} ",i);
                 PlayerPrefs.Save();
                 lanbevio.GameManager.GM.JC.setController(lanbevio.GameManager.GM.JC.JoyMode);
             }

@@ -7,18 +7,18 @@ namespace Game.UI
     /// </summary>
     public class LoadHandel
     {
-        bool flg;
+        bool open;
 
         public LoadHandel()
         {
-            flg = true;
+            open = true;
         }
 
         public void Close()
         {
-            if (flg)
+            if (open)
             {
-                flg = false;
+                open = false;
                 if (Singleton<LoadingUIMgr>.singleton != null)
                 {
                     Singleton<LoadingUIMgr>.singleton.Close();

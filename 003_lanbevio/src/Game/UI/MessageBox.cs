@@ -59,14 +59,14 @@ namespace Game.UI
         /// <summary>
         /// Opens through UIMgr. The cast gives null if the view opened is not a MessageBox.
         /// </summary>
-        public static MessageBox Create(int msg_id, string title, string context, object[] tipar, object[] conpar, bool hasCancel = false)
+        public static MessageBox Create(int msg_id, string title, string context, object[] titleParams, object[] contextParams, bool hasCancel = false)
         {
             Param param = new Param(msg_id);
             param.mCustomTitle = title;
             param.mCustomContext = context;
             param.mHasCancel = hasCancel;
-            param.mTitleParams = tipar;
-            param.mContextParams = conpar;
+            param.mTitleParams = titleParams;
+            param.mContextParams = contextParams;
 
             return Singleton<UIMgr>.singleton.Open("MessageBox", param) as MessageBox;
         }
@@ -83,21 +83,21 @@ namespace Game.UI
         protected override void DestroyImp()
         {
             base.DestroyImp();
-            if (!HasOpraterEvent)
+            if (!hasButtonEvent)
             {
                 if (onCancel != null)
                 {
                     onCancel();
                     onCancel = null;
                 }
-                HasOpraterEvent = true;
+                hasButtonEvent = true;
             }
         }
 
         /// <summary>
         /// Set by either button, so DestroyImp does not call onCancel a second time.
         /// </summary>
-        bool HasOpraterEvent;
+        bool hasButtonEvent;
 
         public int msgId;
         public void OnOKClick()
@@ -108,7 +108,7 @@ namespace Game.UI
                 // Handlers are cleared after running, so each fires at most once.
                 onOk = null;
             }
-            HasOpraterEvent = true;
+            hasButtonEvent = true;
             Close();
         }
 
@@ -119,7 +119,7 @@ namespace Game.UI
                 onCancel();
                 onCancel = null;
             }
-            HasOpraterEvent = true;
+            hasButtonEvent = true;
             Close();
         }
 

@@ -13,7 +13,7 @@ namespace Game.UI
             // broadcast.
             if (string.IsNullOrEmpty(str))
             {
-                MyLog.Log("IosImageCallBack str=''", new object[0]);
+                MyLog.Log("IosImageCallBack str=''");
             }
             else
             {
@@ -21,12 +21,12 @@ namespace Game.UI
                 try
                 {
                     byte[] buffer = Convert.FromBase64String(str);
-                    MyLog.Log("ImageScreenShot ressult:{0}", new object[] { buffer.Length });
+                    MyLog.Log("ImageScreenShot ressult:{0}", buffer.Length);
                     Singleton<UIMgr>.singleton.BoradCast("ImageScreenShot", buffer);
                 }
                 catch (Exception exception)
                 {
-                    MyLog.Log("IosImageCallBack FromBase64String ex={0}", new object[] { exception.Message });
+                    MyLog.Log("IosImageCallBack FromBase64String ex={0}", exception.Message);
                 }
             }
         }
@@ -38,8 +38,8 @@ namespace Game.UI
         public void ImageScreenShot()
         {
             AndroidJavaClass clazz = new AndroidJavaClass("com.welnodor.screenshot.ScreenShot");
-            byte[] buffer = AndroidMgr.SafeCall<byte[]>(ArrayPool<byte>.zero, clazz, "GetPhoto", new object[0]);
-            MyLog.Log("ImageScreenShot ressult:{0}", new object[] { buffer.Length });
+            byte[] buffer = AndroidMgr.SafeCall<byte[]>(ArrayPool<byte>.zero, clazz, "GetPhoto");
+            MyLog.Log("ImageScreenShot ressult:{0}", buffer.Length);
             Singleton<UIMgr>.singleton.BoradCast("ImageScreenShot", buffer);
         }
 

@@ -51,15 +51,15 @@ namespace Game.UI
     /// Shares to chat.
     /// </summary>
     public void ShareToChat(){
-            Texture2D t2D = resources.LoadImageTexture2D("Image/Share/share");
+            Texture2D texture = resources.LoadImageTexture2D("Image/Share/share");
               // The thumbnail goes as an encoded image file.
-              byte[] byt = t2D.EncodeToPNG();
+              byte[] png = texture.EncodeToPNG();
 
             string title =Singleton<ClientString>.singleton.GetClientString(GetTitleID());
             string desc =Singleton<ClientString>.singleton.GetClientString(150) ;
             // Scene 0 is passed here and 1 in ShareToFriends; this is the only difference between
             // the two methods.
-            Share(Player.Me.data.shareUrl,title,desc,0,byt,byt.Length ) ;
+            Share(Player.Me.data.shareUrl,title,desc,0,png,png.Length ) ;
 
         
 		}
@@ -68,12 +68,12 @@ namespace Game.UI
 	/// Shares to friends.
 	/// </summary>
 	public void ShareToFriends(){
-            Texture2D t2D = resources.LoadImageTexture2D("Image/Share/share");
-              byte[] byt = t2D.EncodeToPNG();
+            Texture2D texture = resources.LoadImageTexture2D("Image/Share/share");
+              byte[] png = texture.EncodeToPNG();
 
             string title =Singleton<ClientString>.singleton.GetClientString(GetTitleID());
             string desc =Singleton<ClientString>.singleton.GetClientString(150) ;
-            Share(Player.Me.data.shareUrl,title,desc,1,byt,byt.Length ) ;
+            Share(Player.Me.data.shareUrl,title,desc,1,png,png.Length ) ;
     }
 
     /// <summary>
