@@ -10,16 +10,16 @@ public class UI_AlertText : MonoBehaviour
     float alerttime = 2f;
     UILabel UL;
     bool alertstart;
-    bool dont;
-    bool view;
+    bool fadeInOnly;
+    bool holding;
 
 
     /// <summary>
     /// Each entry is object[] { text, seconds, skip-hold flag } and is shown in arrival order.
     /// </summary>
-    ArrayList Q = new ArrayList();
+    ArrayList queue = new ArrayList();
     float boost = 1f;
-    bool ss;
+    bool running;
 	void Awake()
 	{
         Debug.Log("devtest UI_AlertText");
@@ -31,24 +31,24 @@ public class UI_AlertText : MonoBehaviour
         UL.text = " ";
     }
     /// <summary>
-    /// Queues a message shown for about t seconds, fading in first and fading out over its last
+    /// Queues text shown for about the given seconds, fading in first and fading out over its last
     /// second.
     /// </summary>
-    public void addText(string s, float t)
+    public void addText(string text, float seconds)
     {
-        Q.Add(new object[] { s, t, false });
-        ss = true;
+        queue.Add(new object[] { text, seconds, false });
+        running = true;
         StopCoroutine("AlertThread");
         StartCoroutine("AlertThread");
     }
-    public void addTextDonstart(string s, float t)
+    public void addTextDonstart(string text, float seconds)
     {
         // Enqueues only while at most one message is still waiting, so this kind of message cannot
         // pile up.
-        if (Q.Count <= 1)
+        if (queue.Count <= 1)
         {
-            Q.Add(new object[] { s, t, false });
-            ss = true;
+            queue.Add(new object[] { text, seconds, false });
+            running = true;
             StopCoroutine("AlertThread");
             StartCoroutine("AlertThread");
         }
@@ -57,10 +57,10 @@ public class UI_AlertText : MonoBehaviour
     /// The message fades in, then skips the hold and fade-out; the label stays at full alpha until
     /// the next message resets it to 0.
     /// </summary>
-    public void addDontVisibleText(string s, float t)
+    public void addDontVisibleText(string text, float seconds)
     {
-        Q.Add(new object[] { s, t, true });
-        ss = true;
+        queue.Add(new object[] { text, seconds, true });
+        running = true;
         StopCoroutine("AlertThread");
         StartCoroutine("AlertThread");
     }
@@ -70,50 +70,50 @@ public class UI_AlertText : MonoBehaviour
     /// </summary>
     public void DisAlret()
     {
-        Q.Clear();
+        queue.Clear();
         alertstart = false;
         UL.alpha = 0;
-        ss = false;
+        running = false;
         StopCoroutine("AlertThread");
     }
 
     IEnumerator AlertThread()
     {
-        while (ss)
+        while (running)
         {
             if (!alertstart)
             {
-                if (Q.Count > 0)
+                if (queue.Count > 0)
                 {
 
                     // A longer queue speeds up each message, capped at double speed. For example,
                     // 5 waiting gives boost 1.5.
-                    boost = 1 + Q.Count * 0.1f; if (boost > 2) boost = 2;
-                    object[] o = (object[])Q[0];
-                    alerttime = (float)o[1];
-                    UL.text = (string)o[0];
-                    dont = (bool)o[2];
-                    Q.RemoveAt(0);
+                    boost = 1 + queue.Count * 0.1f; if (boost > 2) boost = 2;
+                    object[] entry = (object[])queue[0];
+                    alerttime = (float)entry[1];
+                    UL.text = (string)entry[0];
+                    fadeInOnly = (bool)entry[2];
+                    queue.RemoveAt(0);
 
                     alertstart = true;
-                    view = false;
+                    holding = false;
                     UL.alpha = 0;
                 }
             }
-            else if (!view)
+            else if (!holding)
             {
                 // At boost 1, fading from 0 to 1 takes half a second of fixed-step time.
                 UL.alpha += Time.fixedDeltaTime * 2 * boost;
-                if (UL.alpha >= 1 && !dont)
+                if (UL.alpha >= 1 && !fadeInOnly)
                 {
-                    view = true;
+                    holding = true;
                 }
-                else if (UL.alpha >= 1 && dont)
+                else if (UL.alpha >= 1 && fadeInOnly)
                 {
                     alertstart = false;
-                    if (Q.Count <= 0)
+                    if (queue.Count <= 0)
                     {
-                        ss = false;
+                        running = false;
                     }
                 }
             }
@@ -134,9 +134,9 @@ public class UI_AlertText : MonoBehaviour
                 if (UL.alpha <= 0)
                 {
                     alertstart = false;
-                    if (Q.Count <= 0)
+                    if (queue.Count <= 0)
                     {
-                        ss = false;
+                        running = false;
                     }
                 }
             }

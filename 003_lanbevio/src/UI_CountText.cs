@@ -17,13 +17,13 @@ public class UI_CountText : MonoBehaviour
     /// <summary>
     /// Ignored while a countdown is still running (count above 0).
     /// </summary>
-    public void setCount(int t)
+    public void setCount(int seconds)
     {
 
         if (count <= 0)
         {
             StopCoroutine("CountThread");
-            count = t;
+            count = seconds;
             countstart = true;
             StartCoroutine("CountThread");
         }
@@ -62,16 +62,16 @@ public class UI_CountText : MonoBehaviour
     }
 
     /// <summary>
-    /// t is a target PhotonNetwork.time in seconds. For example, t = now + 10.6 gives a count of
+    /// endTime is a PhotonNetwork.time in seconds. For example, now + 10.6 gives a count of
     /// 10. Only counts from 2 to 99 start the loop; any other leaves the count as it is.
     /// </summary>
-    public void setCountTimestamp(int t)
+    public void setCountTimestamp(int endTime)
     {
-        int c = (int)(t - PhotonNetwork.time);
-        if (c < 100 && c>1)
+        int secondsLeft = (int)(endTime - PhotonNetwork.time);
+        if (secondsLeft < 100 && secondsLeft>1)
         {
             StopCoroutine("CountThread");
-            count = c;
+            count = secondsLeft;
             countstart = true;
             StartCoroutine("CountThread");
         }

@@ -5,11 +5,11 @@ public class UI_Level : MonoBehaviour
     public UISlider US;
     public UILabel UL;
     /// <summary>
-    /// s feeds the NGUI slider, whose value ranges from 0 to 1. l is shown as given.
+    /// fill feeds the NGUI slider, whose value ranges from 0 to 1. text is shown as given.
     /// </summary>
-    public void Setting(float s, string l)
+    public void Setting(float fill, string text)
     {
-        US.value = s;
-        UL.text = l;
+        US.value = fill;
+        UL.text = text;
     }
 }

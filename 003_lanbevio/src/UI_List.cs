@@ -23,7 +23,7 @@ public class UI_List : MonoBehaviour
             // count.
             if (GameManager.GM.Seeker.childCount > 0)
             {
-                sb.Append(("[FFA7A7]-"));
+                sb.Append("[FFA7A7]-");
                 sb.Append(Game.Singleton<LangManager>.singleton.getLang("taggerteam"));
                 sb.Append("-");
                 sb.Append("(");
@@ -38,18 +38,18 @@ public class UI_List : MonoBehaviour
                     // example, "1:0.5:0" becomes the tag [FF8000].
                     if (PC.pv.instantiationData.Length >= 7)
                     {
-                        string[] tc = ((string)PC.pv.instantiationData[6]).Split(':');
+                        string[] rgb = ((string)PC.pv.instantiationData[6]).Split(':');
                         sb.Append("[");
-                        sb.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(tc[0], CultureInfo.InvariantCulture), float.Parse(tc[1], CultureInfo.InvariantCulture), float.Parse(tc[2], CultureInfo.InvariantCulture))));
+                        sb.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(rgb[0], CultureInfo.InvariantCulture), float.Parse(rgb[1], CultureInfo.InvariantCulture), float.Parse(rgb[2], CultureInfo.InvariantCulture))));
                         sb.Append("]");
                     }
                     else if (PC.pv.isMine && !PC.AI)
                     {
-                        sb.Append(("[B7F0B1]"));
+                        sb.Append("[B7F0B1]");
                     }
                     else
                     {
-                        sb.Append(("[FFFFFF]"));
+                        sb.Append("[FFFFFF]");
                     }
                     sb.Append(PC.PlayerName);
                     sb.Append("\n");
@@ -60,7 +60,7 @@ public class UI_List : MonoBehaviour
             }
             if (GameManager.GM.Hider.childCount > 0)
             {
-                sb.Append(("[B2CCFF]-"));
+                sb.Append("[B2CCFF]-");
                 sb.Append(Game.Singleton<LangManager>.singleton.getLang("hideteam"));
                 sb.Append("-");
                 sb.Append("(");
@@ -73,18 +73,18 @@ public class UI_List : MonoBehaviour
                     Player_Controller PC = GameManager.GM.Hider.GetChild(i).GetComponent<Player_Controller>();
                     if (PC.pv.instantiationData.Length >= 7)
                     {
-                        string[] tc = ((string)PC.pv.instantiationData[6]).Split(':');
+                        string[] rgb = ((string)PC.pv.instantiationData[6]).Split(':');
                         sb.Append("[");
-                        sb.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(tc[0], CultureInfo.InvariantCulture), float.Parse(tc[1], CultureInfo.InvariantCulture), float.Parse(tc[2], CultureInfo.InvariantCulture))));
+                        sb.Append(ColorUtility.ToHtmlStringRGB(new Color(float.Parse(rgb[0], CultureInfo.InvariantCulture), float.Parse(rgb[1], CultureInfo.InvariantCulture), float.Parse(rgb[2], CultureInfo.InvariantCulture))));
                         sb.Append("]");
                     }
                     else if (PC.pv.isMine && !PC.AI)
                     {
-                        sb.Append(("[B7F0B1]"));
+                        sb.Append("[B7F0B1]");
                     }
                     else
                     {
-                        sb.Append(("[FFFFFF]"));
+                        sb.Append("[FFFFFF]");
                     }
                     sb.Append(PC.PlayerName);
                     sb.Append("\n");

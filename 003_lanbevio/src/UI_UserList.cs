@@ -20,19 +20,19 @@ public class UI_UserList : MonoBehaviour
               
                 if (JP.pv.isMine)
                 {
-                    sb.Append(("[B7F0B1]"));
+                    sb.Append("[B7F0B1]");
                 }
                 else
                 {
-                    sb.Append(("[FFFFFF]"));
+                    sb.Append("[FFFFFF]");
                 }
                 // Two-digit NGUI tags set alpha, so the nick is opaque and the level is drawn at
                 // CC.
-                sb.Append(("[FF]"));
+                sb.Append("[FF]");
                 sb.Append(JP.Nick);
 
                 
-                sb.Append(("[CC]"));
+                sb.Append("[CC]");
                 sb.Append(JP.Level);
                 sb.Append("\n");
             }

@@ -9,13 +9,13 @@ namespace lanbevio{
 public class UI_AlertText : MonoBehaviour {
     private UILabel UL;
     private bool alertstart = false;
-    private bool dont = false;
-    private bool view = false;
+    private bool fadeInOnly = false;
+    private bool holding = false;
     public bool AlretSound = false;
     public bool InfoSound = false;
 
-    private bool ss = false;
-    private System.Collections.ArrayList Q = new System.Collections.ArrayList();
+    private bool running = false;
+    private System.Collections.ArrayList queue = new System.Collections.ArrayList();
     private float alerttime = 2;
     private float boost = 1;
     void OnEnable()
@@ -35,78 +35,78 @@ public class UI_AlertText : MonoBehaviour {
 
 
 
-    public void addText(string s, float t)
+    public void addText(string text, float seconds)
     {
-        // Entries are object[]{text, seconds, fade-in only}. AlertThread casts by this order, so t
+        // Entries are object[]{text, seconds, fade-in only}. AlertThread casts in order: seconds
         // must stay a float.
-        Q.Add(new object[] { s, t, false });
+        queue.Add(new object[] { text, seconds, false });
         
-            ss = true;
+            running = true;
             StopCoroutine("AlertThread");
             StartCoroutine("AlertThread");
         
     }
 
-    public void addTextDonstart(string s, float t)
+    public void addTextDonstart(string text, float seconds)
     {
         // Enqueues only while at most one message is waiting; otherwise the message is dropped.
-        if (Q.Count <= 1)
+        if (queue.Count <= 1)
         {
-            Q.Add(new object[] { s, t, false });
-            ss = true;
+            queue.Add(new object[] { text, seconds, false });
+            running = true;
             StopCoroutine("AlertThread");
             StartCoroutine("AlertThread");
         }
     }
 
 
-    public void addDontVisibleText(string s, float t)
+    public void addDontVisibleText(string text, float seconds)
     {
-        Q.Add(new object[] { s, t, true });
+        queue.Add(new object[] { text, seconds, true });
         
-            ss = true;
+            running = true;
             StopCoroutine("AlertThread");
             StartCoroutine("AlertThread");
         
     }
     public void DisAlret()
     {
-        Q.Clear();
+        queue.Clear();
         alertstart = false;
         UL.alpha = 0;
-        ss = false;
+        running = false;
         StopCoroutine("AlertThread");
     }
     IEnumerator AlertThread()
     {
         
-        while (ss)
+        while (running)
         {
             if (!alertstart) {
                 
-                if (Q.Count > 0)
+                if (queue.Count > 0)
                 {
                     // Speeds up when messages pile up. With 5 queued the boost is 1.5, and with 10
                     // or more it is capped at 2.
-                    boost = 1 + (Q.Count*0.1f);
+                    boost = 1 + (queue.Count*0.1f);
                     if (boost > 2) boost = 2;
-                    object[] o = (object[])Q[0];
-                    alerttime = (float)o[1];
-                    UL.text = (string)o[0];
-                    dont = (bool)o[2];
-                    Q.RemoveAt(0);
+                    object[] entry = (object[])queue[0];
+                    alerttime = (float)entry[1];
+                    UL.text = (string)entry[0];
+                    fadeInOnly = (bool)entry[2];
+                    queue.RemoveAt(0);
                     alertstart = true;
-                    view = false;
+                    holding = false;
                     UL.alpha = 0;
                 }
             }
-            else if (!view) {
+            else if (!holding) {
                 UL.alpha += Time.fixedDeltaTime * 2 * boost;
-                if (UL.alpha >= 1 && !dont) {
-                    view = true;
-                } else if (UL.alpha >= 1 && dont) {
+                if (UL.alpha >= 1 && !fadeInOnly) {
+                    holding = true;
+                } else if (UL.alpha >= 1 && fadeInOnly) {
                     alertstart = false;
-                    if(Q.Count <= 0) ss = false;
+                    if(queue.Count <= 0) running = false;
                 }
             }
             else
@@ -118,7 +118,7 @@ public class UI_AlertText : MonoBehaviour {
                 else UL.alpha = alerttime;
                 if (UL.alpha <= 0) {
                     alertstart = false;
-                    if (Q.Count <= 0) ss = false;
+                    if (queue.Count <= 0) running = false;
                 }
             }
             yield return new WaitForFixedUpdate();

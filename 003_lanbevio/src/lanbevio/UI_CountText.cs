@@ -17,14 +17,14 @@ public class UI_CountText : MonoBehaviour {
     }
 
 
-    public void setCount(int t)
+    public void setCount(int seconds)
     {
         // A new count is ignored while one is above zero. dontCount resets it to zero so the next
         // call is accepted.
         if (count <= 0)
         {
             StopCoroutine("CountThread");
-            count = t;
+            count = seconds;
             countstart = true;
             StartCoroutine("CountThread");
         }
@@ -59,15 +59,15 @@ public class UI_CountText : MonoBehaviour {
     }
 
     //서버 시간 기준으로 하기!
-    public void setCountTimestamp(int t)
+    public void setCountTimestamp(int endTime)
     {
-        // t is a server time in seconds. For example, 10.7 s remaining truncates to 10. Only
+        // endTime is a server time in seconds. For example, 10.7 s remaining truncates to 10. Only
         // results from 2 to 99 start a count; any other leaves the count as it is.
-        int c = (int)(t-PhotonNetwork.time);
-        if (c < 100 && c > 1)
+        int secondsLeft = (int)(endTime-PhotonNetwork.time);
+        if (secondsLeft < 100 && secondsLeft > 1)
         {
             StopCoroutine("CountThread");
-            count = c;
+            count = secondsLeft;
             countstart = true;
             StartCoroutine("CountThread");
         }

@@ -5,12 +5,12 @@ public class UI_Level : MonoBehaviour {
     public UILabel UL;
 	
     /// <summary>
-    /// s is the slider fill, from 0 to 1.
+    /// fill is the slider value, from 0 to 1.
     /// </summary>
-    public void Setting(float s,string l)
+    public void Setting(float fill,string text)
     {
-        US.value = s;
-        UL.text = l;
+        US.value = fill;
+        UL.text = text;
     }
 }
 }
