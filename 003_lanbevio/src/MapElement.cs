@@ -30,9 +30,9 @@ public class MapElement : MonoBehaviour
         // this check repeats every second.
         if (pv.instantiationData[0] != null)
         {
-            var MP = (string)pv.instantiationData[0];
+            var layout = (string)pv.instantiationData[0];
             reset();
-            MM.Recive(MP);
+            MM.Recive(layout);
             // Parenting is applied again after the map rebuild.
             parent();
 

@@ -7,7 +7,7 @@ using lanbevio;
 /// </summary>
 public class MapManager : MonoBehaviour
 {
-    Vector3[] rote;
+    Vector3[] headings;
 
     GameObject[] Map;
     GameObject[][] Relocate;
@@ -50,13 +50,13 @@ public class MapManager : MonoBehaviour
     {
         Transform temp = null;
 
-        if (rote == null)
+        if (headings == null)
         {
-            rote = new Vector3[4];
-            rote[0] = new Vector3(0, 0, 0);
-            rote[1] = new Vector3(0, 90, 0);
-            rote[2] = new Vector3(0, 180, 0);
-            rote[3] = new Vector3(0, 270, 0);
+            headings = new Vector3[4];
+            headings[0] = new Vector3(0, 0, 0);
+            headings[1] = new Vector3(0, 90, 0);
+            headings[2] = new Vector3(0, 180, 0);
+            headings[3] = new Vector3(0, 270, 0);
         }
 
         // Picks a random child of the current map's hide-point root. It turns that shared
@@ -64,7 +64,7 @@ public class MapManager : MonoBehaviour
         // well.
         temp = HidePoint[Type].GetChild(Random.Range(0, HidePoint[Type].childCount));
 
-        temp.rotation = Quaternion.Euler(rote[Random.Range(0, 4)]);
+        temp.rotation = Quaternion.Euler(headings[Random.Range(0, 4)]);
 
         return temp;
 
@@ -74,13 +74,13 @@ public class MapManager : MonoBehaviour
     {
         Vector3[] pos = ItemPostion[Type];
 
-        var temp = pos[Random.Range(0, pos.Length)];
+        var basePos = pos[Random.Range(0, pos.Length)];
 
         // Adds up to 2 units of random offset on x and z around a stored item position. Height is
         // kept.
-        Vector3 rem = new Vector3(temp.x + Random.Range(-2f, 2f), temp.y, temp.z + Random.Range(-2f, 2f));
+        Vector3 spawnPos = new Vector3(basePos.x + Random.Range(-2f, 2f), basePos.y, basePos.z + Random.Range(-2f, 2f));
 
-        var item = Instantiate(getmapItem(), rem, Quaternion.identity) as GameObject;
+        var item = Instantiate(getmapItem(), spawnPos, Quaternion.identity) as GameObject;
         item.transform.parent = GameManager.GM.ItemManager;
     }
 
@@ -119,7 +119,7 @@ public class MapManager : MonoBehaviour
         return item;
 
     }
-    int Mapget()
+    int PickMap()
     {
         // Fewer than 12 players pick only from maps 0-3. At 12 or more, any map can be picked.
         int map = Random.Range(0, 4);
@@ -133,7 +133,7 @@ public class MapManager : MonoBehaviour
         // Picks again until the result differs from the last map played.
         if (map == LastMap)
         {
-            map = Mapget();
+            map = PickMap();
 
         }
 
@@ -148,7 +148,7 @@ public class MapManager : MonoBehaviour
         var str = new System.Text.StringBuilder();
 
 
-        int map = Mapget();
+        int map = PickMap();
 
         Reset(map);
 
@@ -180,12 +180,12 @@ public class MapManager : MonoBehaviour
         str.Append("@");
         str.Append(map.ToString());
 
-        object[] temp = new object[1];
-        temp[0] = str.ToString();
+        object[] layoutData = new object[1];
+        layoutData[0] = str.ToString();
 
         // Sent as a scene object, so the layout stays in the room and every client, late joiners
         // included, gets the same string.
-        var obj = PhotonNetwork.InstantiateSceneObject("MapElement", new Vector3(-24.5f, 0, -7.5f), Quaternion.identity, 0, temp);
+        var obj = PhotonNetwork.InstantiateSceneObject("MapElement", new Vector3(-24.5f, 0, -7.5f), Quaternion.identity, 0, layoutData);
         obj.transform.parent = GameManager.GM.transform;
 
     }
@@ -255,15 +255,15 @@ public class MapManager : MonoBehaviour
         GameManager.GM.fcamera.transform.rotation = Quaternion.Euler(new Vector3(45, 0, 0));
     }
 
-    public void Recive(string s)
+    public void Recive(string data)
     {
 
-        var db = s.Split('@');
+        var parts = data.Split('@');
 
 
-        var tempb = db[0].Split(';');
+        var groups = parts[0].Split(';');
 
-        int map = int.Parse(db[1]);
+        int map = int.Parse(parts[1]);
 
 
         // Stored as LastMap so the next MapGeneration on this client picks a different map.
@@ -361,11 +361,11 @@ public class MapManager : MonoBehaviour
 
 
 
-        for (int i = 0; i < tempb.Length; i++)
+        for (int i = 0; i < groups.Length; i++)
         {
-            var temp = tempb[i].Split(':');
+            var indices = groups[i].Split(':');
 
-            for (int j = 0; j < temp.Length; j++)
+            for (int j = 0; j < indices.Length; j++)
             {
 
                 // Empty or out-of-range indices, such as those from a trailing ":", throw here.
@@ -373,7 +373,7 @@ public class MapManager : MonoBehaviour
                 try
                 {
 
-                    Relocate[map][i].transform.GetChild(int.Parse(temp[j])).gameObject.SetActive(true);
+                    Relocate[map][i].transform.GetChild(int.Parse(indices[j])).gameObject.SetActive(true);
 
                 }
                 catch (System.Exception e)

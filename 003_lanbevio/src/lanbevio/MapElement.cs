@@ -20,9 +20,9 @@ namespace lanbevio
         {
             if (pv.instantiationData[0] != null)
             {
-                string a = (string)pv.instantiationData[0];
+                string layout = (string)pv.instantiationData[0];
                 reset();
-                MM.Recive(a);
+                MM.Recive(layout);
                 parent();
             }
             else

@@ -23,7 +23,7 @@ namespace lanbevio
 
         public AudioSource AS;
 
-        Vector3[] rote;
+        Vector3[] headings;
         int LastMap = -1;
 
 
@@ -44,17 +44,17 @@ namespace lanbevio
         public Transform getHidePoint()
         {
             Transform t = null;
-            if (rote == null)
+            if (headings == null)
             {
-                rote = new Vector3[4];
-                rote[0] = new Vector3(0f, 0f, 0f);
-                rote[1] = new Vector3(0f, 90f, 0f);
-                rote[2] = new Vector3(0f, 180f, 0f);
-                rote[3] = new Vector3(0f, 270f, 0f);
+                headings = new Vector3[4];
+                headings[0] = new Vector3(0f, 0f, 0f);
+                headings[1] = new Vector3(0f, 90f, 0f);
+                headings[2] = new Vector3(0f, 180f, 0f);
+                headings[3] = new Vector3(0f, 270f, 0f);
             }
 
             t = HidePoint[Type].GetChild(Random.Range(0, HidePoint[Type].childCount));
-            t.rotation = Quaternion.Euler(rote[Random.Range(0, 4)]);
+            t.rotation = Quaternion.Euler(headings[Random.Range(0, 4)]);
 
             return t;
         }
@@ -63,59 +63,59 @@ namespace lanbevio
         {
             Vector3[] createPoints = ItemPostion[Type];
 
-            Vector3 a = createPoints[Random.Range( 0, createPoints.Length )];
+            Vector3 basePos = createPoints[Random.Range( 0, createPoints.Length )];
 
-            Vector3 temp = new Vector3(a.x + Random.Range(-2f, 2f), a.y, a.z + Random.Range(-2f, 2f));
+            Vector3 spawnPos = new Vector3(basePos.x + Random.Range(-2f, 2f), basePos.y, basePos.z + Random.Range(-2f, 2f));
 
-            GameObject g = Instantiate(getmapItem(), temp, Quaternion.identity) as GameObject;
+            GameObject g = Instantiate(getmapItem(), spawnPos, Quaternion.identity) as GameObject;
             g.transform.parent = GameManager.GM.ItemManager;
         }
 
         GameObject getmapItem()
         {
-            GameObject i = null;
-            int n = 0;
+            GameObject item = null;
+            int type = 0;
 
             if (GameManager.GM.GameTimes > 124f)
             {
-                n = Random.Range(0, 3);
+                type = Random.Range(0, 3);
             }
             else if (GameManager.GM.GameTimes > 64f)
             {
-                n = Random.Range(0, 5);
+                type = Random.Range(0, 5);
             }
             else
             {
-                n = Random.Range(1, 5);
+                type = Random.Range(1, 5);
             }
             
 
-            if (n == 0)
+            if (type == 0)
             {
-                i = Resources.Load("Object/S_Heal") as GameObject;
+                item = Resources.Load("Object/S_Heal") as GameObject;
             }
-            else if (n == 1)
+            else if (type == 1)
             {
-                i = Resources.Load("Object/S_Speed") as GameObject; 
+                item = Resources.Load("Object/S_Speed") as GameObject; 
             }
-            else if (n == 2)
+            else if (type == 2)
             {
                
-                i = Resources.Load("Object/S_Hint") as GameObject;
+                item = Resources.Load("Object/S_Hint") as GameObject;
             }
-            else if (n == 3)
+            else if (type == 3)
             {
-                i = Resources.Load("Object/S_Boom") as GameObject;
+                item = Resources.Load("Object/S_Boom") as GameObject;
             }
-            else if (n == 4)
+            else if (type == 4)
             {
-                i = Resources.Load("Object/S_Search") as GameObject; 
+                item = Resources.Load("Object/S_Search") as GameObject; 
             }
 
-            return i;
+            return item;
         }
 
-        private int Mapget()
+        private int PickMap()
         {
             int type = Random.Range( 0, 4);
 
@@ -126,7 +126,7 @@ namespace lanbevio
 
             if (type == LastMap)
             {
-                type = Mapget();
+                type = PickMap();
             }
 
             return type;
@@ -136,7 +136,7 @@ namespace lanbevio
         {
             StringBuilder s = new StringBuilder();
 
-            int type = Mapget();
+            int type = PickMap();
 
             Reset( type );
 
@@ -226,11 +226,11 @@ namespace lanbevio
             GameManager.GM.fcamera.transform.rotation = Quaternion.Euler(new Vector3(45, 0, 0));
         }
 
-        public void Recive(string s)
+        public void Recive(string data)
         {
-            string[] ss = s.Split(new char[] { '@' });
-            string[] gs = ss[0].Split(new char[] { ';' });
-            int type = int.Parse(ss[1]);
+            string[] parts = data.Split(new char[] { '@' });
+            string[] groups = parts[0].Split(new char[] { ';' });
+            int type = int.Parse(parts[1]);
 
             LastMap = type;
             Type = type;
@@ -316,14 +316,14 @@ namespace lanbevio
             }
             AS.Play();
 
-            for (int i = 0; i < gs.Length; i++)
+            for (int i = 0; i < groups.Length; i++)
             {
-                string[] sss = gs[i].Split(new char[] { ':' });
-                for (int n = 0; n < sss.Length; n++)
+                string[] indices = groups[i].Split(new char[] { ':' });
+                for (int n = 0; n < indices.Length; n++)
                 {
                     try
                     {
-                        Relocate[type][i].transform.GetChild(int.Parse(sss[n])).gameObject.SetActive(true);
+                        Relocate[type][i].transform.GetChild(int.Parse(indices[n])).gameObject.SetActive(true);
                     }
                     catch (Exception e)
                     {
