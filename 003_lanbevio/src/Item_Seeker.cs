@@ -30,12 +30,12 @@ public class Item_Seeker : MonoBehaviour
         }
     }
 
-    private void Exe(Transform pc)
+    private void Exe(Transform target)
     {
-        Player_Controller component = pc.GetComponent<Player_Controller>();
+        Player_Controller player = target.GetComponent<Player_Controller>();
         // Only the local player's own controller on the red (seeker) team may claim it, so each
         // client applies the effect once and hiders walk through pickups.
-        if (component != null && component.pv.isMine && component.PCTeam == PunTeams.Team.red)
+        if (player != null && player.pv.isMine && player.PCTeam == PunTeams.Team.red)
         {
             try
             {
@@ -47,22 +47,22 @@ public class Item_Seeker : MonoBehaviour
                 }
                 else if (Item == 1)
                 {
-                    component.addSpeed = 7f;
+                    player.addSpeed = 7f;
                     lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Speed);
                 }
                 else if (Item == 2)
                 {
                     // The arrow is parented and repositioned right after spawning, so the spawn
                     // position only matters for that single frame.
-                    GameObject arrowObj = Instantiate(Resources.Load("Object/Arrow"), component.transform.forward,
+                    GameObject arrowObj = Instantiate(Resources.Load("Object/Arrow"), player.transform.forward,
                         Quaternion.identity) as GameObject;
-                    arrowObj.transform.parent = component.transform;
+                    arrowObj.transform.parent = player.transform;
                     arrowObj.transform.localPosition = new Vector3(0f, 1f, 3.5f);
                     lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Get);
                 }
                 else if (Item == 3)
                 {
-                    component.boom = true;
+                    player.boom = true;
                     GameManager.GM.JC.jBoomb(true);
                     lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Get);
                 }
@@ -93,7 +93,7 @@ public class Item_Seeker : MonoBehaviour
             {
                 // Failures are swallowed so the pickup is still destroyed below instead of staying
                 // claimable.
-                Exception baseException = e.GetBaseException();
+                e.GetBaseException();
             }
 
             Destroy(gameObject);

@@ -165,13 +165,13 @@ public class JoinPlayer : MonoBehaviour
                 Vector3 pos;
                 // Random.Range(0, 3) with ints excludes 3, choosing one of the three hider spawn
                 // sets evenly; each gets up to 2 units of x/z jitter.
-                int rd = UnityEngine.Random.Range(0, 3);
-                if (rd == 0)
+                int spawnSet = UnityEngine.Random.Range(0, 3);
+                if (spawnSet == 0)
                 {
                     pos = GameManager.GM.MM.HiderPoint[GameManager.GM.MM.Type] + new Vector3(
                         UnityEngine.Random.Range(-2f, 2f), 0f, UnityEngine.Random.Range(-2f, 2f));
                 }
-                else if (rd == 1)
+                else if (spawnSet == 1)
                 {
                     pos = GameManager.GM.MM.HiderPoint2[GameManager.GM.MM.Type] + new Vector3(
                         UnityEngine.Random.Range(-2f, 2f), 0f, UnityEngine.Random.Range(-2f, 2f));
@@ -197,13 +197,13 @@ public class JoinPlayer : MonoBehaviour
         {
             lastItem = CharacterManager.CM.getItemSkin(lastItem);
             Vector3 pos;
-            int rd = UnityEngine.Random.Range(0, 3);
-            if (rd == 0)
+            int spawnSet = UnityEngine.Random.Range(0, 3);
+            if (spawnSet == 0)
             {
                 pos = GameManager.GM.MM.HiderPoint[GameManager.GM.MM.Type] + new Vector3(UnityEngine.Random.Range(-2f, 2f), 0f,
                     UnityEngine.Random.Range(-2f, 2f));
             }
-            else if (rd == 1)
+            else if (spawnSet == 1)
             {
                 pos = GameManager.GM.MM.HiderPoint2[GameManager.GM.MM.Type] + new Vector3(UnityEngine.Random.Range(-2f, 2f), 0f,
                     UnityEngine.Random.Range(-2f, 2f));
@@ -218,17 +218,17 @@ public class JoinPlayer : MonoBehaviour
         }
         else
         {
-            var myFoundSpawnPoints = GameManager.GM.MM.ItemPostion[GameManager.GM.MM.Type];
+            var itemPoints = GameManager.GM.MM.ItemPostion[GameManager.GM.MM.Type];
             lastItem = CharacterManager.CM.getItemSkin(lastItem);
             PlayerSetting(GameManager.GM.NickName, 4, 1000 + lastItem,
-                myFoundSpawnPoints[UnityEngine.Random.Range(0, myFoundSpawnPoints.Length)]);
+                itemPoints[UnityEngine.Random.Range(0, itemPoints.Length)]);
         }
     }
 
     [PunRPC]
-    public void ChatAll(string o)
+    public void ChatAll(string message)
     {
-        GameManager.GM.UTL.Add(o);
+        GameManager.GM.UTL.Add(message);
         if (GameManager.GM.UTL.gameObject.GetActive())
         {
             lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Chat);
@@ -236,9 +236,9 @@ public class JoinPlayer : MonoBehaviour
     }
 
     [PunRPC]
-    public void ChatJoin(string o)
+    public void ChatJoin(string nick)
     {
-        GameManager.GM.UTL.Add("[FAED7D]" + o +
+        GameManager.GM.UTL.Add("[FAED7D]" + nick +
                                Singleton<LangManager>.singleton.getLang("joingame"));
         if (GameManager.GM.UTL.gameObject.GetActive())
         {
@@ -247,16 +247,16 @@ public class JoinPlayer : MonoBehaviour
     }
 
     [PunRPC]
-    public void Chat(object[] o)
+    public void Chat(object[] data)
     {
-        // o[1] carries the team as a byte: red messages reach only red players, and all others
+        // data[1] carries the team as a byte: red messages reach only red players, and all others
         // reach only non-red players.
-        PunTeams.Team p = (PunTeams.Team)(byte)o[1];
-        if (p == PunTeams.Team.red)
+        PunTeams.Team team = (PunTeams.Team)(byte)data[1];
+        if (team == PunTeams.Team.red)
         {
             if (GameManager.GM.Team == PunTeams.Team.red)
             {
-                GameManager.GM.UTL.Add((string)o[0]);
+                GameManager.GM.UTL.Add((string)data[0]);
                 if (GameManager.GM.UTL.gameObject.GetActive())
                 {
                     lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Chat);
@@ -265,7 +265,7 @@ public class JoinPlayer : MonoBehaviour
         }
         else if (GameManager.GM.Team != PunTeams.Team.red)
         {
-            GameManager.GM.UTL.Add((string)o[0]);
+            GameManager.GM.UTL.Add((string)data[0]);
             if (GameManager.GM.UTL.gameObject.GetActive())
             {
                 lanbevio.SoundManager.SM.PlayAudio(lanbevio.SoundManager.SM.Chat);
@@ -274,22 +274,22 @@ public class JoinPlayer : MonoBehaviour
     }
 
     [PunRPC]
-    public void InfoBlue(string o)
+    public void InfoBlue(string message)
     {
         if (GameManager.GM.Team == PunTeams.Team.blue)
         {
-            ViewManager.VM.Info.addText(o, 3.5f);
+            ViewManager.VM.Info.addText(message, 3.5f);
         }
     }
 
     [PunRPC]
-    public void Infohint(object[] o)
+    public void Infohint(object[] data)
     {
         if (GameManager.GM.Team == PunTeams.Team.blue)
         {
-            ViewManager.VM.Info.addText((string)o[0] + Singleton<LangManager>.singleton.getLang("found") +
+            ViewManager.VM.Info.addText((string)data[0] + Singleton<LangManager>.singleton.getLang("found") +
                                         Singleton<LangManager>.singleton.getLang("hint") +
-                                        Singleton<LangManager>.singleton.getLang(((int)o[1]).ToString()) +
+                                        Singleton<LangManager>.singleton.getLang(((int)data[1]).ToString()) +
                                         Singleton<LangManager>.singleton.getLang("hintget"), 3.5f);
         }
     }

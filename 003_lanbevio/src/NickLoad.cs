@@ -50,12 +50,12 @@ public class NickLoad : MonoBehaviour {
         if (UL == null) UL = GetComponent<UILabel>();
         if (UB == null) UB = GetComponent<UIButton>();
 		// White is used when no colour has been bought yet.
-		Color temp = new Color(
+		Color color = new Color(
 			EncryptPrefs.GetFloat("r", 1f),
 			EncryptPrefs.GetFloat("g", 1f),
 			EncryptPrefs.GetFloat("b", 1f));
-		UB.defaultColor = temp;
-		UL.color = temp;
+		UB.defaultColor = color;
+		UL.color = color;
     }
     
     /// <summary>

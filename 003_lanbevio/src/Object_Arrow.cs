@@ -16,7 +16,7 @@ public class Object_Arrow : MonoBehaviour {
             transform.LookAt(target.position);
             // The lerp factor is the fixed step, so the scale falls by about 2% per step at 0.02
             // s, giving an exponential decay.
-            transform.localScale = Vector3.Lerp(transform.localScale, v, Time.fixedDeltaTime);
+            transform.localScale = Vector3.Lerp(transform.localScale, targetScale, Time.fixedDeltaTime);
             if (transform.localScale.x < 0.05f)
             {
                 Destroy(gameObject);
@@ -36,5 +36,5 @@ public class Object_Arrow : MonoBehaviour {
 
     }
     bool b;
-    Vector3 v = new Vector3(0,0,0);
+    Vector3 targetScale = new Vector3(0,0,0);
 }

@@ -20,8 +20,8 @@ public class Object_Boom : MonoBehaviour {
         // Setting must run before any collision, or PC is null here.
         if (coll.transform != PC.transform)
         {
-            GameObject G1 = Instantiate(Resources.Load("Object/Explosion"), transform.position, Quaternion.identity) as GameObject;
-            G1.GetComponent<Explosion>().Setting(PC);
+            GameObject explosion = Instantiate(Resources.Load("Object/Explosion"), transform.position, Quaternion.identity) as GameObject;
+            explosion.GetComponent<Explosion>().Setting(PC);
             Destroy(gameObject);
         }
 

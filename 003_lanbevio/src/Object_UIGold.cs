@@ -10,14 +10,14 @@ public class Object_UIGold : MonoBehaviour {
 
     public UILabel UL;
     private int gold;
-    private bool gets;
-    private bool goldgo;
+    private bool counting;
+    private bool moved;
     public AudioSource AS;
     private float time = 0.5f;
 
     IEnumerator Startthread()
     {
-        while (gets)
+        while (counting)
         {
             if (time > 0)
             {
@@ -25,13 +25,13 @@ public class Object_UIGold : MonoBehaviour {
             }
             else
             {
-                if (!goldgo)
+                if (!moved)
                 {
                     transform.localPosition = new Vector3(0, 0, 0);
                     // The full amount is added once. The countdown that follows only changes the
                     // display.
                     GameManager.GM.addGold(gold);
-                    goldgo = true;
+                    moved = true;
                 }
                 gold--;
                 UL.text = gold+"";
@@ -40,7 +40,7 @@ public class Object_UIGold : MonoBehaviour {
             if (gold <= 0)
             {
                 AS.Stop();
-                gets = false;
+                counting = false;
 
             }
             yield return new WaitForFixedUpdate();
@@ -53,23 +53,23 @@ public class Object_UIGold : MonoBehaviour {
         Destroy(gameObject);
     }
 
-    public void Setting(int g)
+    public void Setting(int amount)
     {
-        gold = g;
+        gold = amount;
         UL.text = gold + "";
         Invoke("StartGOLD", 0.5f);
     }
     void StartGOLD()
     {
-        gets = true;
+        counting = true;
         // The popup lives gold/20 + 1 seconds, at most 6. For example, 40 gold gives 3 s and 200
         // gold gives 6 s. des() then shows the real total.
-        float ff = gold / 20f + 1;
-        if (ff > 6)
+        float lifetime = gold / 20f + 1;
+        if (lifetime > 6)
         {
-            ff = 6;
+            lifetime = 6;
         }
-        Invoke("des", ff);
+        Invoke("des", lifetime);
         AS.loop = true;
         AS.Play();
         StartCoroutine("Startthread");

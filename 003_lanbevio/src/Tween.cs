@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class Tween : MonoBehaviour {
-    Vector3 v = new Vector3(0, 2, 0);
+    Vector3 step = new Vector3(0, 2, 0);
 
     void Start ()
     {
@@ -12,6 +12,6 @@ public class Tween : MonoBehaviour {
     {
         // Turns 2 degrees around Y on each physics step, so the speed follows the fixed timestep
         // rather than the frame rate.
-        transform.Rotate(v);
+        transform.Rotate(step);
     }
 }

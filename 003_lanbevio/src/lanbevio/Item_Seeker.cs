@@ -32,15 +32,15 @@ namespace lanbevio
             }
     	}
 
-    	void Exe (Transform pc)
+    	void Exe (Transform target)
     	{
             
-            Player_Controller pcc = pc.GetComponent<Player_Controller>();
-            if (pcc != null)
+            Player_Controller player = target.GetComponent<Player_Controller>();
+            if (player != null)
             {
                 // Only the local seeker's own controller collects it, so each client handles just
                 // its own pick-up.
-                if (pcc.pv.isMine && pcc.PCTeam == PunTeams.Team.red)
+                if (player.pv.isMine && player.PCTeam == PunTeams.Team.red)
                 {
 
                     try {
@@ -52,21 +52,21 @@ namespace lanbevio
                         }
                         else if (Item == 1)//速度
                         {
-                            pcc.addSpeed = 7f;
+                            player.addSpeed = 7f;
                             SoundManager.SM.PlayAudio(SoundManager.SM.Speed);
                         }
                         else if (Item == 2)//生物彈
                         {
 
                             // The arrow is attached to the seeker 1 unit up and 3.5 units ahead.
-                            GameObject b = Instantiate(Resources.Load("Object/Arrow"), pcc.transform.forward, Quaternion.identity) as GameObject;
-                            b.transform.parent = pcc.transform;
-                            b.transform.localPosition = new Vector3(0f, 1f, 3.5f);
+                            GameObject arrow = Instantiate(Resources.Load("Object/Arrow"), player.transform.forward, Quaternion.identity) as GameObject;
+                            arrow.transform.parent = player.transform;
+                            arrow.transform.localPosition = new Vector3(0f, 1f, 3.5f);
                             SoundManager.SM.PlayAudio(SoundManager.SM.Get);
                         }
                         else if (Item == 3)//炸彈
                         {
-                            pcc.boom = true;
+                            player.boom = true;
                             GameManager.GM.JC.jBoomb(true);
                             SoundManager.SM.PlayAudio(SoundManager.SM.Get);
                         }else if(Item == 4)//提示

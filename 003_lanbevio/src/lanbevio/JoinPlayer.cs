@@ -144,12 +144,12 @@ namespace lanbevio
                     GameManager.GM.HiderChangerButton.SetActive(true);
                     lastItem = CharacterManager.CM.getItemSkin();
                     Vector3 hpos;
-                    int iss = PlayerDataControl.param_r;
-                    if (iss == 0)
+                    int spawnSet = PlayerDataControl.param_r;
+                    if (spawnSet == 0)
                     {
                         hpos = GameManager.GM.MM.HiderPoint[GameManager.GM.MM.Type] + new Vector3(UnityEngine.Random.Range(-2f, 2f), 0, UnityEngine.Random.Range(-2f, 2f));
                     }
-                    else if (iss == 1)
+                    else if (spawnSet == 1)
                     {
                         hpos = GameManager.GM.MM.HiderPoint2[GameManager.GM.MM.Type] + new Vector3(UnityEngine.Random.Range(-2f, 2f), 0, UnityEngine.Random.Range(-2f, 2f));
                     }
@@ -177,17 +177,17 @@ namespace lanbevio
                 }
                 else if (i == 2)
                 {
-					Game.MyLog.Log.Invoke("devtest is hider");
+					Game.MyLog.Log("devtest is hider");
 					GameManager.GM.HiderChangerButton.SetActive(true);
                     lastItem = CharacterManager.CM.getItemSkin();
                     Vector3 hpos;
-                    int iss = UnityEngine.Random.Range(0, 3);
-                    PlayerDataControl.param_r = iss;
-                    if (iss == 0)
+                    int spawnSet = UnityEngine.Random.Range(0, 3);
+                    PlayerDataControl.param_r = spawnSet;
+                    if (spawnSet == 0)
                     {
                         hpos = GameManager.GM.MM.HiderPoint[GameManager.GM.MM.Type] + new Vector3(UnityEngine.Random.Range(-2f, 2f), 0, UnityEngine.Random.Range(-2f, 2f));
                     }
-                    else if (iss == 1)
+                    else if (spawnSet == 1)
                     {
                         hpos = GameManager.GM.MM.HiderPoint2[GameManager.GM.MM.Type] + new Vector3(UnityEngine.Random.Range(-2f, 2f), 0, UnityEngine.Random.Range(-2f, 2f));
                     }
@@ -207,12 +207,12 @@ namespace lanbevio
             {
                 lastItem = CharacterManager.CM.getItemSkin(lastItem);
                 Vector3 hpos;
-                int iss = UnityEngine.Random.Range(0, 3);
-                if (iss == 0)
+                int spawnSet = UnityEngine.Random.Range(0, 3);
+                if (spawnSet == 0)
                 {
                     hpos = GameManager.GM.MM.HiderPoint[GameManager.GM.MM.Type] + new Vector3(UnityEngine.Random.Range(-2f, 2f), 0, UnityEngine.Random.Range(-2f, 2f));
                 }
-                else if (iss == 1)
+                else if (spawnSet == 1)
                 {
                     hpos = GameManager.GM.MM.HiderPoint2[GameManager.GM.MM.Type] + new Vector3(UnityEngine.Random.Range(-2f, 2f), 0, UnityEngine.Random.Range(-2f, 2f));
                 }
@@ -224,41 +224,41 @@ namespace lanbevio
             }
             else
             {
-				Vector3[] item = GameManager.GM.MM.ItemPostion[GameManager.GM.MM.Type];
+				Vector3[] itemPoints = GameManager.GM.MM.ItemPostion[GameManager.GM.MM.Type];
                 lastItem = CharacterManager.CM.getItemSkin(lastItem);
-                PlayerSetting(GameManager.GM.NickName, 4, 1000 + lastItem, item[UnityEngine.Random.Range(0, item.Length)]);
+                PlayerSetting(GameManager.GM.NickName, 4, 1000 + lastItem, itemPoints[UnityEngine.Random.Range(0, itemPoints.Length)]);
             }
         }
 
         #region 챗
         [PunRPC]
-        public void ChatAll(string o)
+        public void ChatAll(string message)
         {
-            GameManager.GM.UTL.Add(o);
-            if (((Component)GameManager.GM.UTL).gameObject.GetActive())
+            GameManager.GM.UTL.Add(message);
+            if (GameManager.GM.UTL.gameObject.GetActive())
                 SoundManager.SM.PlayAudio(SoundManager.SM.Chat);
         }
 
         [PunRPC]
-        public void ChatJoin(string o)
+        public void ChatJoin(string nick)
         {
-            GameManager.GM.UTL.Add("[FAED7D]" + string.Format(LangManager.singleton.getLang("joingame"), o));
-            if (((Component)GameManager.GM.UTL).gameObject.GetActive())
+            GameManager.GM.UTL.Add("[FAED7D]" + string.Format(LangManager.singleton.getLang("joingame"), nick));
+            if (GameManager.GM.UTL.gameObject.GetActive())
                 SoundManager.SM.PlayAudio(SoundManager.SM.Chat);
         }
 
         [PunRPC]
-        public void Chat(object[] o)
+        public void Chat(object[] data)
         {
             if (!block)
             {
-                PunTeams.Team team = (PunTeams.Team)((byte)o[1]);
+                PunTeams.Team team = (PunTeams.Team)((byte)data[1]);
                 if (team == PunTeams.Team.red)
                 {
                     if (GameManager.GM.Team == PunTeams.Team.red)
                     {
-                        GameManager.GM.UTL.Add((string)o[0]);
-                        if (((Component)GameManager.GM.UTL).gameObject.GetActive())
+                        GameManager.GM.UTL.Add((string)data[0]);
+                        if (GameManager.GM.UTL.gameObject.GetActive())
                             SoundManager.SM.PlayAudio(SoundManager.SM.Chat);
                     }
                 }
@@ -266,8 +266,8 @@ namespace lanbevio
                 {
                     if (GameManager.GM.Team != PunTeams.Team.red)
                     {
-                        GameManager.GM.UTL.Add((string)o[0]);
-                        if (((Component)GameManager.GM.UTL).gameObject.GetActive())
+                        GameManager.GM.UTL.Add((string)data[0]);
+                        if (GameManager.GM.UTL.gameObject.GetActive())
                             SoundManager.SM.PlayAudio(SoundManager.SM.Chat);
                     }
                 }
@@ -275,17 +275,17 @@ namespace lanbevio
         }
 
         [PunRPC]
-        public void InfoBlue(string o)
+        public void InfoBlue(string message)
         {
             if (GameManager.GM.Team == PunTeams.Team.blue)
-                GameViewManager.VM.Info.addText(o, 3.5f);
+                GameViewManager.VM.Info.addText(message, 3.5f);
         }
 
         [PunRPC]
-        public void Infohint(object[] o)
+        public void Infohint(object[] data)
         {
             if (GameManager.GM.Team == PunTeams.Team.blue)
-                GameViewManager.VM.Info.addText((string)o[0] + LangManager.singleton.getLang("found") + LangManager.singleton.getLang("hint") + LangManager.singleton.getLang(((int)o[1]).ToString()) + LangManager.singleton.getLang("hintget"), 3.5f);
+                GameViewManager.VM.Info.addText((string)data[0] + LangManager.singleton.getLang("found") + LangManager.singleton.getLang("hint") + LangManager.singleton.getLang(((int)data[1]).ToString()) + LangManager.singleton.getLang("hintget"), 3.5f);
         }
 
         public void ChatSend(string s)

@@ -93,13 +93,13 @@ namespace lanbevio
 
         public void getColor()
         {
-            var v = Player.Me.SendR("OpGold_NickColor" );
-            v.OnResult += fl;
+            var request = Player.Me.SendR("OpGold_NickColor" );
+            request.OnResult += OnNickColorResult;
         }
 
-        private void fl(object ret_v)
+        private void OnNickColorResult(object result)
         {
-            if ( (int)ret_v == 1 )
+            if ( (int)result == 1 )
             {
                 EncryptPrefs.SetFloat("r", Random.Range(0f, 1f));
                 EncryptPrefs.SetFloat("g", Random.Range(0f, 1f));

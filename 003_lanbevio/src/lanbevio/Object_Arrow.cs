@@ -10,14 +10,14 @@ namespace lanbevio
         
 
 
-        Vector3 v = new Vector3(0f, 0f, 0f);
+        Vector3 targetScale = new Vector3(0f, 0f, 0f);
 
         void FixedUpdate()
         {           
             if (target != null)
             {
                 transform.LookAt(target.position);
-                transform.localScale = Vector3.Lerp(transform.localScale, v, Time.fixedDeltaTime);
+                transform.localScale = Vector3.Lerp(transform.localScale, targetScale, Time.fixedDeltaTime);
 
                 if (transform.localScale.x < 0.05f)
                 {

@@ -4,9 +4,9 @@ namespace lanbevio{
 	public class Object_UIGold : MonoBehaviour {
 		public UILabel UL;
 		private int gold;
-		private bool gets;
+		private bool counting;
 		private float time = 0.5f;
-		private bool goldgo;
+		private bool moved;
 		public AudioSource AS;
 
 		/// <summary>
@@ -14,13 +14,13 @@ namespace lanbevio{
 		/// one gold per fixed step until zero.
 		/// </summary>
 		IEnumerator Startthread(){
-			while(gets){
+			while(counting){
 				if(time>0){
 					time -= Time.fixedDeltaTime;
 				}else{
-					if(!goldgo){
+					if(!moved){
 						transform.localPosition = new Vector3(0,0,0);
-						goldgo = true;
+						moved = true;
 					}
 					gold--;
 					UL.text = gold.ToString();
@@ -28,7 +28,7 @@ namespace lanbevio{
 
 				if(gold<=0){
 					AS.Stop();
-					gets = false;
+					counting = false;
 				}
 				yield return new WaitForFixedUpdate();
 			}
@@ -42,15 +42,15 @@ namespace lanbevio{
 			UL.text = GameManager.GM.getGold().ToString();
 			Destroy (gameObject);
 		}
-		public void Setting(int g){
-			gold = g;
+		public void Setting(int amount){
+			gold = amount;
 			UL.text = gold.ToString();
 			// The counter shows the full amount for half a second before counting starts.
 			Invoke("StartGOLD",0.5f);
 		}
 
 		void StartGOLD(){
-			gets = true;
+			counting = true;
 			// Counter runs at most 6 seconds before des fires; 40 gold gives 40/20+1 = 3 seconds,
 			// 200 gold is capped at 6.
 			float timer = gold/20f+1f;

@@ -113,20 +113,20 @@ namespace lanbevio {
         /// </summary>
         public void PlayAudio(AudioClip ac)
         {
-            bool havec = false;
+            bool played = false;
 
             AudioSource[] audios = GetComponents<AudioSource>();
             for (int i = 0; i < audios.Length; i++)
             {
                 if (audios[i].isPlaying == false)
                 {
-                    havec = true;
+                    played = true;
                     PlaySource(audios[i], ac, 1);
                     break;
                 }
 
             }
-            if (!havec)
+            if (!played)
             {
                 AudioSource audio = gameObject.AddComponent<AudioSource>();
                 audio.playOnAwake = false;

@@ -3,7 +3,7 @@ using UnityEngine;
 namespace lanbevio {
 public class Tween : MonoBehaviour {
 
-	Vector3 v=new Vector3(0,2,0);
+	Vector3 step=new Vector3(0,2,0);
 	void Start () {
 	
 	}
@@ -13,7 +13,7 @@ public class Tween : MonoBehaviour {
 	/// second at 0.02 s.
 	/// </summary>
 	void FixedUpdate () {
-        transform.Rotate(v);
+        transform.Rotate(step);
 	}
 	
 }
