@@ -281,7 +281,7 @@ public class UIShop : MonoBehaviour {
 	public void doAddMaxSlot()
 	{
 
-		Game.Messages.IAsyncCall rpcResult = Player.Me.SendR ("DoAddMaxSlot", new object[0]);
+		Game.Messages.IAsyncCall rpcResult = Player.Me.SendR ("DoAddMaxSlot");
 		
 		rpcResult.OnResult += delegate(object ret_v) {
 

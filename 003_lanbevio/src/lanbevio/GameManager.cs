@@ -154,7 +154,7 @@ namespace lanbevio
 		private void Awake()
 		{
 			GameManager.GM = this;
-			base.Invoke("show", 1f);
+			Invoke("show", 1f);
 		}
 
 		private void show()
@@ -329,7 +329,7 @@ namespace lanbevio
 		{
 			if (this.Team == Team.blue)
 			{
-				Player.Me.SendR("ChangeHider", new object[0]).OnResult += delegate(object ret_v)
+				Player.Me.SendR("ChangeHider").OnResult += delegate(object ret_v)
 				{
 					if ((int)ret_v == 1)
 					{
@@ -347,7 +347,7 @@ namespace lanbevio
 		{
 			if (!this.rev)
 			{
-				Player.Me.SendR("ReviveHider", new object[0]).OnResult += delegate(object ret_v)
+				Player.Me.SendR("ReviveHider").OnResult += delegate(object ret_v)
 				{
 					if ((int)ret_v == 1)
 					{
@@ -1088,9 +1088,9 @@ namespace lanbevio
 							}
                             try
                             {
-                                if (base.transform.childCount > 0)
+                                if (transform.childCount > 0)
                                 {
-                                    PhotonNetwork.Destroy(base.transform.GetChild(0).gameObject);
+                                    PhotonNetwork.Destroy(transform.GetChild(0).gameObject);
                                 }
                             }
                             catch (Exception ex)
@@ -1129,9 +1129,9 @@ namespace lanbevio
 							}
                             try
                             {
-                                if (base.transform.childCount > 0)
+                                if (transform.childCount > 0)
                                 {
-                                    PhotonNetwork.Destroy(base.transform.GetChild(0).gameObject);
+                                    PhotonNetwork.Destroy(transform.GetChild(0).gameObject);
                                 }
                             }
                             catch (Exception ex)
@@ -1230,7 +1230,7 @@ namespace lanbevio
 
 		private void FixedUpdate()
 		{
-			if (PhotonNetwork.isMasterClient && base.transform.childCount <= 0)
+			if (PhotonNetwork.isMasterClient && transform.childCount <= 0)
 			{
 				this.MM.MapGeneration();
 				this.end = false;
@@ -1248,7 +1248,7 @@ namespace lanbevio
 			}
 			if (PhotonNetwork.isMasterClient)
 			{
-				if (base.transform.childCount <= 0)
+				if (transform.childCount <= 0)
 				{
 					this.MM.MapGeneration();
 					this.end = false;
@@ -1351,9 +1351,9 @@ namespace lanbevio
 				this.restartTimer = 0f;
 				try
 				{
-					if (base.transform.childCount > 0)
+					if (transform.childCount > 0)
 					{
-						PhotonNetwork.Destroy(base.transform.GetChild(0).gameObject);
+						PhotonNetwork.Destroy(transform.GetChild(0).gameObject);
 					}
 				}
 				catch (Exception ex)

@@ -16,8 +16,8 @@ namespace Game.Platform
             {
                 return true;
             }
-            int num = PlayerPrefs.GetInt(FASTLOGIN);
-            return (num != 0);
+            int stored = PlayerPrefs.GetInt(FASTLOGIN);
+            return (stored != 0);
         }
 
         public override void ChangeAccount()
@@ -95,9 +95,9 @@ namespace Game.Platform
             {
                 // The flag is read and then deleted, so a ClearFastLogin affects only one login;
                 // after it the default of allowing fast login returns.
-                bool flag = this.CanFastLogin();
+                bool fastLogin = this.CanFastLogin();
                 PlayerPrefs.DeleteKey(FASTLOGIN);
-                Singleton<AndroidMgr>.singleton.GetUnityPlayer().Call("SdkLogin", flag);
+                Singleton<AndroidMgr>.singleton.GetUnityPlayer().Call("SdkLogin", fastLogin);
                 Debug.LogFormat("PlatAndroidBase SdkLogin end");
             }
             catch (Exception exception)

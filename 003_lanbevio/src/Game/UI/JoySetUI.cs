@@ -14,8 +14,8 @@ namespace Game.UI
         /// </summary>
         void Start()
         {
-            int num = PlayerPrefs.GetInt("Joy", 0);
-            onButtonClick(num);
+            int choice = PlayerPrefs.GetInt("Joy", 0);
+            onButtonClick(choice);
             
         }
         // Update is called once per frame
